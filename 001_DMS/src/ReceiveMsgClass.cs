@@ -11,12 +11,13 @@ using System.Text.RegularExpressions;
 using System.Collections;
 using System.Data;
 using MySql.Data.MySqlClient;
+using FenleRia;
 
 namespace DMS
 {
     /// <summary>
     /// Reads frames from one TCP connection, splits and validates them, stores raw, decoded and
-    /// rejected frames, and pushes the latest values to the DCDataInfo form.
+    /// rejected frames, and pushes the latest values to the Main form.
     /// </summary>
     class ReceiveMsgClass
     {
@@ -25,7 +26,7 @@ namespace DMS
         private BinaryWriter bw;
         private NetworkStream networkStream;
 
-        private DCDataInfo f; //实时海底参数信号图
+        private Main f; //实时海底参数信号图
         private delegate void delShowElectrical(int i);
         private delShowElectrical showElectricalcallback; 
 
@@ -62,7 +63,7 @@ namespace DMS
         /// The reader and writer must wrap the stream of tcpClient1, because CloseSocket closes
         /// them together with the client.
         /// </summary>
-        public ReceiveMsgClass(TcpClient tcpClient1, BinaryReader br1, BinaryWriter bw1,NetworkStream networkStream1, DCDataInfo frm)
+        public ReceiveMsgClass(TcpClient tcpClient1, BinaryReader br1, BinaryWriter bw1,NetworkStream networkStream1, Main frm)
         {
 
             tcpClient = tcpClient1;
@@ -152,7 +153,7 @@ namespace DMS
         private delShowSensor showSensorcallback = null;
 
         /// <summary>
-        /// Writes one row of dataGridView1, using row i-1 for channel i. The grid must already have
+        /// Writes one row of dataGridView3, using row i-1 for channel i. The grid must already have
         /// five rows and these named columns.
         /// </summary>
         private void ShowSensorMethod(int i, string deviceName, string collectDataName1, string collectData1, string collectDataName2, string collectData2, string collectDataName3, string collectData3, DateTime time)
@@ -160,44 +161,44 @@ namespace DMS
             switch (i)
             {
                 case 1:
-                    f.dataGridView1.Rows[0].Cells["通道号"].Value = "通道1";
-                    f.dataGridView1.Rows[0].Cells["设备名称"].Value = deviceName;
-                    f.dataGridView1.Rows[0].Cells["采集值1"].Value = collectDataName1 + ":  " + collectData1;
-                    f.dataGridView1.Rows[0].Cells["采集值2"].Value = collectDataName2 + ":  " + collectData2;
-                    f.dataGridView1.Rows[0].Cells["采集值3"].Value = collectDataName3 + ":  " + collectData3;
-                    f.dataGridView1.Rows[0].Cells["采集时间"].Value = time.ToString("yyyy-MM-dd HH:mm:ss");
+                    f.dataGridView3.Rows[0].Cells["通道号"].Value = "通道1";
+                    f.dataGridView3.Rows[0].Cells["设备名称"].Value = deviceName;
+                    f.dataGridView3.Rows[0].Cells["采集值1"].Value = collectDataName1 + ":  " + collectData1;
+                    f.dataGridView3.Rows[0].Cells["采集值2"].Value = collectDataName2 + ":  " + collectData2;
+                    f.dataGridView3.Rows[0].Cells["采集值3"].Value = collectDataName3 + ":  " + collectData3;
+                    f.dataGridView3.Rows[0].Cells["采集时间"].Value = time.ToString("yyyy-MM-dd HH:mm:ss");
                     break;
                 case 2:
-                    f.dataGridView1.Rows[1].Cells["通道号"].Value = "通道2";
-                    f.dataGridView1.Rows[1].Cells["设备名称"].Value = deviceName;
-                    f.dataGridView1.Rows[1].Cells["采集值1"].Value = collectDataName1 + ":  " + collectData1;
-                    f.dataGridView1.Rows[1].Cells["采集值2"].Value = collectDataName2 + ":  " + collectData2;
-                    f.dataGridView1.Rows[1].Cells["采集值3"].Value = collectDataName3 + ":  " + collectData3;
-                    f.dataGridView1.Rows[1].Cells["采集时间"].Value = time.ToString("yyyy-MM-dd HH:mm:ss");
+                    f.dataGridView3.Rows[1].Cells["通道号"].Value = "通道2";
+                    f.dataGridView3.Rows[1].Cells["设备名称"].Value = deviceName;
+                    f.dataGridView3.Rows[1].Cells["采集值1"].Value = collectDataName1 + ":  " + collectData1;
+                    f.dataGridView3.Rows[1].Cells["采集值2"].Value = collectDataName2 + ":  " + collectData2;
+                    f.dataGridView3.Rows[1].Cells["采集值3"].Value = collectDataName3 + ":  " + collectData3;
+                    f.dataGridView3.Rows[1].Cells["采集时间"].Value = time.ToString("yyyy-MM-dd HH:mm:ss");
                     break;
                 case 3:
-                    f.dataGridView1.Rows[2].Cells["通道号"].Value = "通道3";
-                    f.dataGridView1.Rows[2].Cells["设备名称"].Value = deviceName;
-                    f.dataGridView1.Rows[2].Cells["采集值1"].Value = collectDataName1 + ":  " + collectData1;
-                    f.dataGridView1.Rows[2].Cells["采集值2"].Value = collectDataName2 + ":  " + collectData2;
-                    f.dataGridView1.Rows[2].Cells["采集值3"].Value = collectDataName3 + ":  " + collectData3;
-                    f.dataGridView1.Rows[2].Cells["采集时间"].Value = time.ToString("yyyy-MM-dd HH:mm:ss");
+                    f.dataGridView3.Rows[2].Cells["通道号"].Value = "通道3";
+                    f.dataGridView3.Rows[2].Cells["设备名称"].Value = deviceName;
+                    f.dataGridView3.Rows[2].Cells["采集值1"].Value = collectDataName1 + ":  " + collectData1;
+                    f.dataGridView3.Rows[2].Cells["采集值2"].Value = collectDataName2 + ":  " + collectData2;
+                    f.dataGridView3.Rows[2].Cells["采集值3"].Value = collectDataName3 + ":  " + collectData3;
+                    f.dataGridView3.Rows[2].Cells["采集时间"].Value = time.ToString("yyyy-MM-dd HH:mm:ss");
                     break;
                 case 4:
-                    f.dataGridView1.Rows[3].Cells["通道号"].Value = "通道4";
-                    f.dataGridView1.Rows[3].Cells["设备名称"].Value = deviceName;
-                    f.dataGridView1.Rows[3].Cells["采集值1"].Value = collectDataName1 + ":  " + collectData1;
-                    f.dataGridView1.Rows[3].Cells["采集值2"].Value = collectDataName2 + ":  " + collectData2;
-                    f.dataGridView1.Rows[3].Cells["采集值3"].Value = collectDataName3 + ":  " + collectData3;
-                    f.dataGridView1.Rows[3].Cells["采集时间"].Value = time.ToString("yyyy-MM-dd HH:mm:ss");
+                    f.dataGridView3.Rows[3].Cells["通道号"].Value = "通道4";
+                    f.dataGridView3.Rows[3].Cells["设备名称"].Value = deviceName;
+                    f.dataGridView3.Rows[3].Cells["采集值1"].Value = collectDataName1 + ":  " + collectData1;
+                    f.dataGridView3.Rows[3].Cells["采集值2"].Value = collectDataName2 + ":  " + collectData2;
+                    f.dataGridView3.Rows[3].Cells["采集值3"].Value = collectDataName3 + ":  " + collectData3;
+                    f.dataGridView3.Rows[3].Cells["采集时间"].Value = time.ToString("yyyy-MM-dd HH:mm:ss");
                     break;
                 case 5:
-                    f.dataGridView1.Rows[4].Cells["通道号"].Value = "通道5";
-                    f.dataGridView1.Rows[4].Cells["设备名称"].Value = deviceName;
-                    f.dataGridView1.Rows[4].Cells["采集值1"].Value = collectDataName1 + ":  " + collectData1;
-                    f.dataGridView1.Rows[4].Cells["采集值2"].Value = collectDataName2 + ":  " + collectData2;
-                    f.dataGridView1.Rows[4].Cells["采集值3"].Value = collectDataName3 + ":  " + collectData3;
-                    f.dataGridView1.Rows[4].Cells["采集时间"].Value = time.ToString("yyyy-MM-dd HH:mm:ss");
+                    f.dataGridView3.Rows[4].Cells["通道号"].Value = "通道5";
+                    f.dataGridView3.Rows[4].Cells["设备名称"].Value = deviceName;
+                    f.dataGridView3.Rows[4].Cells["采集值1"].Value = collectDataName1 + ":  " + collectData1;
+                    f.dataGridView3.Rows[4].Cells["采集值2"].Value = collectDataName2 + ":  " + collectData2;
+                    f.dataGridView3.Rows[4].Cells["采集值3"].Value = collectDataName3 + ":  " + collectData3;
+                    f.dataGridView3.Rows[4].Cells["采集时间"].Value = time.ToString("yyyy-MM-dd HH:mm:ss");
                     break;
             }
         }

@@ -9,7 +9,6 @@ namespace FenleRia {
     /// <summary>
     /// The main interface for outputing data.
     /// </summary>
-    [System.Runtime.InteropServices.ComVisible(true)]
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
     public partial class Main : Form {
         /// <summary>

@@ -13,7 +13,7 @@ using Steema.TeeChart;
 
 namespace FenleRia
 {
-    [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust"), System.Runtime.InteropServices.ComVisible(true)]
+    [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
     public partial class Main : System.Windows.Forms.Form
     {
 

@@ -7,16 +7,9 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 namespace FenleRia
 {
-    [ComVisible(true)]
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
     public partial class Main : Form
     {
-        [DllImport("user32.dll", EntryPoint = "SendMessage")]
-
-        private static extern int SendMessage(IntPtr hWnd, uint Msg, int wParam, int lParam);
-
-        private bool changedCDOM = false;
-
         /// <summary>
         /// Shows a hover label with time, chlorophyll, turbidity and temperature for the chart
         /// point nearest the cursor. lblMulti is used when changedCDOM is false and lblMultiB when
@@ -186,26 +179,6 @@ namespace FenleRia
             catch { }
 
         }
-        public TextBox txtBIP;
-        public Label canBConnect;
-        private Label lblDO;
-        private Label lblADL;
-        private Label lblCTD;
-        private Label lblMultiB;
-        private Label lblMulti;
-        public Steema.TeeChart.TChart picMultiPara;
-        public Button Ch5Open;
-        public Button Ch5Close;
-        public Button Ch4Open;
-        public Button Ch4Close;
-        public Button Ch3Open;
-        public Button Ch3Close;
-        public TextBox txtBCh5Logo;
-        public TextBox txtBCh5Status;
-        public TextBox txtBCh4Logo;
-        public TextBox txtBCh4Status;
-        public TextBox txtBCh3Logo;
-        public TextBox txtBCh3Status;
 
         /// <summary>
         /// Sends the channel 3 power-on command to the junction box whose IP is typed in txtBIP. It

@@ -212,7 +212,7 @@ namespace FenleRia
 								// waiting Delay(2), so there are at most three sends before
 								// failure is reported.
 								_3ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
-								bool flag4 = this.Delay(1);
+								bool flag4 = Main.Delay(1);
 								// If Delay returns false, nothing is shown and the status fields
 								// stay unchanged; the loop still stops at the break.
 								if (flag4)
@@ -231,7 +231,7 @@ namespace FenleRia
 									else
 									{
 										_3ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
-										this.Delay(2);
+										Main.Delay(2);
 										bool flag6 = _3ReceieveMsgClass.flagOnHighB1 == 1;
 										if (flag6)
 										{
@@ -246,7 +246,7 @@ namespace FenleRia
 										else
 										{
 											_3ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
-											this.Delay(2);
+											Main.Delay(2);
 											bool flag7 = _3ReceieveMsgClass.flagOnHighB1 == 1;
 											if (flag7)
 											{
@@ -326,7 +326,7 @@ namespace FenleRia
 							if (flag3)
 							{
 								_3ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
-								bool flag4 = this.Delay(1);
+								bool flag4 = Main.Delay(1);
 								if (flag4)
 								{
 									bool flag5 = _3ReceieveMsgClass.flagOnHighPower == 1;
@@ -343,7 +343,7 @@ namespace FenleRia
 									else
 									{
 										_3ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
-										this.Delay(2);
+										Main.Delay(2);
 										bool flag6 = _3ReceieveMsgClass.flagOnHighPower == 1;
 										if (flag6)
 										{
@@ -358,7 +358,7 @@ namespace FenleRia
 										else
 										{
 											_3ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
-											this.Delay(2);
+											Main.Delay(2);
 											bool flag7 = _3ReceieveMsgClass.flagOnHighPower == 1;
 											if (flag7)
 											{
@@ -432,7 +432,7 @@ namespace FenleRia
 							if (flag3)
 							{
 								_3ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
-								bool flag4 = this.Delay(1);
+								bool flag4 = Main.Delay(1);
 								if (flag4)
 								{
 									bool flag5 = _3ReceieveMsgClass.flagOffHighPower == 1;
@@ -452,7 +452,7 @@ namespace FenleRia
 									else
 									{
 										_3ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
-										this.Delay(2);
+										Main.Delay(2);
 										bool flag6 = _3ReceieveMsgClass.flagOffHighPower == 1;
 										if (flag6)
 										{
@@ -476,7 +476,7 @@ namespace FenleRia
 										else
 										{
 											_3ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
-											this.Delay(2);
+											Main.Delay(2);
 											bool flag7 = _3ReceieveMsgClass.flagOffHighPower == 1;
 											if (flag7)
 											{
@@ -565,7 +565,7 @@ namespace FenleRia
 							if (flag3)
 							{
 								_3ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
-								bool flag4 = this.Delay(1);
+								bool flag4 = Main.Delay(1);
 								if (flag4)
 								{
 									bool flag5 = _3ReceieveMsgClass.flagOffHighB1 == 1;
@@ -585,7 +585,7 @@ namespace FenleRia
 									else
 									{
 										_3ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
-										this.Delay(2);
+										Main.Delay(2);
 										bool flag6 = _3ReceieveMsgClass.flagOffHighB1 == 1;
 										if (flag6)
 										{
@@ -603,7 +603,7 @@ namespace FenleRia
 										else
 										{
 											_3ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
-											this.Delay(2);
+											Main.Delay(2);
 											bool flag7 = _3ReceieveMsgClass.flagOffHighB1 == 1;
 											if (flag7)
 											{
@@ -679,7 +679,7 @@ namespace FenleRia
 							if (flag3)
 							{
 								_3ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
-								bool flag4 = this.Delay(1);
+								bool flag4 = Main.Delay(1);
 								if (flag4)
 								{
 									bool flag5 = _3ReceieveMsgClass.flagOnHighB2 == 1;
@@ -696,7 +696,7 @@ namespace FenleRia
 									else
 									{
 										_3ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
-										this.Delay(2);
+										Main.Delay(2);
 										bool flag6 = _3ReceieveMsgClass.flagOnHighB2 == 1;
 										if (flag6)
 										{
@@ -711,7 +711,7 @@ namespace FenleRia
 										else
 										{
 											_3ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
-											this.Delay(2);
+											Main.Delay(2);
 											bool flag7 = _3ReceieveMsgClass.flagOnHighB2 == 1;
 											if (flag7)
 											{
@@ -784,7 +784,7 @@ namespace FenleRia
 							if (flag3)
 							{
 								_3ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
-								bool flag4 = this.Delay(1);
+								bool flag4 = Main.Delay(1);
 								if (flag4)
 								{
 									bool flag5 = _3ReceieveMsgClass.flagOffHighB2 == 1;
@@ -804,7 +804,7 @@ namespace FenleRia
 									else
 									{
 										_3ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
-										this.Delay(2);
+										Main.Delay(2);
 										bool flag6 = _3ReceieveMsgClass.flagOffHighB2 == 1;
 										if (flag6)
 										{
@@ -822,7 +822,7 @@ namespace FenleRia
 										else
 										{
 											_3ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
-											this.Delay(2);
+											Main.Delay(2);
 											bool flag7 = _3ReceieveMsgClass.flagOffHighB2 == 1;
 											if (flag7)
 											{

@@ -1,4 +1,3 @@
-using HF.MySQL;
 using System;
 using System.ComponentModel;
 using System.Drawing;

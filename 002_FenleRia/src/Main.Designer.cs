@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 namespace FenleRia
 {
     [System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
-    [ComVisible(true)]
     public partial class Main : Form
     {
         /// <summary>

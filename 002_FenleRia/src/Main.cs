@@ -113,7 +113,25 @@ namespace FenleRia
         /// Created with the SerialPort default settings. It is not opened in the constructor.
         /// </summary>
         System.IO.Ports.SerialPort sp1 = new System.IO.Ports.SerialPort();
-        private System.ComponentModel.IContainer components = null;
+
+        //定时器：存储快照、溶解氧采集指令、叶绿素浊度采集指令、清洁指令（Main_Load中设置并启动）
+        System.Timers.Timer Timer_Storage = new System.Timers.Timer();
+        System.Timers.Timer Timer_Command = new System.Timers.Timer();
+        System.Timers.Timer Timer_ChlTur = new System.Timers.Timer();
+        System.Timers.Timer Timer_Clean = new System.Timers.Timer();
+
+        public static int mark = 0;                 //programconfig.sign，1时水下控制板指令有效
+        public static int draw1000flag = 0;         //接驳盒曲线初始绘制完成后为1
+        public static int draw1000SensorFlag = 0;   //传感器曲线初始绘制完成后为1
+
+        /// <summary>
+        /// 查询结果第一行中该列的值，无结果时为null
+        /// </summary>
+        public static string getCode(string sql, string column)
+        {
+            System.Data.DataTable dt = SqlHelper.ExecuteDataTable(sql);
+            return dt.Rows.Count > 0 ? dt.Rows[0][column].ToString() : null;
+        }
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.Panel pnlTop;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
@@ -601,15 +619,15 @@ namespace FenleRia
             // Each of the three listener objects takes this form so it can update controls on it;
             // they are created and started one at a time, and if a start call throws, the
             // constructor stops there and the form is never shown.
-            exp = new Main._1MySerClass(this);
+            exp = new _1MySerClass(this);
             exp.StartListener();
             // This second listener handles upgrade communication and echo control. It is started
             // right after creation, so it can receive before the window is maximised or shown.
-            exp2 = new Main._1MySerClass2(this);
+            exp2 = new _1MySerClass2(this);
             exp2.StartListener();
             // This third listener handles upgrade communication for data collection. It is started
             // the same way, still before the form has a window handle.
-            exp3 = new Main._1MySerClass3(this);
+            exp3 = new _1MySerClass3(this);
             exp3.StartListener();
 
             //放大到全屏
@@ -617,10 +635,10 @@ namespace FenleRia
             // The three monitoring clients are only constructed here and are not connected, unlike
             // the listeners above. Anything that uses expDO, expChlTur or expClean must open their
             // links itself.
-            expDO = new Main._4MyClientClass2();
-            expChlTur = new Main._4MyClientClass2();
+            expDO = new _4MyClientClass2();
+            expChlTur = new _4MyClientClass2();
   
-            expClean = new Main._4MyClientClass2();
+            expClean = new _4MyClientClass2();
 
             // The link to the upstream return server is created last and connects at once. The
             // call runs inside the constructor, so while it waits, the form cannot finish loading.

@@ -9,7 +9,6 @@ using System.Security.Permissions;
 
 namespace FenleRia
 {
-    [System.Runtime.InteropServices.ComVisible(true)]
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
     public partial class Main : Form
     {

@@ -1,4 +1,3 @@
-using AxTeeChart;
 using System.IO.Ports;
 using System.Windows.Forms;
 using Steema.TeeChart.Tools;

@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using FenleRia;
+using Xunit;
+
+namespace FenleRia.Tests
+{
+    /// <summary>
+    /// Starts the program once, as its entry point does, on a UI thread of its own, from the folder
+    /// that holds its settings; every test of the collection then works on that one window.
+    /// </summary>
+    public class AppFixture
+    {
+        public Main Form { get; private set; }
+
+        public AppFixture()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            Thread ui = new Thread(() => typeof(Main).Assembly.EntryPoint.Invoke(null, null));
+            ui.IsBackground = true;
+            ui.Start();
+            DateTime until = DateTime.Now.AddSeconds(60);
+            while (Form == null || !Form.IsHandleCreated)
+            {
+                if (DateTime.Now > until) throw new TimeoutException("main window did not open");
+                Thread.Sleep(200);
+                if (Application.OpenForms.Count > 0) Form = Application.OpenForms[0] as Main;
+            }
+            Thread.Sleep(2000);
+        }
+
+        /// <summary>Runs f on the window's thread and returns its result.</summary>
+        public T Ui<T>(Func<T> f) { return (T)Form.Invoke(f); }
+
+        public object Field(string name) { return Ui(() => typeof(Main).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form)); }
+
+        public string Text(string control) { return Ui(() => ((Control)typeof(Main).GetField(control, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form)).Text); }
+
+        /// <summary>Waits until the condition holds, up to the given seconds.</summary>
+        public static bool WaitFor(Func<bool> condition, int seconds = 10)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < until)
+            {
+                try { if (condition()) return true; } catch { }
+                Thread.Sleep(200);
+            }
+            return false;
+        }
+
+        public static DataTable Query(string sql) { return SqlHelper.ExecuteDataTable(sql); }
+    }
+
+    [CollectionDefinition("app")]
+    public class AppCollection : ICollectionFixture<AppFixture> { }
+
+    /// <summary>Frames as the devices send them (../shared/DEVICES.md).</summary>
+    public static class Frames
+    {
+        /// <summary>A data-collector frame: 55AA, srcId, deviceId, time, package number, length, CRC32, payload, 23.</summary>
+        public static byte[] Collector(ushort srcId, ushort deviceId, byte[] payload, DateTime time, bool badCrc = false)
+        {
+            byte[] frame = new byte[52 + payload.Length + 1];
+            frame[0] = 0x55; frame[1] = 0xAA;
+            frame[2] = (byte)(srcId >> 8); frame[3] = (byte)srcId;
+            frame[4] = (byte)(deviceId >> 8); frame[5] = (byte)deviceId;
+            Encoding.ASCII.GetBytes(time.ToString("yyyy:MM:dd:HH:mm:ss:fff")).CopyTo(frame, 6);
+            frame[32] = 1;
+            frame[33] = (byte)(frame.Length >> 24); frame[34] = (byte)(frame.Length >> 16); frame[35] = (byte)(frame.Length >> 8); frame[36] = (byte)frame.Length;
+            uint crc = CRC32.GetCrc32(new byte[] { 0x55, 0xAA, frame[50], frame[51] }) ^ (badCrc ? 1u : 0u);
+            frame[37] = (byte)(crc >> 24); frame[38] = (byte)(crc >> 16); frame[39] = (byte)(crc >> 8); frame[40] = (byte)crc;
+            payload.CopyTo(frame, 52);
+            frame[frame.Length - 1] = 0x23;
+            return frame;
+        }
+
+        /// <summary>Connects to a listener of the program and sends each message with a pause between.</summary>
+        public static TcpClient Send(int port, params byte[][] messages)
+        {
+            TcpClient client = new TcpClient("127.0.0.1", port);
+            foreach (byte[] m in messages)
+            {
+                client.GetStream().Write(m, 0, m.Length);
+                Thread.Sleep(500);
+            }
+            return client;
+        }
+    }
+}
