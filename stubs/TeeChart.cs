@@ -257,7 +257,11 @@ namespace Steema.TeeChart
             {
                 string header = string.Join(" ", Header.Lines);
                 if (Header.Visible && header.Length > 0)
-                    g.DrawString(header, font, Brushes.Black, r.Left, 5);
+                {
+                    float x = Header.Alignment == StringAlignment.Far ? r.Right - g.MeasureString(header, font).Width
+                        : Header.Alignment == StringAlignment.Center ? r.Left + (r.Width - g.MeasureString(header, font).Width) / 2 : r.Left;
+                    g.DrawString(header, font, Brushes.Black, x, 5);
+                }
                 g.DrawRectangle(axisPen, r);
                 double xMin, xMax, yMin, yMax;
                 Axes.Bottom.Range(out xMin, out xMax);

@@ -16,9 +16,6 @@ namespace FenleRia.Tests
         [Fact]
         public void StartLoadsTheDatabaseAndOpensTheThreeListeners()
         {
-            // Part6 (issue 3) wires Main_Load; until then the test runs it as the Load event would.
-            if (!((System.Timers.Timer)app.Field("Timer_Storage")).Enabled)
-                app.Ui(() => typeof(Main).GetMethod("Main_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app.Form, new object[] { app.Form, EventArgs.Empty }));
             Assert.Equal("zh-CN", app.Ui(() => System.Threading.Thread.CurrentThread.CurrentCulture.Name));
             Assert.Equal(1, Main.mark);
             Assert.Equal(36.07, _3ReceieveMsgClass2.latitude);
