@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -43,6 +44,12 @@ namespace FenleRia.Tests
 
         public string Text(string control) { return Ui(() => ((Control)typeof(Main).GetField(control, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form)).Text); }
 
+        /// <summary>Raises a control's Click as a user's click does, visible or not; call on the window's thread.</summary>
+        public void Click(string control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field(control), new object[] { EventArgs.Empty });
+        }
+
         /// <summary>Waits until the condition holds, up to the given seconds.</summary>
         public static bool WaitFor(Func<bool> condition, int seconds = 10)
         {
@@ -56,6 +63,28 @@ namespace FenleRia.Tests
         }
 
         public static DataTable Query(string sql) { return SqlHelper.ExecuteDataTable(sql); }
+
+        /// <summary>
+        /// Runs a handler on the window's thread without waiting for it, closes each message box it
+        /// opens, and returns their texts once the handler has finished.
+        /// </summary>
+        public List<string> RunClosingMessages(Action onUi, int seconds = 20)
+        {
+            List<string> texts = new List<string>();
+            IAsyncResult run = Form.BeginInvoke(onUi);
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (!run.IsCompleted && DateTime.Now < until)
+            {
+                Thread.Sleep(200);
+                foreach (Form box in Ui(() => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray()))
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.Invoke((MethodInvoker)box.Close);
+                }
+            }
+            Assert.True(run.IsCompleted, "handler still running: " + string.Join(" | ", texts));
+            return texts;
+        }
     }
 
     [CollectionDefinition("app")]

@@ -128,7 +128,7 @@ namespace FenleRia
             picEndTime.CustomFormat = "yyyy年MM月dd日 HH:mm:ss";
             picEndTime.ShowUpDown = true;
 
-            pictureType.Text = "主接驳盒通道1电压";
+            pictureType.Text = "主接驳盒后端通道1电压";
 
             lblTotal.Visible = false;
             #endregion

@@ -45,7 +45,7 @@ namespace FenleRia {
                         int x = e.X + this.picACh1.Location.X;
                         int y = e.Y + this.picACh1.Location.Y;
 
-                        Rectangle rectangle = this.picACh0.RectangleToClient(this.ClientRectangle);
+                        Rectangle rectangle = this.picACh1.RectangleToScreen(this.ClientRectangle);
                         if (rectangle.Contains(MousePosition))
                         {
                             double subX = Convert.ToDouble(this.picACh1.Series[0].GetHorizAxis.CalcPosPoint(x).ToString());
@@ -124,8 +124,8 @@ namespace FenleRia {
                     }
                     else
                     {
-                        int x = e.Location.X + this.picACh0.Location.X;
-                        int y = e.Location.Y + this.picACh0.Location.Y;
+                        int x = e.Location.X + this.picACh1.Location.X;
+                        int y = e.Location.Y + this.picACh1.Location.Y;
 
                         if (this.picACh1.RectangleToScreen(this.ClientRectangle).Contains(MousePosition))
                         {
@@ -269,8 +269,8 @@ namespace FenleRia {
                     }
                     else
                     {
-                        int x = e.X + this.picACh0.Location.X;
-                        int y = e.Y + this.picACh0.Location.Y;
+                        int x = e.X + this.picBCh1.Location.X;
+                        int y = e.Y + this.picBCh1.Location.Y;
 
                         Rectangle rectangle = this.picBCh1.RectangleToScreen(this.ClientRectangle);
                         if (rectangle.Contains(MousePosition))
@@ -283,19 +283,19 @@ namespace FenleRia {
                             // lists. The time, current and voltage for one channel must come from
                             // lists of the same family, so their indices line up.
                             string sTime = Convert.ToString(draw.arrayLSaveDate[subIntX - 1]);
-                            if (e.Location.X + this.picACh0.Location.X + this.lblBCh1.Width > this.picBCh1.Width)
+                            if (e.Location.X + this.picBCh1.Location.X + this.lblBCh1.Width > this.picBCh1.Width)
                             {
                                 x = this.picBCh1.Width - (int)(this.lblBCh1.Width * 1.5);
                             }
 
-                            if (e.Location.Y + this.picACh0.Location.Y + this.lblBCh1.Height > this.picBCh1.Height)
+                            if (e.Location.Y + this.picBCh1.Location.Y + this.lblBCh1.Height > this.picBCh1.Height)
                             {
                                 y = this.picBCh1.Height - this.lblBCh1.Height;
                             }
 
-                            if (e.Location.Y + this.picACh0.Location.Y - this.lblBCh1.Height < this.picBCh1.Location.Y)
+                            if (e.Location.Y + this.picBCh1.Location.Y - this.lblBCh1.Height < this.picBCh1.Location.Y)
                             {
-                                y = this.picACh0.Location.Y + (this.picBCh1.Height / 2);
+                                y = this.picBCh1.Location.Y + (this.picBCh1.Height / 2);
                             }
 
                             double current = Convert.ToDouble(draw.arrayLCh1Cur[subIntX - 1]);

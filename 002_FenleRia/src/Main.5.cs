@@ -63,7 +63,7 @@ namespace FenleRia
                     double yLTempnum = Convert.ToDouble(draw.arrayLTemp[n - 1]);
                     string xLTemptime = Convert.ToString(draw.arrayLSaveDate[n - 1]);
 
-                    if (draw.arrayBTemp.Count <= 1000)
+                    if (draw.arrayLTemp.Count <= 1000)
                     {
                         yLTempnum = Convert.ToDouble(draw.arrayLTemp[n - 1]);
                         xLTemptime = Convert.ToString(draw.arrayLSaveDate[n - 1]);

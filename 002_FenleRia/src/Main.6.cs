@@ -270,10 +270,9 @@ namespace FenleRia
         {
             try
             {
-                DataTable tb = new DataTable();
-                tb.Columns.Add("srvIP");
-                tb.Columns.Add("srvPort");
-                DataRow row = tb.NewRow();
+                DataSet ds = new DataSet();
+                ds.ReadXml(@".\IPandPortConfig.xml");
+                DataRow row = ds.Tables[0].Rows[0];
                 // Whitespace-only input counts as empty. The check stops the handler before any
                 // XML is written.
                 if (txtDataCollectIP.Text.Trim().Length <= 0 || txtDataCollectPort.Text.Trim().Length <= 0)
@@ -289,14 +288,11 @@ namespace FenleRia
                         row["srvIP"] = txtDataCollectIP.Text.Trim();
                         row["srvPort"] = txtDataCollectPort.Text.Trim();
                         // The result is thrown away. The call only makes a non-numeric or
-                        // too-large port throw before the row is added, so the catch logs the
-                        // error and no config file is written.
+                        // too-large port throw before the file is written, so the catch logs the
+                        // error and the config file stays as it was.
                         Convert.ToInt32(txtDataCollectPort.Text.Trim());
-                        tb.Rows.Add(row);
-                        DataSet ds = new DataSet();
-                        ds.Tables.Add(tb);
-                        // The relative path resolves against the process working directory, and
-                        // each save overwrites the previous file with a single srvIP/srvPort row.
+                        // The relative path resolves against the process working directory; the
+                        // save keeps the file's other settings (ECSSrvIP, ECSSrvPort).
                         ds.WriteXml(@".\IPandPortConfig.xml");
                         MessageBox.Show("配置成功！");
                     }
@@ -425,12 +421,12 @@ namespace FenleRia
                     }
                     else
                     {
-                        int mX = e.X + pnlDO1.Location.X;
-                        int mY = e.Y + pnlDO1.Location.Y;
-                        // The mouse is tested in screen coordinates against the panel's rectangle.
+                        int mX = e.X + picPH.Location.X;
+                        int mY = e.Y + picPH.Location.Y;
+                        // The mouse is tested in screen coordinates against the chart's rectangle.
                         // When it leaves, the label is hidden rather than left showing a stale
                         // value.
-                        Rectangle formRectangle = pnlDO1.RectangleToScreen(this.ClientRectangle);
+                        Rectangle formRectangle = picPH.RectangleToScreen(this.ClientRectangle);
                         Point mP = Control.MousePosition;
                         if (formRectangle.Contains(mP))
                         {

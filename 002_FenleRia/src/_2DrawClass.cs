@@ -276,7 +276,7 @@ namespace FenleRia
                 this.drawdata[arrayIndex - 1 + 3, drawDataIndex] = voltage1;
                 this.drawdata[arrayIndex - 1 + 4, drawDataIndex] = current2;
                 this.drawdata[arrayIndex - 1 + 5, drawDataIndex] = voltage2;
-                this.drawdata[arrayIndex - 1 + 10, drawDataIndex] = temp;
+                this.drawdata[arrayIndex - 1 + 6, drawDataIndex] = temp;
                 this.drawdataTime[arrayIndex - 1, drawDataIndex] = datatime;//将时间点放在时间数据点数组中
                 //记录下一次存储数据的起始位置
                 this.drawIndex[arrayIndex - 1, 0] = (++drawDataIndex) % 1000;

@@ -1,0 +1,100 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Steema.TeeChart;
+using Xunit;
+
+namespace FenleRia.Tests
+{
+    /// <summary>Each test fails on the slip that issue 11 names.</summary>
+    [Collection("app")]
+    public class SlipTests
+    {
+        private readonly AppFixture app;
+        public SlipTests(AppFixture fixture) { app = fixture; }
+
+        [Fact]
+        public void SavingTheControlBoardAddressKeepsTheUpstreamServerSettings()
+        {
+            string saved = File.ReadAllText("IPandPortConfig.xml");
+            try
+            {
+                app.Ui(() => { ((TextBox)app.Field("txtDataCollectIP")).Text = "127.0.0.1"; ((TextBox)app.Field("txtDataCollectPort")).Text = "8011"; return 0; });
+                Assert.Contains("配置成功！", app.RunClosingMessages(() => app.Click("button1")));
+                DataSet ds = new DataSet();
+                ds.ReadXml(".\\IPandPortConfig.xml");
+                DataRow row = ds.Tables[0].Rows[0];
+                Assert.Equal("8011", row["srvPort"]);
+                Assert.Equal("127.0.0.1", row["ECSSrvIP"]);
+                Assert.Equal("8020", row["ECSSrvPort"]);
+            }
+            finally { File.WriteAllText("IPandPortConfig.xml", saved); }
+        }
+
+        [Fact]
+        public void MainBoxTemperatureKeepsItsRowOnceTheRingWraps()
+        {
+            object drawExp = app.Form.drawExp;
+            FieldInfo data = drawExp.GetType().GetField("drawdata", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo index = drawExp.GetType().GetField("drawIndex", BindingFlags.Instance | BindingFlags.NonPublic);
+            app.Ui(() =>
+            {
+                while (((int[,])index.GetValue(drawExp))[0, 1] < 1000)
+                    app.Form.drawExp.refreshDrawHighStsArray("2026/12/14 0:00:00", 1, 12, 1, 12, 1, 12, 20, 1, app.Form);
+                return 0;
+            });
+            int slot = ((int[,])index.GetValue(drawExp))[0, 0];
+            double beside = ((double[,])data.GetValue(drawExp))[10, slot];
+            app.Ui(() => { app.Form.drawExp.refreshDrawHighStsArray("2026/12/14 0:00:01", 1, 12, 1, 12, 1, 12, 23.5, 1, app.Form); return 0; });
+            double[,] rows = (double[,])data.GetValue(drawExp);
+            Assert.Equal(23.5, rows[6, slot]);
+            Assert.Equal(beside, rows[10, slot]);
+        }
+
+        [Fact]
+        public void TemperatureHoverPast1000ReadingsShowsThePointUnderTheMouse()
+        {
+            ArrayList temps = (ArrayList)draw.arrayLTemp.Clone(), dates = (ArrayList)draw.arrayLSaveDate.Clone();
+            try
+            {
+                draw.arrayLTemp.Clear(); draw.arrayLSaveDate.Clear();
+                for (int i = 0; i < 1500; i++) { draw.arrayLTemp.Add(i); draw.arrayLSaveDate.Add("t" + i); }
+                TChart chart = (TChart)app.Field("picTemp");
+                string text = app.Ui(() =>
+                {
+                    ((TabControl)app.Field("mainInfo")).SelectedTab = (TabPage)app.Field("tabPage5");
+                    chart.Series[0].Clear();
+                    for (int x = 1; x <= 1000; x++) chart.Series[0].Add(x, 20);
+                    // The leftmost plotted point: x = 1 on the axis, the oldest of the newest 1000 readings.
+                    Point at = new Point(60, chart.Height / 2);
+                    Cursor.Position = chart.PointToScreen(at);
+                    typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.None, 0, at.X, at.Y, 0) });
+                    return ((Label)app.Field("lblTemp")).Text;
+                });
+                Assert.Equal("Time:t500\nTemp:500℃", text);
+            }
+            finally
+            {
+                draw.arrayLTemp.Clear(); draw.arrayLTemp.AddRange(temps);
+                draw.arrayLSaveDate.Clear(); draw.arrayLSaveDate.AddRange(dates);
+            }
+        }
+
+        [Fact]
+        public void HistoryChartDrawsItsDefaultType()
+        {
+            SqlHelper.ExecuteNonQuery("delete from seafloor_jBHighStsData");
+            SqlHelper.ExecuteNonQuery("insert into seafloor_jBHighStsData (statusType, bVol1, saveDate, isDelete) values ('主接驳盒状态', '11.5', @t, 0)",
+                new MySql.Data.MySqlClient.MySqlParameter("@t", DateTime.Now.AddHours(-1)));
+            TChart chart = (TChart)app.Field("totalPic");
+            app.Ui(() => { app.Click("button6"); return 0; });
+            Assert.Equal(1, chart.Series[0].Count);
+            Assert.Equal(11.5, chart.Series[0].YValues[0]);
+        }
+    }
+}
