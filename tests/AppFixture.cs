@@ -24,6 +24,11 @@ namespace FenleRia.Tests
         public AppFixture()
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            // The readout font is loaded from beside the entry program, here the test host.
+            string font = Path.Combine(Application.StartupPath, "digifaw.ttf");
+            if (!File.Exists(font)) File.Copy("digifaw.ttf", font);
+            SqlHelper.initCon();
+            Seed();
             Thread ui = new Thread(() => typeof(Main).Assembly.EntryPoint.Invoke(null, null));
             ui.IsBackground = true;
             ui.Start();
@@ -35,6 +40,16 @@ namespace FenleRia.Tests
                 if (Application.OpenForms.Count > 0) Form = Application.OpenForms[0] as Main;
             }
             Thread.Sleep(2000);
+        }
+
+        /// <summary>The stored alarms and values the start shows (issue 4).</summary>
+        private static void Seed()
+        {
+            foreach (string table in new[] { "seafloor_jBFaultData", "seafloor_srcFaultData", "seafloor_srcSensorData" })
+                SqlHelper.ExecuteNonQuery("delete from " + table);
+            SqlHelper.ExecuteNonQuery("insert into seafloor_jBFaultData (faultType, faultData, saveDate, collectRawInfo, isDelete) values ('通道2电流超上限', '02.500', now(), '$Error+01+CurB+AH+02.500#', 0)");
+            SqlHelper.ExecuteNonQuery("insert into seafloor_srcFaultData (srcId, srcInfoCode, srcInfoName, collectDate, saveDate, faultData, isDelete) values ('0001', '4031', '通道3电流超上限', now(), now(), 'XYZ123', 0)");
+            SqlHelper.ExecuteNonQuery("insert into seafloor_srcSensorData (srcId, deviceId, sensorType, collectData, collectData1, collectData2, collectData3, collectDate, saveDate, isDelete) values ('0001', '0004', 'CTD', '42.10', '15.20', '03.40', '31.00', now(), now(), 0)");
         }
 
         /// <summary>Runs f on the window's thread and returns its result.</summary>

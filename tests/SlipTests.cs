@@ -89,7 +89,7 @@ namespace FenleRia.Tests
         public void HistoryChartDrawsItsDefaultType()
         {
             SqlHelper.ExecuteNonQuery("delete from seafloor_jBHighStsData");
-            SqlHelper.ExecuteNonQuery("insert into seafloor_jBHighStsData (statusType, bVol1, saveDate, isDelete) values ('主接驳盒状态', '11.5', @t, 0)",
+            SqlHelper.ExecuteNonQuery("insert into seafloor_jBHighStsData (statusType, fVol, fCur, bVol1, bCur1, bVol2, bCur2, temp, saveDate, isDelete) values ('主接驳盒状态', '12', '1', '11.5', '1', '12', '1', '20', @t, 0)",
                 new MySql.Data.MySqlClient.MySqlParameter("@t", DateTime.Now.AddHours(-1)));
             TChart chart = (TChart)app.Field("totalPic");
             app.Ui(() => { app.Click("button6"); return 0; });

@@ -644,7 +644,7 @@ namespace FenleRia
             {
                 // Draws the 1-based row number in the row header. The X offset of 20 here and 7 in
                 // dgwData are per-grid layout values.
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 6);
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), (e.InheritedRowStyle.Font ?? ((DataGridView)sender).DefaultCellStyle.Font), b, e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 6);
             }
         }
 
@@ -657,7 +657,7 @@ namespace FenleRia
                 color = this.dgwData.RowHeadersDefaultCellStyle.ForeColor;
             using (SolidBrush b = new SolidBrush(color))
             {
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 7, e.RowBounds.Location.Y + 6);
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), (e.InheritedRowStyle.Font ?? ((DataGridView)sender).DefaultCellStyle.Font), b, e.RowBounds.Location.X + 7, e.RowBounds.Location.Y + 6);
             }
         }
         #endregion

@@ -732,7 +732,7 @@ namespace FenleRia
             {
                 // The text is drawn at a 20 px, 6 px offset from the row's top-left corner, so the
                 // number sits inside the header cell.
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, brush, (float)(e.RowBounds.Location.X + 20), (float)(e.RowBounds.Location.Y + 6));
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), (e.InheritedRowStyle.Font ?? ((DataGridView)sender).DefaultCellStyle.Font), brush, (float)(e.RowBounds.Location.X + 20), (float)(e.RowBounds.Location.Y + 6));
             }
         }
         #region // for CH1 and CH2

@@ -383,7 +383,7 @@ namespace FenleRia
                 // The displayed number is the 0-based row index plus one, placed 20 px right of
                 // and 6 px below the row's top-left corner.
                 e.Graphics.DrawString((e.RowIndex + 1).ToString(),
-                    e.InheritedRowStyle.Font, b,
+                    (e.InheritedRowStyle.Font ?? ((DataGridView)sender).DefaultCellStyle.Font), b,
                     e.RowBounds.Location.X + 20,
                     e.RowBounds.Location.Y + 6);
             }

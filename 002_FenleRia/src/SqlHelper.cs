@@ -22,12 +22,13 @@ namespace FenleRia
             connStr = ds.Tables[0].Rows[0]["connStr"].ToString();
         }
 
-        public static DataTable ExecuteDataTable(string sql)
+        public static DataTable ExecuteDataTable(string sql, params MySqlParameter[] parameters)
         {
             DataTable dt = new DataTable();
             using (MySqlConnection con = new MySqlConnection(connStr))
             using (MySqlDataAdapter da = new MySqlDataAdapter(sql, con))
             {
+                da.SelectCommand.Parameters.AddRange(parameters);
                 da.Fill(dt);
             }
             return dt;
