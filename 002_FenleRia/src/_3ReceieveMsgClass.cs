@@ -871,6 +871,9 @@ namespace FenleRia
                 GC.Collect();
 
             }
+            catch (ThreadAbortException)  //线程结束时的Abort不是断开，不再报告
+            {
+            }
             catch (SocketException e)
             {
                 chat = false;

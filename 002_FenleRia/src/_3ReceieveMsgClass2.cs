@@ -475,6 +475,9 @@ namespace FenleRia
                 System.Threading.Thread.CurrentThread.Abort();
                 GC.Collect();
             }
+            catch (ThreadAbortException)  //线程结束时的Abort不是断开，不再报告
+            {
+            }
             catch (System.Net.Sockets.SocketException e)
             {
                 success = false;
