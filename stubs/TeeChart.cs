@@ -137,10 +137,10 @@ namespace Steema.TeeChart
             double lo = double.MaxValue, hi = double.MinValue;
             foreach (Series s in chart.Series)
                 if (s.Visible)
-                    for (int i = 0; i < s.Count; i++)
+                    foreach (PointF? p in s.Snapshot())
                     {
-                        if (s.IsNull(i)) continue;
-                        double v = horizontal ? s.XValues[i] : s.YValues[i];
+                        if (!p.HasValue) continue;
+                        double v = horizontal ? p.Value.X : p.Value.Y;
                         lo = Math.Min(lo, v); hi = Math.Max(hi, v);
                     }
             if (lo > hi) { lo = 0; hi = 1; }
@@ -279,10 +279,10 @@ namespace Steema.TeeChart
                     using (Pen p = new Pen(s.Color, 1))
                     {
                         Point? last = null;
-                        for (int i = 0; i < s.Count; i++)
+                        foreach (PointF? v in s.Snapshot())
                         {
-                            if (s.IsNull(i)) { last = null; continue; }
-                            Point pt = new Point(Axes.Bottom.CalcPosValue(s.XValues[i]), Axes.Left.CalcPosValue(s.YValues[i]));
+                            if (!v.HasValue) { last = null; continue; }
+                            Point pt = new Point(Axes.Bottom.CalcPosValue(v.Value.X), Axes.Left.CalcPosValue(v.Value.Y));
                             if (last.HasValue) g.DrawLine(p, last.Value, pt);
                             last = pt;
                         }
@@ -326,7 +326,7 @@ namespace Steema.TeeChart.Styles
         public double this[int index]
         {
             get { return Items[index]; }
-            set { Items[index] = value; series.Changed(); }
+            set { lock (series.SyncRoot) Items[index] = value; series.Changed(); }
         }
     }
 
@@ -363,6 +363,7 @@ namespace Steema.TeeChart.Styles
         }
 
         internal TChart Chart { get; set; }
+        internal object SyncRoot { get { return nulls; } }
         public string Title { get; set; } = "";
         public Color Color { get; set; } = Color.Blue;
         public bool ColorEach { get; set; }
@@ -402,13 +403,26 @@ namespace Steema.TeeChart.Styles
         /// <summary>Makes point index null; an index past the last point changes nothing.</summary>
         public void SetNull(int index)
         {
-            if (index >= 0 && index < nulls.Count) nulls[index] = true;
+            lock (nulls)
+                if (index >= 0 && index < nulls.Count) nulls[index] = true;
             Changed();
         }
 
         public bool IsNull(int index)
         {
             return index < nulls.Count && nulls[index];
+        }
+
+        /// <summary>The points as they are now, a null point as null; safe while another thread adds.</summary>
+        internal PointF?[] Snapshot()
+        {
+            lock (nulls)
+            {
+                PointF?[] points = new PointF?[nulls.Count];
+                for (int i = 0; i < points.Length; i++)
+                    if (!nulls[i]) points[i] = new PointF((float)XValues.Items[i], (float)YValues.Items[i]);
+                return points;
+            }
         }
 
         public void BeginUpdate() { updating++; }

@@ -433,6 +433,7 @@ namespace FenleRia
         public static void listData(DataTable dt, Main f)
         {
             f.dgwData.Columns.Clear();
+            platformStatus.fitRowsToFont(f.dgwData);
             f.dgwData.DataSource = dt;
             //表头居中
             f.dgwData.ColumnHeadersDefaultCellStyle.Alignment =

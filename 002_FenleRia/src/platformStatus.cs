@@ -153,7 +153,7 @@ namespace FenleRia
         }
 
         /// <summary>
-        /// 给表格三列（列名即标题）和固定的行数，行高与标题高按字体
+        /// 给表格三列（列名即标题）和固定的行数
         /// </summary>
         private static void prepareGrid(DataGridView dgv, int rows, string name, string value, string time)
         {
@@ -162,10 +162,18 @@ namespace FenleRia
             dgv.Columns.Add(value, value);
             dgv.Columns.Add(time, time);
             dgv.AllowUserToAddRows = false;
+            fitRowsToFont(dgv);
+            dgv.Rows.Add(rows);
+        }
+
+        /// <summary>
+        /// 行高与标题高按字体设置（Mono不在比字体矮的单元格中绘制文字，其自动行高也偏矮）
+        /// </summary>
+        public static void fitRowsToFont(DataGridView dgv)
+        {
             dgv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             dgv.ColumnHeadersHeight = dgv.ColumnHeadersDefaultCellStyle.Font.Height + 6;
             dgv.RowTemplate.Height = dgv.DefaultCellStyle.Font.Height + 6;
-            dgv.Rows.Add(rows);
         }
 
         private static void fillRow(DataGridViewRow row, object name, object value, object time)
