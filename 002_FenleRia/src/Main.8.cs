@@ -909,6 +909,8 @@ namespace FenleRia
 						// only by the close branch.
 						this.cbSerial.Enabled = false;
 						this.sp1.Open();
+						if (Type.GetType("Mono.Runtime") != null)  //Mono的SerialPort不触发DataReceived，由轮询线程代为调用
+							new Thread(this.PollSerialForMono) { IsBackground = true }.Start();
 						this.btnSwitch.Text = "关闭";
 						this.btnSwitch.BackColor = Color.Red;
 						this.btnSwitch.ForeColor = Color.White;
@@ -927,6 +929,19 @@ namespace FenleRia
 					this.btnSwitch.BackColor = Color.FromArgb(0, 192, 0);
 					this.btnSwitch.ForeColor = Color.White;
 				}
+			}
+		}
+
+		/// <summary>
+		/// 串口打开期间，有数据到达时调用sp1_DataReceived
+		/// </summary>
+		private void PollSerialForMono()
+		{
+			while (this.sp1.IsOpen)
+			{
+				if (this.sp1.BytesToRead > 0)
+					this.sp1_DataReceived(this.sp1, null);
+				Thread.Sleep(100);
 			}
 		}
 
