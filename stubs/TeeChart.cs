@@ -266,8 +266,8 @@ namespace Steema.TeeChart
                 double xMin, xMax, yMin, yMax;
                 Axes.Bottom.Range(out xMin, out xMax);
                 Axes.Left.Range(out yMin, out yMax);
-                g.DrawString(yMax.ToString("0.##"), font, Brushes.Black, 2, r.Top - 6);
-                g.DrawString(yMin.ToString("0.##"), font, Brushes.Black, 2, r.Bottom - 6);
+                g.DrawString(yMax.ToString("0.##"), font, Brushes.Black, 2, r.Top);
+                g.DrawString(yMin.ToString("0.##"), font, Brushes.Black, 2, r.Bottom - 12);
                 g.DrawString(xMin.ToString("0.##"), font, Brushes.Black, r.Left, r.Bottom + 3);
                 g.DrawString(xMax.ToString("0.##"), font, Brushes.Black, r.Right - 30, r.Bottom + 3);
                 g.DrawString(Axes.Left.Title.Caption, font, Brushes.Black, 2, r.Top + r.Height / 2);
@@ -367,7 +367,8 @@ namespace Steema.TeeChart.Styles
         public string Title { get; set; } = "";
         public Color Color { get; set; } = Color.Blue;
         public bool ColorEach { get; set; }
-        public bool Visible { get; set; } = true;
+        private bool visible = true;
+        public bool Visible { get { return visible; } set { visible = value; Changed(); } }
         public bool ShowInLegend { get; set; } = true;
         public ChartBrush Brush { get; } = new ChartBrush();
         public SeriesMarks Marks { get; } = new SeriesMarks();
