@@ -30,7 +30,7 @@ namespace FenleRia
         /// Client for the upstream return link. It connects in the constructor right after it is
         /// created.
         /// </summary>
-        private ECSSocket exp4; //407回传通讯程序
+        internal ECSSocket exp4; //407回传通讯程序
         //指定当前进程创建的顶层窗口的父窗口。
         //nChildhwnd，我们想要改变父窗口的窗口句柄，nNewParenthwnd，将要成为窗口的新的父窗口的句柄
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetParent")]
