@@ -105,6 +105,66 @@ namespace FenleRia.Tests
     [CollectionDefinition("app")]
     public class AppCollection : ICollectionFixture<AppFixture> { }
 
+    /// <summary>
+    /// A device or server on this machine: records what the program sends it and, while Ack is on,
+    /// answers each message with Reply's bytes (null: no answer).
+    /// </summary>
+    public class Peer
+    {
+        public readonly System.Collections.Concurrent.ConcurrentQueue<string> Received = new System.Collections.Concurrent.ConcurrentQueue<string>();
+        public volatile bool Ack = true;
+        public Func<byte[], byte[]> Reply;
+
+        /// <summary>Answers box B's and the control board's commands as they do (DEVICES.md).</summary>
+        public static Peer Acknowledging()
+        {
+            return new Peer
+            {
+                Reply = m =>
+                {
+                    string c = Encoding.ASCII.GetString(m);
+                    string r = c.StartsWith("$SET+01+Cur") ? "$Set SIIM" + ("ABCDE".IndexOf(c[11]) + 1) + " Current and Voltage Alarm Data Interval OK!#"
+                        : c.StartsWith("$SET+01+SIIM") && c.EndsWith("+Power12V#") ? "$SIIM" + c[12] + " Power 12V OK!#"
+                        : c.StartsWith("$SET+01+SIIM") && c.EndsWith("+Close#") ? "$SIIM" + c[12] + " Power Close!#" : null;
+                    return r == null ? null : Encoding.ASCII.GetBytes(r);
+                }
+            };
+        }
+
+        public void Start(Socket socket)
+        {
+            new Thread(() =>
+            {
+                try
+                {
+                    byte[] buf = new byte[4096];
+                    int n;
+                    while ((n = socket.Receive(buf)) > 0)
+                    {
+                        byte[] m = buf.Take(n).ToArray();
+                        Received.Enqueue(m[0] < 0x20 ? BitConverter.ToString(m).Replace("-", "") : Encoding.ASCII.GetString(m));
+                        byte[] r = Ack ? Reply(m) : null;
+                        if (r != null) socket.Send(r);
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Listens on 127.0.0.1:port and serves every link; stop the listener when done.</summary>
+        public TcpListener Listen(int port)
+        {
+            TcpListener listener = new TcpListener(System.Net.IPAddress.Loopback, port);
+            listener.Start();
+            new Thread(() =>
+            {
+                try { while (true) Start(listener.AcceptSocket()); }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            return listener;
+        }
+    }
+
     /// <summary>Frames as the devices send them (../shared/DEVICES.md).</summary>
     public static class Frames
     {

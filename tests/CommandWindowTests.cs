@@ -17,26 +17,6 @@ namespace FenleRia.Tests
         private readonly AppFixture app;
         public CommandWindowTests(AppFixture fixture) { app = fixture; }
 
-        /// <summary>A peer that records each command and answers the limit command of channel n, while ack is on.</summary>
-        private class Peer
-        {
-            public readonly ConcurrentQueue<string> Received = new ConcurrentQueue<string>();
-            public volatile bool Ack = true;
-
-            public void Serve(Socket socket)
-            {
-                byte[] buf = new byte[4096];
-                int n;
-                while ((n = socket.Receive(buf)) > 0)
-                {
-                    string cmd = Encoding.ASCII.GetString(buf, 0, n);
-                    Received.Enqueue(cmd);
-                    if (Ack && cmd.StartsWith("$SET+01+Cur"))
-                        socket.Send(Encoding.ASCII.GetBytes("$Set SIIM" + ("ABCDE".IndexOf(cmd[11]) + 1) + " Current and Voltage Alarm Data Interval OK!#"));
-                }
-            }
-        }
-
         private static void ResetLimits()
         {
             SqlHelper.ExecuteNonQuery("update seafloor_elecLimits set limitsCurHigh = '02.000', limitsCurLow = '00.000', limitsVolHigh = '13.000', limitsVolLow = '11.000'");
@@ -69,10 +49,10 @@ namespace FenleRia.Tests
         public void CommandWindowSetsBoxBLimitsWhenAcknowledgedAndKeepsThemWhenNot()
         {
             ResetLimits();
-            Peer box = new Peer();
+            Peer box = Peer.Acknowledging();
             using (TcpClient client = new TcpClient("127.0.0.1", 8001))
             {
-                new Thread(() => { try { box.Serve(client.Client); } catch (Exception) { } }) { IsBackground = true }.Start();
+                box.Start(client.Client);
                 Assert.True(AppFixture.WaitFor(() => app.Text("canBConnect") == "连接" && app.Text("txtBIP") == "127.0.0.1"));
                 cmdSet window = Open(() => new cmdSet(app.Form), 2);
 
@@ -94,14 +74,8 @@ namespace FenleRia.Tests
         public void CollectorWindowSetsItsLimitsThroughTheControlBoardWhenAcknowledgedAndKeepsThemWhenNot()
         {
             ResetLimits();
-            Peer board = new Peer();
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 8010);
-            listener.Start();
-            new Thread(() =>
-            {
-                try { while (true) { Socket s = listener.AcceptSocket(); new Thread(() => { try { board.Serve(s); } catch (Exception) { } }) { IsBackground = true }.Start(); } }
-                catch (Exception) { }
-            }) { IsBackground = true }.Start();
+            Peer board = Peer.Acknowledging();
+            TcpListener listener = board.Listen(8010);
             try
             {
                 cmdCollectSet window = Open(() => new cmdCollectSet(1, app.Form), 3);

@@ -30,9 +30,9 @@ namespace FenleRia
 			saveFileDialog.FileName = text;
 			saveFileDialog.ShowDialog();
 			text2 = saveFileDialog.FileName;
-			// A cancelled dialog leaves FileName empty, so a missing drive colon skips the export
-			// entirely; only a full path such as "D:\x.xlsx" goes on.
-			bool flag = text2.IndexOf(":") < 0;
+			// A cancelled dialog leaves FileName empty, so a path that is not rooted skips the export
+			// entirely; only a full path such as "D:\x.xlsx" or "/home/x.xlsx" goes on.
+			bool flag = !System.IO.Path.IsPathRooted(text2);
 			if (!flag)
 			{
 				Microsoft.Office.Interop.Excel.Application application = new Microsoft.Office.Interop.Excel.Application();

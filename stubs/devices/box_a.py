@@ -10,7 +10,7 @@ sends that reply unprompted every --interval seconds.
 Commands on stdin: 'set fvol 380' (any of fvol fcur bvol1 bcur1 bvol2 bcur2 temp), 'quit'.
 Example: python3 stubs/devices/box_a.py --fvol 375 --fcur 2.5 --temp 21.3
 """
-import argparse, socket, struct, sys, threading, time
+import argparse, os, socket, struct, sys, threading, time
 
 NAMES = ['fvol', 'fcur', 'bvol1', 'bcur1', 'bvol2', 'bcur2', 'temp']
 p = argparse.ArgumentParser()
@@ -46,7 +46,7 @@ def listen():
         req = sock.recv(256)
         if not req:
             print('program closed the link', flush=True)
-            sys.exit(0)
+            os._exit(0)
         print('received', req.hex().upper(), flush=True)
         if len(req) == 8 and req[0] == 4 and crc16(req[:6]) == req[6:]:
             answer = read_reply() if req[1] == 3 else req if req[1] == 5 else None
@@ -66,7 +66,8 @@ threading.Thread(target=keepalive, daemon=True).start()
 for line in sys.stdin:
     w = line.split()
     if w and w[0] == 'quit':
-        break
+        sock.close()
+        sys.exit(0)
     if len(w) == 3 and w[0] == 'set' and w[1] in values:
         values[w[1]] = float(w[2])
-sock.close()
+threading.Event().wait()  # stdin closed: go on until killed or the link drops

@@ -11,7 +11,7 @@ Commands on stdin, one a line:
   quit
 Example: python3 stubs/devices/box_b.py --temp 12.5 --cur 1.0 --vol 12.0
 """
-import argparse, socket, sys, threading, time
+import argparse, os, socket, sys, threading, time
 
 p = argparse.ArgumentParser()
 p.add_argument('--host', default='127.0.0.1')
@@ -58,7 +58,7 @@ def listen():
         data = sock.recv(4096)
         if not data:
             print('program closed the link', flush=True)
-            sys.exit(0)
+            os._exit(0)
         buf += data.decode('ascii', 'replace')
         while '#' in buf:
             cmd, buf = buf.split('#', 1)
@@ -82,7 +82,8 @@ for line in sys.stdin:
     if not w:
         continue
     if w[0] == 'quit':
-        break
+        sock.close()
+        sys.exit(0)
     elif w[0] == 'temp':
         state['temp'] = float(w[1])
     elif w[0] in ('cur', 'vol'):
@@ -91,4 +92,4 @@ for line in sys.stdin:
         send('$Error+01+%s+%s#' % (w[1], w[2]))
     elif w[0] in ('mute', 'unmute'):
         state['ack'] = w[0] == 'unmute'
-sock.close()
+threading.Event().wait()  # stdin closed: go on until killed or the link drops

@@ -36,7 +36,9 @@ for c in a.commands:
     send(c)
 for line in sys.stdin:
     if line.strip() == 'quit':
-        break
+        conn.close()
+        sys.exit(0)
     if line.strip():
         send(line.strip())
-conn.close()
+while conn.recv(4096):  # stdin closed: keep the link until the program drops it
+    pass
