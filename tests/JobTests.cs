@@ -26,9 +26,10 @@ namespace FenleRia.Tests
         }
 
         [Fact]
-        public void BoxBStatusFillsItsChannelsAndTableAndAnAcknowledgedOpenFlipsTheChannel()
+        public void BoxBStatusAndFaultFramesReachScreenTableAndFileAndAnAcknowledgedOpenFlipsTheChannel()
         {
             SqlHelper.ExecuteNonQuery("delete from seafloor_jBLowStsData");
+            SqlHelper.ExecuteNonQuery("delete from seafloor_jBFaultData where faultData = '13.900'");
             Peer box = Peer.Acknowledging();
             using (TcpClient client = Frames.Send(8001, Encoding.ASCII.GetBytes(Status())))
             {
@@ -36,6 +37,10 @@ namespace FenleRia.Tests
                 Assert.True(AppFixture.WaitFor(() => app.Text("txtCh3Vol") == "11.750"));
                 Assert.Equal("连接", app.Text("canBConnect"));
                 Assert.True(AppFixture.WaitFor(() => AppFixture.Query("select ch3Vol from seafloor_jBLowStsData").Rows.Count == 1));
+                client.GetStream().Write(Encoding.ASCII.GetBytes("$Error+01+VolA+VH+13.900#"), 0, 25);
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => Convert.ToString(((DataGridView)app.Field("dataGridView2")).Rows[7].Cells["报警数据"].Value)) == "13.900"));
+                Assert.Equal(1, AppFixture.Query("select * from seafloor_jBFaultData where faultData = '13.900' and faultType = '通道1电压超上限'").Rows.Count);
+                Assert.NotEmpty(Directory.GetFiles("D:/SONFault", "*SONFault.xml"));
                 Assert.Contains("执行成功！", app.RunClosingMessages(() => app.Click("Ch1Open")));
                 Assert.Contains("$SET+01+SIIM1+Power12V#", box.Received);
                 Assert.Equal("打开", app.Text("txtBCh1Status"));
