@@ -159,17 +159,6 @@ namespace Steema.TeeChart
                 return min + (pixel - r.Left) * (max - min) / Math.Max(1, r.Width);
             return max - (pixel - r.Top) * (max - min) / Math.Max(1, r.Height);
         }
-
-        /// <summary>The pixel of an axis value.</summary>
-        public int CalcPosValue(double value)
-        {
-            Rectangle r = chart.PlotRectangle;
-            double min, max;
-            Range(out min, out max);
-            if (horizontal)
-                return r.Left + (int)Math.Round((value - min) * r.Width / (max - min));
-            return r.Bottom - (int)Math.Round((value - min) * r.Height / (max - min));
-        }
     }
 
     public class Axes
@@ -282,7 +271,8 @@ namespace Steema.TeeChart
                         foreach (PointF? v in s.Snapshot())
                         {
                             if (!v.HasValue) { last = null; continue; }
-                            Point pt = new Point(Axes.Bottom.CalcPosValue(v.Value.X), Axes.Left.CalcPosValue(v.Value.Y));
+                            Point pt = new Point(r.Left + (int)Math.Round((v.Value.X - xMin) * r.Width / (xMax - xMin)),
+                                r.Bottom - (int)Math.Round((v.Value.Y - yMin) * r.Height / (yMax - yMin)));
                             if (last.HasValue) g.DrawLine(p, last.Value, pt);
                             last = pt;
                         }
