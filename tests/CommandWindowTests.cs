@@ -64,7 +64,7 @@ namespace FenleRia.Tests
                 Assert.Equal(new object[] { "02.500", "00.100", "13.500", "10.500" }, Limits("次级接驳盒", 2));
 
                 box.Ack = false;
-                Assert.Contains("次级接驳盒通道2上下限设置失败！", Send(window, "3", "0.1", "13.5", "10.5"));
+                Assert.Contains("次级接驳盒通道2上下限设置失败！", Send(window, "2.5", "0.1", "13.5", "10.5"));
                 Assert.Equal(new object[] { "02.500", "00.100", "13.500", "10.500" }, Limits("次级接驳盒", 2));
                 app.Ui(() => { window.Close(); return 0; });
             }

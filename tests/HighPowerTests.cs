@@ -36,11 +36,13 @@ namespace FenleRia.Tests
         public void ReadReplyFromBoxAReachesTheScreenAndTheTableAndABadCrcIsDropped()
         {
             SqlHelper.ExecuteNonQuery("delete from seafloor_jBHighStsData");
+            app.Ui(() => app.Form.txtACh1Status.Text = "打开失败");
             using (Frames.Send(8003, ReadReply(new[] { 375.5, 2.25, 48, 1.2, 24, 0.8, 21.3 }, false)))
             {
                 Assert.True(AppFixture.WaitFor(() => app.Text("txtACh0Vol") == "375.50"));
                 Assert.Equal("2.25", app.Text("txtACh0Cur"));
                 Assert.Equal("21.30", app.Text("txtATemp"));
+                Assert.Equal("打开失败", app.Text("txtACh1Status"));
                 Assert.True(AppFixture.WaitFor(() => AppFixture.Query("select * from seafloor_jBHighStsData").Rows.Count == 1));
                 var row = AppFixture.Query("select fVol, bCur1, temp from seafloor_jBHighStsData").Rows[0];
                 Assert.Equal(new object[] { "375.50", "1.20", "21.30" }, row.ItemArray);

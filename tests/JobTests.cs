@@ -70,6 +70,7 @@ namespace FenleRia.Tests
             using (Frames.Send(8002,
                 Frames.Collector(1, 0x2030, Encoding.ASCII.GetBytes("C00.250V11.800"), DateTime.Now),
                 Frames.Collector(1, 0x0004, Encoding.ASCII.GetBytes("$T=15.20 A B C P=10.00, E F C=42.10,\r\n"), DateTime.Now),
+                Frames.Collector(1, 0x0003, Encoding.ASCII.GetBytes("&A102@01.25,03.40,15.60\r"), DateTime.Now),
                 Frames.Collector(1, 0x2060, Encoding.ASCII.GetBytes("023.500"), DateTime.Now),
                 Frames.Collector(1, 0x4051, Encoding.ASCII.GetBytes("CUR5HI"), DateTime.Now),
                 badTime))
@@ -77,6 +78,9 @@ namespace FenleRia.Tests
                 Assert.True(AppFixture.WaitFor(() => app.Text("sensorThreeVol") == "11.800"));
                 Assert.Equal("连接", app.Text("datacollectflag"));
                 Assert.Equal("15.20", app.Text("txtCTD_Temp"));
+                Assert.True(AppFixture.WaitFor(() => app.Text("txtM_Phy") == "15.6"));
+                Assert.Equal("温度(℃)", app.Text("label98"));
+                Assert.Equal("温度", ((TChart)app.Field("picMultiPara")).Series[2].Title);
                 Assert.True(AppFixture.WaitFor(() => app.Text("canTemp") == "023.500"));
                 Assert.True(AppFixture.WaitFor(() => AppFixture.Query("select * from seafloor_srcFaultData where faultData = 'CUR5HI'").Rows.Count == 1));
                 Assert.True(AppFixture.WaitFor(() => AppFixture.Query("select * from seafloor_srcErrorMesg").Rows.Count == errors + 1));

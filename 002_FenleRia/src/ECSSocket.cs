@@ -1156,10 +1156,10 @@ namespace FenleRia
 
         /// <summary>
         /// Relays a limit command to the junction box in txtBIP and stores the four limits as soon
-        /// as any of up to three attempts is confirmed. The showFlag value is the channel, 1-5, and
+        /// as any of up to three attempts is confirmed, and returns whether one was. The showFlag value is the channel, 1-5, and
         /// it selects flagA1-flagA5.
         /// </summary>
-        public void ExecuteJBLimits(string content, int showFlag)
+        public bool ExecuteJBLimits(string content, int showFlag)
         {
             // The four fields are cut and escaped before sending, so a content string shorter than
             // 55 characters throws here, outside the try block. ReceiveMessage calls this method
@@ -1188,6 +1188,7 @@ namespace FenleRia
                     _3ReceieveMsgClass.flagA5 = 0;
                     break;
             }            
+            int flag = 0;
             try
             {
                 if (f.canBConnect.Text == "连接")
@@ -1208,7 +1209,6 @@ namespace FenleRia
                             //等待1秒
                             if (Main.Delay(1))
                             {
-                                int flag = 0;
                                 switch (showFlag)
                                 {
                                     case 1:
@@ -1335,6 +1335,7 @@ namespace FenleRia
                     _3ReceieveMsgClass.flagA5 = 0;
                     break;
             }
+            return flag == 1;
         }
 
         /// <summary>

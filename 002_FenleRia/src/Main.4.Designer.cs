@@ -437,7 +437,7 @@ namespace FenleRia
             this.line6.Marks.Callout.Style = Steema.TeeChart.Styles.PointerStyles.Rectangle;
             this.line6.Pointer.Brush.Gradient.Transparency = ((byte)(100));
             this.line6.Pointer.Style = Steema.TeeChart.Styles.PointerStyles.Rectangle;
-            this.line6.Title = "藻蓝素";
+            this.line6.Title = "温度";
             this.line6.XValues.DataMember = "X";
             this.line6.XValues.Order = Steema.TeeChart.Styles.ValueListOrder.Ascending;
             this.line6.YValues.DataMember = "Y";
@@ -775,7 +775,7 @@ namespace FenleRia
             this.label98.Name = "label98";
             this.label98.Size = new System.Drawing.Size(65, 12);
             this.label98.TabIndex = 5;
-            this.label98.Text = "藻蓝素";
+            this.label98.Text = "温度(℃)";
             // 
             // txtM_Phy
             // 

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using MySql.Data.MySqlClient;
 
 namespace FenleRia
@@ -84,15 +83,15 @@ namespace FenleRia
         }
 
         /// <summary>
-        /// 在主接驳盒电能输出通道信息中显示三路电压、电流、功率、时间、状态及舱体温度
+        /// 在主接驳盒电能输出通道信息中显示三路电压、电流、功率、时间及舱体温度（状态由开关指令显示）
         /// </summary>
         private void ShowHighPowerMethod(double[] values, string saveDate)
         {
             FontClass fclass = new FontClass();
             System.Windows.Forms.TextBox[,] boxes = {
-                { f.txtACh0Vol, f.txtACh0Cur, f.txtACh0Power, f.txtACh0Time, f.txtACh0Status },
-                { f.txtACh1Vol, f.txtACh1Cur, f.txtACh1Power, f.txtACh1Time, f.txtACh1Status },
-                { f.txtACh2Vol, f.txtACh2Cur, f.txtACh2Power, f.txtACh2Time, f.txtACh2Status } };
+                { f.txtACh0Vol, f.txtACh0Cur, f.txtACh0Power, f.txtACh0Time },
+                { f.txtACh1Vol, f.txtACh1Cur, f.txtACh1Power, f.txtACh1Time },
+                { f.txtACh2Vol, f.txtACh2Cur, f.txtACh2Power, f.txtACh2Time } };
             for (int ch = 0; ch < 3; ch++)
             {
                 double vol = values[2 * ch], cur = values[2 * ch + 1];
@@ -102,10 +101,6 @@ namespace FenleRia
                 boxes[ch, 1].Text = cur.ToString("0.00");
                 boxes[ch, 2].Text = (vol * cur).ToString("0.00");
                 boxes[ch, 3].Text = saveDate;
-                //有电压输出即为打开
-                boxes[ch, 4].Text = vol > 0 ? "打开" : "关闭";
-                boxes[ch, 4].BackColor = vol > 0 ? Color.DarkSeaGreen : Color.Red;
-                boxes[ch, 4].ForeColor = Color.White;
             }
             f.txtATemp.Font = fclass.fontLed;
             f.txtATemp.Text = values[6].ToString("0.00");

@@ -16,16 +16,18 @@ namespace FenleRia
             limitsType = "数据采集器";
         }
 
-        protected override void Send(string command, int channel)
+        protected override bool Send(string command, int channel)
         {
             _4MyClientClass3 client = new _4MyClientClass3(f);
-            if (client.ExecuteCmd(command, 2, collector))
+            bool done = client.ExecuteCmd(command, 2, collector);
+            if (done)
             {
                 SqlHelper.ExecuteNonQuery("update seafloor_elecLimits set limitsCurHigh = @curHigh, limitsCurLow = @curLow, limitsVolHigh = @volHigh, limitsVolLow = @volLow where limitsType = '数据采集器' and limitsNum = @num",
                     new MySqlParameter("@curHigh", command.Substring(13, 6)), new MySqlParameter("@curLow", command.Substring(25, 6)),
                     new MySqlParameter("@volHigh", command.Substring(37, 6)), new MySqlParameter("@volLow", command.Substring(49, 6)),
                     new MySqlParameter("@num", channel));
             }
+            return done;
         }
     }
 }

@@ -71,19 +71,18 @@ namespace FenleRia
                 + "+Vol" + letter + "H" + values[2] + "+Vol" + letter + "L" + values[3] + "#";
             this.Cursor = Cursors.WaitCursor;
             LogCommand.WriteLogFile("下发" + limitsType + "通道" + Channel + "上下限指令：" + command);
-            Send(command, Channel);
+            bool done = Send(command, Channel);
             this.Cursor = Cursors.Default;
             showLimits();
-            bool done = txtCurHigh.Text == values[0] && txtCurLow.Text == values[1] && txtVolHigh.Text == values[2] && txtVolLow.Text == values[3];
             MessageBox.Show(limitsType + "通道" + Channel + "上下限设置" + (done ? "成功！" : "失败！"), "提示");
         }
 
         /// <summary>
-        /// 发给次级接驳盒，等待确认，确认后更新seafloor_elecLimits（ECSSocket.ExecuteJBLimits）
+        /// 发给次级接驳盒，等待确认，确认后更新seafloor_elecLimits（ECSSocket.ExecuteJBLimits），返回是否确认
         /// </summary>
-        protected virtual void Send(string command, int channel)
+        protected virtual bool Send(string command, int channel)
         {
-            f.exp4.ExecuteJBLimits(command, channel);
+            return f.exp4.ExecuteJBLimits(command, channel);
         }
     }
 }
