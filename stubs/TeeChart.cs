@@ -298,9 +298,9 @@ namespace Steema.TeeChart
 
 namespace Steema.TeeChart.Styles
 {
-    public enum ValueListOrder { None, Ascending, Descending }
-    public enum PointerStyles { Rectangle, Circle }
-    public enum ArrowHeadStyles { None, Line, Solid }
+    public enum ValueListOrder { None, Ascending }
+    public enum PointerStyles { Rectangle }
+    public enum ArrowHeadStyles { None }
 
     /// <summary>The x or y values of a series' points.</summary>
     public class ValueList
@@ -315,7 +315,6 @@ namespace Steema.TeeChart.Styles
 
         public double this[int index]
         {
-            get { return Items[index]; }
             set { lock (series.SyncRoot) Items[index] = value; series.Changed(); }
         }
     }
@@ -397,11 +396,6 @@ namespace Steema.TeeChart.Styles
             lock (nulls)
                 if (index >= 0 && index < nulls.Count) nulls[index] = true;
             Changed();
-        }
-
-        public bool IsNull(int index)
-        {
-            return index < nulls.Count && nulls[index];
         }
 
         /// <summary>The points as they are now, a null point as null; safe while another thread adds.</summary>

@@ -136,9 +136,10 @@ namespace FenleRia.Tests
         public void HistoryListsEachTypeAndDrawsEachCurve()
         {
             DateTime t = DateTime.Now.AddMinutes(-30);
-            SqlHelper.ExecuteNonQuery("insert into seafloor_jBHighStsData (statusType, fVol, fCur, bVol1, bCur1, bVol2, bCur2, temp, saveDate, isDelete) values ('主', '1', '1', '1', '1', '1', '1', '1', @t, 0)", new MySql.Data.MySqlClient.MySqlParameter("@t", t));
+            SqlHelper.ExecuteNonQuery("delete from seafloor_jBHighStsData");
+            SqlHelper.ExecuteNonQuery("insert into seafloor_jBHighStsData (statusType, fVol, fCur, bVol1, bCur1, bVol2, bCur2, temp, saveDate, isDelete) values ('主', '1', '1', '11.5', '1', '1', '1', '1', @t, 0)", new MySql.Data.MySqlClient.MySqlParameter("@t", t));
             SqlHelper.ExecuteNonQuery("insert into seafloor_jBLowStsData (statusType, ch1Vol, ch2Vol, ch3Vol, ch4Vol, ch5Vol, ch1Cur, ch2Cur, ch3Cur, ch4Cur, ch5Cur, temp, saveDate, isDelete) values ('次', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', @t, 0)", new MySql.Data.MySqlClient.MySqlParameter("@t", t));
-            SqlHelper.ExecuteNonQuery("insert into seafloor_jBFaultData (faultType, faultData, saveDate, collectRawInfo, isDelete) values ('主接驳盒通道1电压超上限', '1', @t, '', 0), ('次接驳盒通道1电压超上限', '1', @t, '', 0)", new MySql.Data.MySqlClient.MySqlParameter("@t", t));
+            SqlHelper.ExecuteNonQuery("insert into seafloor_jBFaultData (faultType, faultData, saveDate, collectRawInfo, isDelete) values ('主接驳盒通道1电压超上限', '1', @t, '$Error+01+VolA+VH+01.000#', 0), ('次接驳盒通道1电压超上限', '1', @t, '$Error+01+VolA+VH+01.000#', 0)", new MySql.Data.MySqlClient.MySqlParameter("@t", t));
             for (int ch = 1; ch <= 5; ch++)
                 SqlHelper.ExecuteNonQuery("insert into seafloor_srcElecData (srcId, statusType, current, voltage, power, saveDate, collectDate, isDelete) values ('0001', @type, '1', '1', '1', @t, @t, 0)",
                     new MySql.Data.MySqlClient.MySqlParameter("@type", "通道" + ch + "电参数"), new MySql.Data.MySqlClient.MySqlParameter("@t", t));
@@ -147,6 +148,12 @@ namespace FenleRia.Tests
             foreach (string device in new[] { "0001", "0002", "0003", "0004" })
                 SqlHelper.ExecuteNonQuery("insert into seafloor_srcSensorData (srcId, deviceId, sensorType, collectData, collectData1, collectData2, collectData3, collectDate, saveDate, isDelete) values ('0001', @d, 's', '1', '1', '1', '1', @t, @t, 0)",
                     new MySql.Data.MySqlClient.MySqlParameter("@d", device), new MySql.Data.MySqlClient.MySqlParameter("@t", t));
+
+            // 曲线绘制 with the chart type and times the start chose: 主接驳盒后端通道1电压 over the last day.
+            TChart total = (TChart)app.Field("totalPic");
+            app.Ui(() => { app.Click("button6"); return 0; });
+            Assert.Equal(1, total.Series[0].Count);
+            Assert.Equal(11.5, total.Series[0].YValues.Items[0]);
 
             app.Ui(() =>
             {
@@ -181,7 +188,6 @@ namespace FenleRia.Tests
             Assert.Contains("导出成功!", export.Result);
             Assert.Contains("1\t1\t1", File.ReadAllText(file));
 
-            TChart total = (TChart)app.Field("totalPic");
             foreach (string type in app.Ui(() => ((ComboBox)app.Field("pictureType")).Items.Cast<object>().Select(o => o.ToString()).ToArray()))
             {
                 app.Ui(() => { ((ComboBox)app.Field("pictureType")).Text = type; total.Series[0].Clear(); app.Click("button6"); return 0; });
@@ -199,12 +205,12 @@ namespace FenleRia.Tests
         {
             TChart ctd = (TChart)app.Field("picCTD");
             Assert.True(ctd.Series[0].Count >= 1);
-            Assert.Equal(42.10, ctd.Series[0].YValues[0]);
-            Assert.Equal(31.00, ctd.Series[3].YValues[0]);
+            Assert.Equal(42.10, ctd.Series[0].YValues.Items[0]);
+            Assert.Equal(31.00, ctd.Series[3].YValues.Items[0]);
         }
 
         [Fact]
-        public void SavedControlBoardAddressIsUsedByTheNextCommand()
+        public void SavedControlBoardAddressKeepsTheUpstreamServerSettingsAndIsUsedByTheNextCommand()
         {
             string saved = File.ReadAllText("IPandPortConfig.xml");
             Peer board = Peer.Acknowledging();
@@ -212,7 +218,10 @@ namespace FenleRia.Tests
             try
             {
                 app.Ui(() => { ((TextBox)app.Field("txtDataCollectIP")).Text = "127.0.0.1"; ((TextBox)app.Field("txtDataCollectPort")).Text = "8011"; return 0; });
-                app.RunClosingMessages(() => app.Click("button1"));
+                Assert.Contains("配置成功！", app.RunClosingMessages(() => app.Click("button1")));
+                System.Data.DataSet ds = new System.Data.DataSet();
+                ds.ReadXml(".\\IPandPortConfig.xml");
+                Assert.Equal(new object[] { "127.0.0.1", "8011", "127.0.0.1", "8020" }, ds.Tables[0].Rows[0].ItemArray);
                 Assert.Contains("执行成功！", app.RunClosingMessages(() => app.Click("chFourOpen")));
                 Assert.Contains("$SET+01+SIIM4+Power12V#", board.Received);
                 Assert.Equal("打开", app.Text("sensorFourStatus"));

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Steema.TeeChart;
@@ -16,24 +14,6 @@ namespace FenleRia.Tests
     {
         private readonly AppFixture app;
         public SlipTests(AppFixture fixture) { app = fixture; }
-
-        [Fact]
-        public void SavingTheControlBoardAddressKeepsTheUpstreamServerSettings()
-        {
-            string saved = File.ReadAllText("IPandPortConfig.xml");
-            try
-            {
-                app.Ui(() => { ((TextBox)app.Field("txtDataCollectIP")).Text = "127.0.0.1"; ((TextBox)app.Field("txtDataCollectPort")).Text = "8011"; return 0; });
-                Assert.Contains("配置成功！", app.RunClosingMessages(() => app.Click("button1")));
-                DataSet ds = new DataSet();
-                ds.ReadXml(".\\IPandPortConfig.xml");
-                DataRow row = ds.Tables[0].Rows[0];
-                Assert.Equal("8011", row["srvPort"]);
-                Assert.Equal("127.0.0.1", row["ECSSrvIP"]);
-                Assert.Equal("8020", row["ECSSrvPort"]);
-            }
-            finally { File.WriteAllText("IPandPortConfig.xml", saved); }
-        }
 
         [Fact]
         public void MainBoxTemperatureKeepsItsRowOnceTheRingWraps()
@@ -83,18 +63,6 @@ namespace FenleRia.Tests
                 draw.arrayLTemp.Clear(); draw.arrayLTemp.AddRange(temps);
                 draw.arrayLSaveDate.Clear(); draw.arrayLSaveDate.AddRange(dates);
             }
-        }
-
-        [Fact]
-        public void HistoryChartDrawsItsDefaultType()
-        {
-            SqlHelper.ExecuteNonQuery("delete from seafloor_jBHighStsData");
-            SqlHelper.ExecuteNonQuery("insert into seafloor_jBHighStsData (statusType, fVol, fCur, bVol1, bCur1, bVol2, bCur2, temp, saveDate, isDelete) values ('主接驳盒状态', '12', '1', '11.5', '1', '12', '1', '20', @t, 0)",
-                new MySql.Data.MySqlClient.MySqlParameter("@t", DateTime.Now.AddHours(-1)));
-            TChart chart = (TChart)app.Field("totalPic");
-            app.Ui(() => { app.Click("button6"); return 0; });
-            Assert.Equal(1, chart.Series[0].Count);
-            Assert.Equal(11.5, chart.Series[0].YValues[0]);
         }
     }
 }

@@ -23,6 +23,8 @@ namespace FenleRia.Tests
             foreach (int port in new[] { 8001, 8002, 8003 })
                 using (TcpClient client = new TcpClient("127.0.0.1", port))
                     Assert.True(client.Connected);
+            string clock = app.Ui(() => ((System.Windows.Forms.ToolStripStatusLabel)app.Field("systemTime")).Text);
+            Assert.True(AppFixture.WaitFor(() => app.Ui(() => ((System.Windows.Forms.ToolStripStatusLabel)app.Field("systemTime")).Text) != clock, 5));
         }
 
         [Fact]

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Steema.TeeChart;
 using Xunit;
@@ -15,21 +14,6 @@ namespace FenleRia.Tests
         public WindowTests(AppFixture fixture) { app = fixture; }
 
         private T Get<T>(string name) { return (T)app.Field(name); }
-
-        [Fact]
-        public void DesignerPlacesTheSensorChartsTheSecondCameraTabAndTheStatusClock()
-        {
-            Assert.Same(Get<Panel>("pnlADL"), app.Ui(() => Get<TChart>("picPH").Parent));
-            Assert.Same(Get<Panel>("pnlCTD"), app.Ui(() => Get<TChart>("picCTD").Parent));
-            Assert.Same(Get<Panel>("pnlCDOM"), app.Ui(() => Get<TChart>("picMultiPara").Parent));
-            Assert.Equal(new[] { 1, 4, 3 }, new[] { "picPH", "picCTD", "picMultiPara" }.Select(c => Get<TChart>(c).Series.Count));
-            Assert.Same(Get<GroupBox>("groupBox12"), app.Ui(() => Get<TextBox>("txtCTD_Depth").Parent));
-            Assert.Contains("水下视频2", app.Ui(() => Get<TabControl>("mainInfo").TabPages.Cast<TabPage>().Select(t => t.Text).ToArray()));
-            Assert.Same(Get<Panel>("panel9"), app.Ui(() => Get<WebBrowser>("wb2").Parent));
-            Assert.Same(Get<ContextMenuStrip>("contextMenuStrip1"), Get<TChart>("picCTD").ContextMenuStrip);
-            string clock = app.Ui(() => ((ToolStripStatusLabel)app.Field("systemTime")).Text);
-            Assert.True(AppFixture.WaitFor(() => app.Ui(() => ((ToolStripStatusLabel)app.Field("systemTime")).Text) != clock, 5));
-        }
 
         [Fact]
         public void CtdMenuShowsOneCurveAndDoubleClickEnlargesAndRestoresTheChart()

@@ -5,8 +5,9 @@ Connects to the program's box-A port, echoes each write-coil request (function 0
 and answers the read of 9 holding registers (04 03 0000 0009) with 04 03 12, 18 data bytes and
 the Modbus CRC-16. The registers, one 16-bit value each in hundredths: front voltage, front
 current, back 1 voltage, back 1 current, back 2 voltage, back 2 current, temperature, then two
-zero registers. Since the program counts a link silent for a minute as lost, the stand-in also
-sends that reply unprompted every --interval seconds.
+zero registers. Coils 0, 1 and 2 switch the front, back 1 and back 2 channels: one switched off
+reads 0 V and 0 A until it is switched on again. Since the program counts a link silent for a
+minute as lost, the stand-in also sends that reply unprompted every --interval seconds.
 Commands on stdin: 'set fvol 380' (any of fvol fcur bvol1 bcur1 bvol2 bcur2 temp), 'quit'.
 Example: python3 stubs/devices/box_a.py --fvol 375 --fcur 2.5 --temp 21.3
 """
@@ -21,6 +22,7 @@ for n, v in zip(NAMES, [375.0, 2.5, 48.0, 1.2, 24.0, 0.8, 21.5]):
     p.add_argument('--' + n, type=float, default=v)
 a = p.parse_args()
 values = {n: getattr(a, n) for n in NAMES}
+on = [True] * 3
 
 
 def crc16(data):
@@ -33,7 +35,7 @@ def crc16(data):
 
 
 def read_reply():
-    regs = [int(round(values[n] * 100)) & 0xFFFF for n in NAMES] + [0, 0]
+    regs = [int(round(values[n] * 100)) & 0xFFFF if i == 6 or on[i // 2] else 0 for i, n in enumerate(NAMES)] + [0, 0]
     body = bytes([4, 3, 18]) + b''.join(struct.pack('>H', r) for r in regs)
     return body + crc16(body)
 
@@ -49,6 +51,8 @@ def listen():
             os._exit(0)
         print('received', req.hex().upper(), flush=True)
         if len(req) == 8 and req[0] == 4 and crc16(req[:6]) == req[6:]:
+            if req[1] == 5 and req[3] < 3:
+                on[req[3]] = req[4] == 0xFF
             answer = read_reply() if req[1] == 3 else req if req[1] == 5 else None
             if answer:
                 sock.sendall(answer)

@@ -3,6 +3,7 @@
 
 Connects to the program's box-B port, sends a status frame every few seconds built from the
 values it holds, and answers each channel and limit command with the box's acknowledgement.
+A channel switched off reports 0 A and 0 V until it is switched on again.
 Commands on stdin, one a line:
   temp 13.25            cabin temperature
   cur 2 1.5 / vol 2 11.8  channel 2 current / voltage
@@ -22,7 +23,7 @@ p.add_argument('--vol', type=float, default=12.0, help='voltage of every channel
 p.add_argument('--interval', type=float, default=5)
 a = p.parse_args()
 
-state = {'temp': a.temp, 'cur': [a.cur] * 5, 'vol': [a.vol] * 5, 'ack': True}
+state = {'temp': a.temp, 'cur': [a.cur] * 5, 'vol': [a.vol] * 5, 'on': [True] * 5, 'ack': True}
 lock = threading.Lock()
 sock = socket.create_connection((a.host, a.port))
 
@@ -38,14 +39,17 @@ def status():
     t = state['temp']
     s = '$Data+01+Temp:%s%06.3f+LeakA:000.00+LeakB:000.00' % ('+' if t >= 0 else '-', abs(t))
     for i, L in enumerate('ABCDE'):
-        s += '+Cur%s:%06.3f+Vol%s:%06.3f' % (L, state['cur'][i], L, state['vol'][i])
+        on = state['on'][i]
+        s += '+Cur%s:%06.3f+Vol%s:%06.3f' % (L, state['cur'][i] if on else 0, L, state['vol'][i] if on else 0)
     return s + '#'
 
 
 def reply(cmd):
     if cmd.startswith('$SET+01+SIIM') and cmd.endswith('+Power12V'):
+        state['on'][int(cmd[12]) - 1] = True
         return '$SIIM%s Power 12V OK!#' % cmd[12]
     if cmd.startswith('$SET+01+SIIM') and cmd.endswith('+Close'):
+        state['on'][int(cmd[12]) - 1] = False
         return '$SIIM%s Power Close!#' % cmd[12]
     if cmd.startswith('$SET+01+Cur') and len(cmd) == 55:
         return '$Set SIIM%d Current and Voltage Alarm Data Interval OK!#' % ('ABCDE'.index(cmd[11]) + 1)

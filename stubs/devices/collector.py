@@ -16,11 +16,11 @@ Commands (arguments, or lines on stdin):
   badcrc / badtime           the next frame gets a wrong CRC / a malformed time
   wait 2                     pause
   quit
-It then stays connected (until quit or --once), sending the last cabin or sensor frame again
-every --keepalive seconds, so the link stays up.
+It then stays connected (until quit or --once), sending the last cabin or sensor command again
+(a new frame: next package number, current time) every --keepalive seconds, so the link stays up.
 Example: python3 stubs/devices/collector.py "cabin 1 0.512 12.034" "do 8.15"
 """
-import argparse, datetime, select, socket, struct, sys, time, zlib
+import argparse, datetime, queue, socket, struct, sys, threading, time, zlib
 
 p = argparse.ArgumentParser()
 p.add_argument('--host', default='127.0.0.1')
@@ -32,7 +32,7 @@ p.add_argument('commands', nargs='*')
 a = p.parse_args()
 sock = socket.create_connection((a.host, a.port))
 flags = {'badcrc': False, 'badtime': False}
-state = {'pkg': 0, 'last': None, 'sent': time.time()}
+state = {'pkg': 0, 'cmd': None, 'last': None, 'sent': time.time()}
 
 
 def frame(device, payload):
@@ -60,7 +60,7 @@ def send(data, keep=True):
     sock.sendall(data)
     print('sent', data.hex().upper() if data[:2] == b'\x55\xaa' else data.decode(), flush=True)
     if keep:
-        state['last'] = data
+        state['last'] = state['cmd']
     state['sent'] = time.time()
     time.sleep(0.5)
 
@@ -70,6 +70,7 @@ def run(line):
     if not w:
         return True
     c = w[0]
+    state['cmd'] = line
     if c == 'do':
         send(frame(0x0001, ('DATA:%05.2f\r\n' % float(w[1])).encode()))
     elif c == 'ph':
@@ -101,15 +102,13 @@ def run(line):
 
 for cmd in a.commands:
     run(cmd)
-stdin_open = not a.once
+lines = queue.Queue()
+threading.Thread(target=lambda: [lines.put(line) for line in sys.stdin], daemon=True).start()
 while not a.once:
-    ready = select.select([sys.stdin], [], [], 1)[0] if stdin_open else time.sleep(1)
-    if ready:
-        line = sys.stdin.readline()
-        if not line:
-            stdin_open = False
-        elif not run(line):
+    try:
+        if not run(lines.get(timeout=1)):
             break
-    elif state['last'] and time.time() - state['sent'] > a.keepalive:
-        send(state['last'])
+    except queue.Empty:
+        if state['last'] and time.time() - state['sent'] > a.keepalive:
+            run(state['last'])
 sock.close()

@@ -3,8 +3,9 @@
 
 Listens on IPandPortConfig.xml's srvIP:srvPort (default 127.0.0.1:8010), takes the long-lived
 links of the timers and one link per command, prints every command it receives (and appends it
-to --log), and answers each command with the reply the program's clients expect. The timers'
-commands ($SETData#, #A0102) get no answer, as the program reads none.
+to --log), and answers the channel commands and the collector limit command with the reply the
+program's clients expect. The timers' commands ($SETData#, #A0102, #A0105) get no answer, as the
+program reads none.
 Example: python3 stubs/devices/control_board.py --log /tmp/board.txt   (--mute: never answer)
 """
 import argparse, socket, threading
@@ -22,16 +23,8 @@ def reply(cmd):
         return '$SIIM%s Power 12V OK!#' % cmd[12]
     if cmd.startswith('$SET+01+SIIM') and cmd.endswith('+Close#'):
         return '$SIIM%s Power Close!#' % cmd[12]
-    if cmd.startswith('T') or cmd == '#A0104' or cmd.startswith('#A0105'):
-        return '$ok!#'
     if cmd[:11] == '$SET+01+Cur' and cmd[11:12] in 'ABCDE' and cmd[12:13] == 'H':
         return '$Set SIIM%d Current and Voltage Alarm Data Interval OK!#' % ('ABCDE'.index(cmd[11]) + 1)
-    if cmd.startswith('$SET+01+TempH'):
-        return '$Set Control Cabin Temperature Alarm Data Interval OK!#'
-    if cmd.startswith('$SET+01+INT'):
-        return '$Set Control Cabin sending data time interval OK!#'
-    if cmd.startswith('$SETSal:'):
-        return '$SETSalOK#'
     return None
 
 
