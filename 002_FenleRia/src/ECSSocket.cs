@@ -1156,8 +1156,8 @@ namespace FenleRia
 
         /// <summary>
         /// Relays a limit command to the junction box in txtBIP and stores the four limits as soon
-        /// as any of up to three attempts is confirmed, and returns whether one was. The showFlag value is the channel, 1-5, and
-        /// it selects flagA1-flagA5.
+        /// as any of up to three attempts is confirmed, and returns whether one was. The showFlag
+        /// value is the channel, 1-5, and it selects flagA1-flagA5.
         /// </summary>
         public bool ExecuteJBLimits(string content, int showFlag)
         {
