@@ -65,6 +65,18 @@ namespace FenleRia.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field(control), new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// While the window is busy, the listener waits on it to show a first box; a second link is
+        /// reset meanwhile, so setting it up fails. Returns what the error log gained.
+        /// </summary>
+        public string ResetWhileBusy(int port)
+        {
+            string log = File.Exists("LogFile.txt") ? File.ReadAllText("LogFile.txt") : "";
+            Ui(() => { using (new TcpClient("127.0.0.1", port)) { Thread.Sleep(500); Frames.Reset(port); } return 0; });
+            Thread.Sleep(1000);
+            return File.ReadAllText("LogFile.txt").Substring(log.Length);
+        }
+
         /// <summary>Waits until the condition holds, up to the given seconds.</summary>
         public static bool WaitFor(Func<bool> condition, int seconds = 10)
         {
@@ -183,6 +195,16 @@ namespace FenleRia.Tests
             payload.CopyTo(frame, 52);
             frame[frame.Length - 1] = 0x23;
             return frame;
+        }
+
+        /// <summary>Connects to a listener of the program and drops the link at once with a reset.</summary>
+        public static void Reset(int port)
+        {
+            Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            socket.Connect("127.0.0.1", port);
+            socket.LingerState = new LingerOption(true, 0);
+            socket.Close();
+            Thread.Sleep(500);
         }
 
         /// <summary>Connects to a listener of the program and sends each message with a pause between.</summary>

@@ -37,5 +37,16 @@ namespace FenleRia.Tests
             Assert.Equal("120.354211", app.Text("txtLongitude"));
             Assert.Contains("北斗通信信息长度不足", File.ReadAllText("LogFile.txt").Substring(log.Length));
         }
+
+        [Fact]
+        public void SerialPortThatFailsToOpenLeavesThePortListFreeToChooseAnother()
+        {
+            ComboBox ports = (ComboBox)app.Field("cbSerial");
+            app.Ui(() => { ports.Items.Add("/dev/ttyNONE"); ports.SelectedItem = "/dev/ttyNONE"; return 0; });
+            Assert.Contains(app.RunClosingMessages(() => app.Click("btnSwitch")), m => m.StartsWith("Error:"));
+            Assert.True(app.Ui(() => ports.Enabled));
+            Assert.Equal("打开", app.Text("btnSwitch"));
+            app.Ui(() => { ports.Items.Remove("/dev/ttyNONE"); return 0; });
+        }
     }
 }

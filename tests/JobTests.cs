@@ -31,6 +31,7 @@ namespace FenleRia.Tests
             SqlHelper.ExecuteNonQuery("delete from seafloor_jBLowStsData");
             SqlHelper.ExecuteNonQuery("delete from seafloor_jBFaultData where faultData = '13.900'");
             Peer box = Peer.Acknowledging();
+            Assert.Contains("建立客户端连接出现异常！", app.ResetWhileBusy(8001));
             using (TcpClient client = Frames.Send(8001, Encoding.ASCII.GetBytes(Status())))
             {
                 box.Start(client.Client);
@@ -48,14 +49,18 @@ namespace FenleRia.Tests
         }
 
         [Fact]
-        public void BoxAEchoOfThePowerOnRequestFlipsItsChannel()
+        public void BoxAEchoOfThePowerOnRequestFlipsItsChannelWithAnotherNodeConnected()
         {
             Peer box = new Peer { Reply = m => m };
+            Assert.Contains("建立客户端连接出现异常！", app.ResetWhileBusy(8003));
             using (TcpClient client = new TcpClient("127.0.0.1", 8003))
+            using (TcpClient other = new TcpClient(new System.Net.IPEndPoint(System.Net.IPAddress.Parse("127.0.0.2"), 0)))
             {
                 box.Start(client.Client);
                 Assert.True(AppFixture.WaitFor(() => app.Text("canAConnect") == "连接" && app.Text("txtAIP") == "127.0.0.1"));
-                Assert.Contains("执行成功！", app.RunClosingMessages(() => app.Click("btnHighPowOn")));
+                other.Connect("127.0.0.1", 8003);
+                System.Threading.Thread.Sleep(500);
+                Assert.Equal(new[] { "执行成功！" }, app.RunClosingMessages(() => app.Click("btnHighPowOn")));
                 Assert.Contains("04050000FF008C6F", box.Received);
                 Assert.Equal("打开", app.Text("txtACh0Status"));
             }
@@ -67,10 +72,17 @@ namespace FenleRia.Tests
             int errors = AppFixture.Query("select * from seafloor_srcErrorMesg").Rows.Count;
             byte[] badTime = Frames.Collector(1, 0x0001, Encoding.ASCII.GetBytes("DATA:07.00\r\n"), DateTime.Now);
             badTime[10] = (byte)'-';
+            byte[] cabin = Frames.Collector(1, 0x2030, Encoding.ASCII.GetBytes("C00.250V11.800"), DateTime.Now);
+            // A PH frame before any CTD temperature is known is taken at 20 ℃.
+            System.Collections.ArrayList ctdTemps = (System.Collections.ArrayList)draw.arrayCTD_TValue.Clone();
+            draw.arrayCTD_TValue.Clear();
+            string log = File.ReadAllText("LogFile.txt");
+            Frames.Reset(8002);
             using (Frames.Send(8002,
-                Frames.Collector(1, 0x2030, Encoding.ASCII.GetBytes("C00.250V11.800"), DateTime.Now),
-                Frames.Collector(1, 0x0004, Encoding.ASCII.GetBytes("$T=15.20 A B C P=10.00, E F C=42.10,\r\n"), DateTime.Now),
-                Frames.Collector(1, 0x0003, Encoding.ASCII.GetBytes("&A102@01.25,03.40,15.60\r"), DateTime.Now),
+                Frames.Collector(1, 0x0002, Encoding.ASCII.GetBytes("20500\r\n"), DateTime.Now),
+                cabin.Take(30).ToArray(), cabin.Skip(30).ToArray(),
+                Frames.Collector(1, 0x0004, Encoding.ASCII.GetBytes("$T=15.20 A B C P=10.00, E F C=42.10,\r\n"), DateTime.Now)
+                    .Concat(Frames.Collector(1, 0x0003, Encoding.ASCII.GetBytes("&A102@01.25,03.40,15.60\r"), DateTime.Now)).ToArray(),
                 Frames.Collector(1, 0x2060, Encoding.ASCII.GetBytes("023.500"), DateTime.Now),
                 Frames.Collector(1, 0x4051, Encoding.ASCII.GetBytes("CUR5HI"), DateTime.Now),
                 badTime))
@@ -84,7 +96,10 @@ namespace FenleRia.Tests
                 Assert.True(AppFixture.WaitFor(() => app.Text("canTemp") == "023.500"));
                 Assert.True(AppFixture.WaitFor(() => AppFixture.Query("select * from seafloor_srcFaultData where faultData = 'CUR5HI'").Rows.Count == 1));
                 Assert.True(AppFixture.WaitFor(() => AppFixture.Query("select * from seafloor_srcErrorMesg").Rows.Count == errors + 1));
+                Assert.Equal("7.500", app.Text("txtADLValue"));
+                Assert.Contains("接收信息出现异常！", File.ReadAllText("LogFile.txt").Substring(log.Length));
             }
+            draw.arrayCTD_TValue.InsertRange(0, ctdTemps);
         }
 
         [Fact]
@@ -127,6 +142,21 @@ namespace FenleRia.Tests
                     Assert.True(AppFixture.WaitFor(() => app.Text("txtBCh3Status") == "打开"));
                     program.Send(Encoding.ASCII.GetBytes("B$SET+01+CurDH03.500+CurDL00.200+VolDH13.200+VolDL10.800#"));
                     Assert.True(AppFixture.WaitFor(() => AppFixture.Query("select * from seafloor_elecLimits where limitsType = '次级接驳盒' and limitsNum = 4 and limitsCurHigh = '03.500'").Rows.Count == 1));
+
+                    // A collector limit command whose table update fails: the program logs it and drops the link, and goes on.
+                    TcpListener board = Peer.Acknowledging().Listen(8010);
+                    SqlHelper.ExecuteNonQuery("rename table seafloor_elecLimits to seafloor_elecLimits_off");
+                    try
+                    {
+                        program.Send(Encoding.ASCII.GetBytes("A$SET+01+CurAH02.500+CurAL00.100+VolAH13.500+VolAL10.500#"));
+                        program.ReceiveTimeout = 20000;
+                        Assert.Equal(0, program.Receive(new byte[1]));
+                    }
+                    finally
+                    {
+                        SqlHelper.ExecuteNonQuery("rename table seafloor_elecLimits_off to seafloor_elecLimits");
+                        board.Stop();
+                    }
                 }
             }
             ecs.Stop();

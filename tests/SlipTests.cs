@@ -64,5 +64,43 @@ namespace FenleRia.Tests
                 draw.arrayLSaveDate.Clear(); draw.arrayLSaveDate.AddRange(dates);
             }
         }
+
+        [Fact]
+        public void ClickOnTheDockedOxygenChartShowsTheReadout()
+        {
+            ArrayList values = (ArrayList)draw.arrayDOValue.Clone(), dates = (ArrayList)draw.arrayDODate.Clone();
+            try
+            {
+                draw.arrayDOValue.Clear(); draw.arrayDODate.Clear();
+                for (int i = 0; i < 3; i++) { draw.arrayDOValue.Add("08.15"); draw.arrayDODate.Add("t" + i); }
+                TChart chart = (TChart)app.Field("picDO");
+                Label readout = (Label)app.Field("lblDO");
+                // The pointer comes to the middle of the chart, in the lower half of the window: the hover shows the readout first.
+                Point at = app.Ui(() =>
+                {
+                    Control page = chart;
+                    while (!(page is TabPage)) page = page.Parent;
+                    ((TabControl)app.Field("mainInfo")).SelectedTab = (TabPage)page;
+                    chart.Series[0].Clear();
+                    for (int x = 1; x <= 3; x++) chart.Series[0].Add(x, 8.15);
+                    Cursor.Position = chart.PointToScreen(new Point(chart.Width / 2, chart.Height / 2));
+                    return new Point(chart.Width / 2, chart.Height / 2);
+                });
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => readout.Visible)));
+                string shown = app.Ui(() =>
+                {
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+                    return readout.Visible + " " + readout.BackColor.ToArgb() + " " + readout.Text;
+                });
+                // The click's readout is grey, the hover's light blue.
+                Assert.Equal("True " + Color.FromArgb(234, 234, 234).ToArgb() + " Time:t1\nData:8.15mg/L", shown);
+            }
+            finally
+            {
+                draw.arrayDOValue.Clear(); draw.arrayDOValue.AddRange(values);
+                draw.arrayDODate.Clear(); draw.arrayDODate.AddRange(dates);
+            }
+        }
     }
 }

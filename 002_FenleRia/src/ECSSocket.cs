@@ -439,8 +439,10 @@ namespace FenleRia
         {
             try
             {
-                // A new socket is created on every call. The receive thread always reads through
+                // A new socket is created on every call, and the previous one is closed first, so a
+                // receive thread still blocked on it ends. The receive thread always reads through
                 // the field, so any running loop switches to the newest socket.
+                if (ECSClient != null) ECSClient.Close();
                 ECSClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
                 //取得IP地址和端口号
@@ -472,8 +474,9 @@ namespace FenleRia
 
                     //开启线程
                     Thread ECS_Receiver = new Thread(new ThreadStart(ReceiveMessage));
-                    // The thread is created without IsBackground, so it is a foreground thread and
-                    // can keep the process alive while it is blocked in Receive.
+                    // A background thread, so that one blocked in Receive does not keep the
+                    // process alive after the program exits.
+                    ECS_Receiver.IsBackground = true;
                     ECS_Receiver.Start();
 
                     return true;
@@ -500,6 +503,7 @@ namespace FenleRia
         #region//接收线程的方法：一直循环侦听
         public void ReceiveMessage()
         {
+            Socket client = ECSClient;   //本线程开始时的套接字，重连后ECSClient换成新的
             try
             {
                 // The loop ends when isExist becomes false, when the peer closes the connection,
@@ -854,10 +858,17 @@ namespace FenleRia
             }
             catch (SocketException e)
             {
-                // Only a SocketException is handled here. It is logged and the loop has already
-                // ended, so this thread stops until a reconnect starts another one.
+                // It is logged and the loop has already ended, so this thread stops until a
+                // reconnect starts another one.
                 LogClass.WriteLogFile("上位机超时没有接到反馈！" + e.Message);
             } 
+            catch (Exception e)
+            {
+                // Any other failure, such as a database update or the form closing, ends this
+                // thread too. Its socket is closed so that the timer reconnects.
+                LogClass.WriteLogFile("处理云服务器指令出现异常！" + e.Message);
+                client.Close();
+            }
         }
         #endregion
         /// <summary>

@@ -678,7 +678,8 @@ namespace FenleRia
 
                     // Iterates backwards so that Remove of dead clients does not shift the clients
                     // still to be visited.
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass ch = _1MySerClass.userList[i];
 
@@ -690,9 +691,8 @@ namespace FenleRia
                             continue;
                         }
 
-                        // Only the client whose IP matches the text box gets the command. Every
-                        // non-matching live client shows a "no valid connection" box, so several
-                        // boxes can appear before a match is found.
+                        // Only the client whose IP matches the text box gets the command. The
+                        // "no valid connection" box is shown once, after the loop, when none matched.
                         if (ch.nodeIP == txtBIP.Text.Trim())
                         {
                             ch.SendMessage("A$SET CH1 Open#", 2);   //发送指令               
@@ -736,11 +736,11 @@ namespace FenleRia
                             // same IP is never sent to.
                             break;
                         }
-                        else
-                        {
-                            MessageBox.Show("无有效连接！");
-                            LogCommand.WriteLogFile("执行高压舱通道1打开失败！");
-                        }
+                    }
+                    if (i < 0)
+                    {
+                        MessageBox.Show("无有效连接！");
+                        LogCommand.WriteLogFile("执行高压舱通道1打开失败！");
                     }
                 }//if 可用
                 else
@@ -771,7 +771,8 @@ namespace FenleRia
 
                     // Iterates backwards for the same reason as in the open command: dead clients
                     // are removed during the loop.
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass ch = _1MySerClass.userList[i];
 
@@ -819,11 +820,8 @@ namespace FenleRia
                             }//延迟1秒      
                             break;
                         }
-                        else
-                        {
-                            MessageBox.Show("无有效连接！");
-                        }
                     }
+                    if (i < 0) MessageBox.Show("无有效连接！");
                 }//if 可用
                 else
                 {

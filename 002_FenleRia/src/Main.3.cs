@@ -380,7 +380,8 @@ namespace FenleRia
                 {
                     // Dead connections met during the search are pruned from the shared list as a
                     // side effect of sending a command.
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
@@ -405,14 +406,9 @@ namespace FenleRia
                                 // is sent at most once.
                                 break;
                             }
-                            else
-                            {
-                                // This message is shown once for every live node whose IP does not
-                                // match, so several dialogs can appear before the target is found.
-                                MessageBox.Show("无有效连接！");
-                            }
                         }
                     }
+                    if (i < 0) MessageBox.Show("无有效连接！");
                 }
                 else
                 {
@@ -436,7 +432,8 @@ namespace FenleRia
             {
                 if (canBConnect.Text == "连接")
                 {
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
@@ -447,16 +444,13 @@ namespace FenleRia
                         {//软件测试
                             if (userModel.nodeIP == txtBIP.Text.Trim())
                             {
-                                // No break after sending, so the loop keeps going and may also
-                                // show the no-connection message for later non-matching nodes.
+                                // Stops after the first matching node, like the other commands.
                                 userModel.SendMessage("s3", 2);
-                            }
-                            else
-                            {
-                                MessageBox.Show("无有效连接！");
+                                break;
                             }
                         }
                     }
+                    if (i < 0) MessageBox.Show("无有效连接！");
                 }
                 else
                 {
@@ -477,7 +471,8 @@ namespace FenleRia
             {
                 if (canBConnect.Text == "连接")
                 {
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
@@ -489,13 +484,11 @@ namespace FenleRia
                             if (userModel.nodeIP == txtBIP.Text.Trim())
                             {
                                 userModel.SendMessage("m2", 2);
-                            }
-                            else
-                            {
-                                MessageBox.Show("无有效连接！");
+                                break;
                             }
                         }
                     }
+                    if (i < 0) MessageBox.Show("无有效连接！");
                 }
                 else
                 {
@@ -529,7 +522,8 @@ namespace FenleRia
             {
                 if (canBConnect.Text == "连接")
                 {
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
@@ -545,12 +539,9 @@ namespace FenleRia
                                 // most once.
                                 break;
                             }
-                            else
-                            {
-                                MessageBox.Show("无有效连接！");
-                            }
                         }
                     }
+                    if (i < 0) MessageBox.Show("无有效连接！");
                 }
                 else
                 {
@@ -571,7 +562,8 @@ namespace FenleRia
             {
                 if (canBConnect.Text == "连接")
                 {
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
@@ -592,12 +584,9 @@ namespace FenleRia
                                 }
                                 break;
                             }
-                            else
-                            {
-                                MessageBox.Show("无有效连接！");
-                            }
                         }
                     }
+                    if (i < 0) MessageBox.Show("无有效连接！");
                 }
                 else
                 {
@@ -619,7 +608,8 @@ namespace FenleRia
             {
                 if (canBConnect.Text == "连接")
                 {
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
@@ -640,12 +630,9 @@ namespace FenleRia
                                 }
                                 break;
                             }
-                            else
-                            {
-                                MessageBox.Show("无有效连接！");
-                            }
                         }
                     }
+                    if (i < 0) MessageBox.Show("无有效连接！");
                 }
                 else
                 {
@@ -667,7 +654,8 @@ namespace FenleRia
             {
                 if (canBConnect.Text == "连接")
                 {
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
@@ -688,12 +676,9 @@ namespace FenleRia
                                 }
                                 break;
                             }
-                            else
-                            {
-                                MessageBox.Show("无有效连接！");
-                            }
                         }
                     }
+                    if (i < 0) MessageBox.Show("无有效连接！");
                 }
                 else
                 {
@@ -793,7 +778,7 @@ namespace FenleRia
                         int mouseX = e.X + picACh0.Location.X;
                         int mouseY = e.Y + picACh0.Location.Y;
                         //  提示标签进入区域时立即显示
-                        Rectangle pictureArea = picACh0.RectangleToClient(this.ClientRectangle);
+                        Rectangle pictureArea = picACh0.RectangleToScreen(this.ClientRectangle);
                         if (pictureArea.Contains(Control.MousePosition))
                         {
                             //根据鼠标位置计算将顶字符串赋给 Text 属性

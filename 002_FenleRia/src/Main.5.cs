@@ -531,7 +531,7 @@ namespace FenleRia
                     {
                         xx = this.picDO.Width - (int)(this.lblDOB.Width * 1.5);
                     }
-                    if (e.Location.Y + this.picDO.Location.Y + this.lblDO.Height > this.picDO.Height)
+                    if (e.Location.Y + this.picDO.Location.Y + this.lblDOB.Height > this.picDO.Height)
                     {
                         yy = this.picDO.Height - this.lblDOB.Height;
                     }
@@ -576,7 +576,7 @@ namespace FenleRia
                     int xx = e.Location.X + this.pnlDO1.Location.X;
                     int yy = e.Location.Y + this.pnlDO1.Location.Y;
 
-                    Rectangle r = this.picDO.RectangleToClient(this.ClientRectangle);
+                    Rectangle r = this.picDO.RectangleToScreen(this.ClientRectangle);
                     if (!r.Contains(Control.MousePosition))
                     {
                         this.lblDO.Visible = false;
@@ -648,7 +648,7 @@ namespace FenleRia
                     {
                         xx = this.picDO.Width - (int)(lblDOB.Width * 1.5);
                     }
-                    if (e.Location.Y + this.picDO.Location.Y + this.lblDO.Height > this.picDO.Height)
+                    if (e.Location.Y + this.picDO.Location.Y + this.lblDOB.Height > this.picDO.Height)
                     {
                         yy = this.picDO.Height - this.lblDOB.Height;
                     }

@@ -287,10 +287,10 @@ namespace FenleRia
                     {
                         row["srvIP"] = txtDataCollectIP.Text.Trim();
                         row["srvPort"] = txtDataCollectPort.Text.Trim();
-                        // The result is thrown away. The call only makes a non-numeric or
-                        // too-large port throw before the file is written, so the catch logs the
-                        // error and the config file stays as it was.
-                        Convert.ToInt32(txtDataCollectPort.Text.Trim());
+                        // The result is thrown away. The call only makes a non-numeric port, or
+                        // one outside 0-65535, throw before the file is written, so the catch
+                        // reports the error and the config file stays as it was.
+                        Convert.ToUInt16(txtDataCollectPort.Text.Trim());
                         // The relative path resolves against the process working directory; the
                         // save keeps the file's other settings (ECSSrvIP, ECSSrvPort).
                         ds.WriteXml(@".\IPandPortConfig.xml");
@@ -305,9 +305,9 @@ namespace FenleRia
             }
             catch (Exception ee)
             {
-                // A bad port or a write failure is only logged. The user sees no message in that
-                // case.
+                // A bad port or a write failure is logged and shown.
                 LogClass.WriteLogFile("配置失败！"+ee.Message);
+                MessageBox.Show("配置失败！" + ee.Message);
             }
 
         }
@@ -521,7 +521,7 @@ namespace FenleRia
                             {
                                 mX = picPH.Width - (int)(lblADLB.Width * 1.5);
                             }
-                            if (e.Location.Y + picPH.Location.Y + lblADL.Height > picPH.Height)///解决文本框不能在画布上的问题
+                            if (e.Location.Y + picPH.Location.Y + lblADLB.Height > picPH.Height)///解决文本框不能在画布上的问题
                             {
                                 mY = picPH.Height - lblADLB.Height;
                             }
@@ -690,7 +690,7 @@ namespace FenleRia
                             {
                                 mX = picCTD.Width - (int)(lblCTDB.Width * 1.5);
                             }
-                            if (e.Location.Y + picCTD.Location.Y + lblCTD.Height > picCTD.Height)
+                            if (e.Location.Y + picCTD.Location.Y + lblCTDB.Height > picCTD.Height)
                             {
                                 mY = picCTD.Height - lblCTDB.Height;
                             }
@@ -760,12 +760,15 @@ namespace FenleRia
         }
 
         /// <summary>
-        /// Every key press in the address box reloads the page, not just Enter.
+        /// Enter in the address box loads the page, as in the first camera tab.
         /// </summary>
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            showWebContent(txtAddr2, wb2);
+            if (e.KeyCode == Keys.Enter)
+            {
+                showWebContent(txtAddr2, wb2);
+            }
             this.Cursor = Cursors.Default;
         }
 

@@ -112,14 +112,14 @@ namespace FenleRia
                         lblMultiB.Visible = false;
                     else
                     {
-                        // In this branch, X and Y already include the chart's location before
-                        // CalcPosPoint is called, so the point index comes from the shifted X
-                        // rather than from e.X as in the branch above.
+                        // In this branch, X and Y include the chart's location, for placing the
+                        // label on the form; the point index comes from e.X, the pixel inside
+                        // the chart, as in the branch above.
                         int x = e.Location.X + picMultiPara.Location.X;
                         int y = e.Location.Y + picMultiPara.Location.Y;
                         if (picMultiPara.RectangleToScreen(ClientRectangle).Contains(Control.MousePosition))
                         {
-                            double idx = Convert.ToDouble(picMultiPara.Series[0].GetHorizAxis.CalcPosPoint(x));
+                            double idx = Convert.ToDouble(picMultiPara.Series[0].GetHorizAxis.CalcPosPoint(e.Location.X));
                             int chl_idx = (int)(idx + 0.5);
 
                             string time_tmp = Convert.ToString(draw.arrayChlTurDate[chl_idx - 1]);
@@ -151,9 +151,8 @@ namespace FenleRia
                             {
                                 x = picMultiPara.Width - (int)(lblMultiB.Width * 1.5);
                             }
-                            // The height test here uses lblMulti, while the clamp value on the
-                            // next line uses lblMultiB's height.
-                            if (e.Location.Y + picMultiPara.Location.Y + lblMulti.Height > picMultiPara.Height)
+                            // Keeps lblMultiB above the chart's bottom edge.
+                            if (e.Location.Y + picMultiPara.Location.Y + lblMultiB.Height > picMultiPara.Height)
                             {
                                 y = picMultiPara.Height - lblMultiB.Height;
                             }

@@ -65,9 +65,6 @@ namespace FenleRia
 						Application.DoEvents();
 					}
 					worksheet.Columns.EntireColumn.AutoFit();
-					// The success message appears before the file is written, so a failed save
-					// still follows it with an error box.
-					MessageBox.Show(text + "导出成功!", "提示", MessageBoxButtons.OK);
 					bool flag4 = text2 != "";
 					if (flag4)
 					{
@@ -77,6 +74,8 @@ namespace FenleRia
 							// prompt; SaveCopyAs writes the file without changing that state.
 							workbook.Saved = true;
 							workbook.SaveCopyAs(text2);
+							// Success is reported only once the file is written.
+							MessageBox.Show(text + "导出成功!", "提示", MessageBoxButtons.OK);
 						}
 						catch (Exception ex)
 						{
@@ -160,12 +159,10 @@ namespace FenleRia
 								_3ReceieveMsgClass.SendMessage("0403000000098599", 1);
 								break;
 							}
-							// Shown for each live connection whose IP does not match, so several
-							// non-matching entries give several boxes.
-							MessageBox.Show("无有效连接！");
 						}
 						num--;
 					}
+					if (num < 0) MessageBox.Show("无有效连接！");   //找到目标时循环在break处结束，num不小于0
 				}
 				else
 				{
@@ -275,10 +272,10 @@ namespace FenleRia
 								// used.
 								break;
 							}
-							MessageBox.Show("无有效连接！");
 						}
 						num--;
 					}
+					if (num < 0) MessageBox.Show("无有效连接！");   //找到目标时循环在break处结束，num不小于0
 				}
 				else
 				{
@@ -385,10 +382,10 @@ namespace FenleRia
 								}
 								break;
 							}
-							MessageBox.Show("无有效连接！");
 						}
 						num--;
 					}
+					if (num < 0) MessageBox.Show("无有效连接！");   //找到目标时循环在break处结束，num不小于0
 				}
 				else
 				{
@@ -518,10 +515,10 @@ namespace FenleRia
 								}
 								break;
 							}
-							MessageBox.Show("无有效连接！");
 						}
 						num--;
 					}
+					if (num < 0) MessageBox.Show("无有效连接！");   //找到目标时循环在break处结束，num不小于0
 				}
 				else
 				{
@@ -633,10 +630,10 @@ namespace FenleRia
 								}
 								break;
 							}
-							MessageBox.Show("无有效连接！");
 						}
 						num--;
 					}
+					if (num < 0) MessageBox.Show("无有效连接！");   //找到目标时循环在break处结束，num不小于0
 				}
 				else
 				{
@@ -738,10 +735,10 @@ namespace FenleRia
 								}
 								break;
 							}
-							MessageBox.Show("无有效连接！");
 						}
 						num--;
 					}
+					if (num < 0) MessageBox.Show("无有效连接！");   //找到目标时循环在break处结束，num不小于0
 				}
 				else
 				{
@@ -852,10 +849,10 @@ namespace FenleRia
 								}
 								break;
 							}
-							MessageBox.Show("无有效连接！");
 						}
 						num--;
 					}
+					if (num < 0) MessageBox.Show("无有效连接！");   //找到目标时循环在break处结束，num不小于0
 				}
 				else
 				{
@@ -905,10 +902,10 @@ namespace FenleRia
 						{
 							this.sp1.Close();
 						}
-						// The port combo stays locked while the port is open and is unlocked again
-						// only by the close branch.
-						this.cbSerial.Enabled = false;
+						// The port combo is locked once the port is open and is unlocked again
+						// only by the close branch; a port that fails to open leaves it free.
 						this.sp1.Open();
+						this.cbSerial.Enabled = false;
 						if (Type.GetType("Mono.Runtime") != null)  //Mono的SerialPort不触发DataReceived，由轮询线程代为调用
 							new Thread(this.PollSerialForMono) { IsBackground = true }.Start();
 						this.btnSwitch.Text = "关闭";
@@ -917,7 +914,6 @@ namespace FenleRia
 					}
 					catch (Exception ex)
 					{
-						// If Open throws, the combo has already been disabled and remains so.
 						MessageBox.Show("Error:" + ex.Message, "Error");
 					}
 				}

@@ -36,7 +36,8 @@ namespace FenleRia
                     // The list is walked from the end so that removing a dead client does not
                     // shift the clients still to be visited. With 3 clients and index 2 removed,
                     // indexes 1 and 0 are still valid.
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass sc = _1MySerClass.userList[i];
                         // A client counts as gone when it reports not connected, or when Poll
@@ -95,11 +96,8 @@ namespace FenleRia
                             }
                             break;
                         }
-                        else
-                        {
-                            MessageBox.Show("无有效连接！");
-                        }
                     }
+                    if (i < 0) MessageBox.Show("无有效连接！");
                 }
                 else
                 {
@@ -134,7 +132,8 @@ namespace FenleRia
                 LogCommand.WriteLogFile("执行高压舱通道2关闭！");
                 if (this.canBConnect.Text == "连接")
                 {
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass sc = _1MySerClass.userList[i];
                         // Dead clients are dropped from the shared list before any matching is
@@ -184,11 +183,8 @@ namespace FenleRia
                             }
                             break;
                         }
-                        else
-                        {
-                            MessageBox.Show("无有效连接！");
-                        }
                     }
+                    if (i < 0) MessageBox.Show("无有效连接！");
                 }
                 else
                 {

@@ -98,8 +98,8 @@ namespace FenleRia
         }
 
         /// <summary>
-        /// Runs on its own thread because Accept blocks; one exception anywhere in the loop ends it
-        /// for good, and no further boxes can connect until the listener is started again.
+        /// Runs on its own thread because Accept blocks; a failure in setting up one connection
+        /// drops that connection only, while a failure of Accept itself ends the loop.
         /// </summary>
         private void AcceptClient()
         {
@@ -112,24 +112,33 @@ namespace FenleRia
                     Socket newClient = tcpListener.Accept();
 
                     //连接成功，处理连接的会话
-                    if (newClient != null)
+                    // 一个连接建立时出错只丢下这个连接，继续接收后面的连接
+                    try
                     {
-                        _3ReceieveMsgClass user = new _3ReceieveMsgClass(newClient, f, BPort,mydic);
-                        _1MySerClass.userList.Add(user);
-
-                        // The form is only updated when the peer address equals the configured B
-                        // address exactly as a string, so spaces or another notation in the xml
-                        // stop the display from updating.
-                        if (user.nodeIP == BJunctionIP)
+                        if (newClient != null)
                         {
-                            // Invoke is needed because this thread does not own the form's
-                            // controls; it blocks until the UI thread has run the callback.
-                            f.Invoke(showIPandPortcallback, user.nodeIP, user.port.ToString(), 1);
-                        }
+                            _3ReceieveMsgClass user = new _3ReceieveMsgClass(newClient, f, BPort,mydic);
+                            _1MySerClass.userList.Add(user);
 
-                        //创建线程，用来接收此客户端的消息
-                        Thread receT = new Thread(user.ReceiveMessage);
-                        receT.Start();
+                            // The form is only updated when the peer address equals the configured B
+                            // address exactly as a string, so spaces or another notation in the xml
+                            // stop the display from updating.
+                            if (user.nodeIP == BJunctionIP)
+                            {
+                                // Invoke is needed because this thread does not own the form's
+                                // controls; it blocks until the UI thread has run the callback.
+                                f.Invoke(showIPandPortcallback, user.nodeIP, user.port.ToString(), 1);
+                            }
+
+                            //创建线程，用来接收此客户端的消息
+                            Thread receT = new Thread(user.ReceiveMessage);
+                            receT.Start();
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        LogClass.WriteLogFile("建立客户端连接出现异常！" + e.Message);
+                        newClient.Close();
                     }
                     Main.ClearMemory();//有些内存回收是在完成后再实时执行的，没有压力，可不需要
                 }
@@ -187,8 +196,8 @@ namespace FenleRia
             try
             {
                 MySqlDataReader myReader;
-                myReader = SqlHelper.ExecuteReader("select * from seafloor_jBConfigInfo");
-
+                //读取出错时也要关闭读取器和它的连接
+                using (myReader = SqlHelper.ExecuteReader("select * from seafloor_jBConfigInfo"))
                 while (myReader.Read())
                 {
                     // Column 2 is used as the key and column 1 as the value; a duplicate key
@@ -196,8 +205,6 @@ namespace FenleRia
                     // dictionary.
                     dic.Add(myReader.GetString(2), myReader.GetString(1));
                 }
-                myReader.Close();
-                myReader.Dispose();
             }
             catch (Exception ex)
             {

@@ -74,19 +74,28 @@ namespace FenleRia
                     TcpClient newClient = tcpListener.AcceptTcpClient();
 
                     //连接成功，处理连接的会话
-                    if (newClient != null)
+                    // 一个连接建立时出错只丢下这个连接，继续接收后面的连接
+                    try
                     {
-                        // The reader and writer share this one stream, and all three go to the
-                        // handler, which then owns the connection.
-                        NetworkStream stream = newClient.GetStream();//SDU的网络流，传递所有的消息
-                        BinaryReader reader = new BinaryReader(stream);
-                        BinaryWriter writer = new BinaryWriter(stream);
+                        if (newClient != null)
+                        {
+                            // The reader and writer share this one stream, and all three go to the
+                            // handler, which then owns the connection.
+                            NetworkStream stream = newClient.GetStream();//SDU的网络流，传递所有的消息
+                            BinaryReader reader = new BinaryReader(stream);
+                            BinaryWriter writer = new BinaryWriter(stream);
 
-                        _3ReceieveMsgClass2 user = new _3ReceieveMsgClass2(newClient, reader, writer, stream, f, mydic);
+                            _3ReceieveMsgClass2 user = new _3ReceieveMsgClass2(newClient, reader, writer, stream, f, mydic);
 
-                        //创建线程，用来接收此客户端的消息
-                        Thread receT = new Thread(user.ReceiveMessage);
-                        receT.Start();
+                            //创建线程，用来接收此客户端的消息
+                            Thread receT = new Thread(user.ReceiveMessage);
+                            receT.Start();
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        LogClass.WriteLogFile("建立客户端连接出现异常！" + e.Message);
+                        newClient.Close();
                     }
 
                     Main.ClearMemory();//有些内存回收是在完成后再实时执行的，没有压力，可不需要
@@ -140,16 +149,14 @@ namespace FenleRia
             try
             {
                 MySqlDataReader myReader;
-                myReader = SqlHelper.ExecuteReader("select * from seafloor_srcConfigInfo");
-
+                //读取出错时也要关闭读取器和它的连接
+                using (myReader = SqlHelper.ExecuteReader("select * from seafloor_srcConfigInfo"))
                 while (myReader.Read())
                 {
                     // Same key and value order as SetFaultKeyValue; a duplicate in column 2 stops
                     // loading at that row.
                     dic.Add(myReader.GetString(2), myReader.GetString(1));
                 }
-                myReader.Close();
-                myReader.Dispose();
             }
             catch (Exception ex)
             {

@@ -98,22 +98,31 @@ namespace FenleRia
                     Socket newClient = tcpListener.Accept();
 
                     //连接成功，处理连接的会话
-                    if (newClient != null)
+                    // 一个连接建立时出错只丢下这个连接，继续接收后面的连接
+                    try
                     {
-                        _3ReceieveMsgClass user3 = new _3ReceieveMsgClass(newClient, f, APort,mydic);
-                        // Stored in userList3, which is kept apart from _1MySerClass.userList, so
-                        // code looking up the A box has to search this list.
-                        _1MySerClass3.userList3.Add(user3);
-
-                        if (user3.nodeIP == AJunctionIP)
+                        if (newClient != null)
                         {
-                            // Index 2 sends the peer to the A boxes on the form; any value other
-                            // than 1 would do the same.
-                            f.Invoke(showIPandPortcallback, user3.nodeIP, user3.port.ToString(), 2);
+                            _3ReceieveMsgClass user3 = new _3ReceieveMsgClass(newClient, f, APort,mydic);
+                            // Stored in userList3, which is kept apart from _1MySerClass.userList, so
+                            // code looking up the A box has to search this list.
+                            _1MySerClass3.userList3.Add(user3);
+
+                            if (user3.nodeIP == AJunctionIP)
+                            {
+                                // Index 2 sends the peer to the A boxes on the form; any value other
+                                // than 1 would do the same.
+                                f.Invoke(showIPandPortcallback, user3.nodeIP, user3.port.ToString(), 2);
+                            }
+                            //创建线程，用来接收此客户端的消息
+                            Thread receT = new Thread(user3.ReceiveMessage);
+                            receT.Start();
                         }
-                        //创建线程，用来接收此客户端的消息
-                        Thread receT = new Thread(user3.ReceiveMessage);
-                        receT.Start();
+                    }
+                    catch (Exception e)
+                    {
+                        LogClass.WriteLogFile("建立客户端连接出现异常！" + e.Message);
+                        newClient.Close();
                     }
                     Main.ClearMemory();//有些内存回收是在完成后再实时执行的，没有压力，可不需要
                 }

@@ -151,6 +151,7 @@ namespace FenleRia
                             myChart1.Series[0].Clear();
                             myChart2.Series[0].Clear();
                             myChart3.Series[0].Clear();
+                            myChart1.Series[1].Clear(); myChart2.Series[1].Clear();
                             //定义参数的最大最小值变量
                             double CurMax = Convert.ToDouble(dtnew.Rows[0]["temp"].ToString());
                             double CurMin = Convert.ToDouble(dtnew.Rows[0]["temp"].ToString());

@@ -97,6 +97,7 @@ namespace FenleRia
         static private uint numa = 0;
         static private uint numb = 0;
         static public uint numCommand = 0;
+        static private object lockNum = new object();
 
         //示波器数据刷新频率标记
         static private int intFrequency = 0;
@@ -144,6 +145,7 @@ namespace FenleRia
         private _4DrawSensor drawExpCDOM;
 
         public Socket tcpClient;
+        private string statusRest = "";    //上次读到的不完整状态帧
         public string nodeIP;
         public int port;
         public int listenPort;
@@ -731,6 +733,14 @@ namespace FenleRia
                         //将字节数组中的所有字符转换为ASCII并存储在一个字符串中，该字符串还会去除“开头”和“末尾”的空格。
                         //byteMessage表示要解码的字节数组，0表示第一个要解码的字节数组的索引，length表示要解码的字节数。这是最后一次解码的字节数。
                         messageNow = Encoding.ASCII.GetString(byteMessage, 0, length).Trim();
+                        //状态帧被拆在两次读里时，前半段留到下次读到后半段再一起处理
+                        messageNow = statusRest + messageNow;
+                        statusRest = "";
+                        if (messageNow.StartsWith("$Data") && !messageNow.EndsWith("#"))
+                        {
+                            statusRest = messageNow;
+                            continue;
+                        }
                         //编写程序判断当接驳盒给上位机发送的是$Data+……#，需要进行分割,按照#号进行分割
                         if (messageNow.StartsWith("$") && messageNow.EndsWith("#"))
                         {
@@ -771,7 +781,7 @@ namespace FenleRia
                         }
                         else if (byteMessage[0] == 0x04 && byteMessage[1] == 0x03 && byteMessage[2] == 0x12)
                         {
-                            num++;
+                            lock (lockNum) num++;
                             //显示总的命令数
                             f.Invoke(showCabinNumcallback, null);
                             //处理高压电源发来的信息
@@ -876,6 +886,7 @@ namespace FenleRia
             }
             catch (SocketException e)
             {
+                LogClass.WriteLogFile("接收信息出现异常！" + e.Message);
                 chat = false;
                 if (nodeIP == _1MySerClass.BJunctionIP && listenPort == _1MySerClass.BPort)
                 {
@@ -890,11 +901,11 @@ namespace FenleRia
                 Thread.CurrentThread.Abort();
                 //立即调用垃圾收集器，释放内存空间
                 GC.Collect();
-                LogClass.WriteLogFile("接收信息出现异常！" + e.Message);
 
             }
             catch (Exception ex)
             {
+                LogClass.WriteLogFile("接收信息出现异常！" + ex.Message);
                 chat = false;
                 if (nodeIP == _1MySerClass.BJunctionIP && listenPort == _1MySerClass.BPort)
                 {
@@ -909,7 +920,6 @@ namespace FenleRia
                 Thread.CurrentThread.Abort();
                 //立即调用垃圾收集器，释放内存空间
                 GC.Collect();
-                LogClass.WriteLogFile("接收信息出现异常！" + ex.Message);
 
             }
 
@@ -945,8 +955,8 @@ namespace FenleRia
                     tcpClient.Send(Encoding.ASCII.GetBytes(msg));//以ASCII码发送指令
                 }
 
-                // numCommand is static and incremented from several threads without a lock.
-                numCommand++;
+                // numCommand is static and incremented from several threads, hence the lock.
+                lock (lockNum) numCommand++;
                 f.Invoke(showCabinNumcallback, null);
 
             }
@@ -1044,7 +1054,7 @@ namespace FenleRia
             Dictionary<string, string> ls = new Dictionary<string, string>();
             try
             {
-                MySqlDataReader reader = SqlHelper.ExecuteReader("select * from protocolinfo");
+                using (MySqlDataReader reader = SqlHelper.ExecuteReader("select * from protocolinfo"))
                 while (reader.Read())
                 {
                     ls.Add(reader.GetString(2), reader.GetString(1));
@@ -1273,12 +1283,13 @@ namespace FenleRia
                 //工作状态信息，版本2
                 if (num1 == "$Da" || num2 == "$Er")
                 {
-                    numa++;
+                    //文本帧和高压电源回复都计入num；各帧在线程池里同时处理，计数要加锁
+                    lock (lockNum)
+                    {
+                        numa++;
+                        num++;
+                    }
                 }
-                
-                // num is overwritten with numa on every text frame. Increments made to num by the
-                // binary branch in ReceiveMessage last only until the next text frame.
-                num = numa;
                 //显示总的命令数
                 f.Invoke(showCabinNumcallback, null);
 
@@ -1423,7 +1434,8 @@ namespace FenleRia
                 if (f.canBConnect.Text == "连接")
                 {
                     // Walks the list backwards so that Remove does not skip the next entry.
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    int i;   //找到目标节点时循环在break处结束，i不小于0
+                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
                     {
                         _3ReceieveMsgClass cip = _1MySerClass.userList[i];
                         // 判断连接socket是否断开：未连接，或可读且可用数据为0，则视为连接已断开
@@ -1437,16 +1449,11 @@ namespace FenleRia
                             if (cip.nodeIP == f.txtBIP.Text.Trim())
                             {
                                 cip.SendMessage(message, 2);
-                            }
-                            else
-                            {
-                                // Shown once for every live connection whose IP differs from the B
-                                // box address, so several boxes can appear in one pass.
-                                MessageBox.Show("无有效连接！");
-
+                                break;
                             }
                         }
                     }
+                    if (i < 0) MessageBox.Show("无有效连接！");
                 }
                 else
                 {

@@ -25,10 +25,7 @@ namespace FenleRia
         private static int flag = 0;
         private static int[] buffer = new int[4];
         private static int intFrequency;
-        private object lockDO = new object();
-        private object lockADL = new object();
-        private object lockCTD = new object();
-        private object lockMultiPara = new object();
+        private byte[] rest = new byte[0];   //上次读到的不完整帧
 
 
         private Main f;
@@ -73,10 +70,9 @@ namespace FenleRia
         private static uint s4 = 0;
         private static uint s5 = 0;
         private static uint sum = 0;
+        private static object lockCount = new object();
 
         private int doflag = 0;
-        private int andelaflag = 0;//PH仪
-        private int ctdflag = 0;//CTD
 
         public static double latitude = 0;
 
@@ -405,26 +401,14 @@ namespace FenleRia
                     {
                         string protocolSpecialContent = Encoding.ASCII.GetString(buffer, 0, num);
 
-                        //因为下位机分不清是大端模式还是小端.大段模式高字节在前，所以需要转换
-                        if (buffer[2] == 2 && buffer[3] == 0 && buffer[4] == 1 && buffer[5] == 0)
+                        //因为下位机分不清是大端模式还是小端.大段模式高字节在前，所以需要转换（TakeFrames逐帧转换）
+                        List<string> strArray = TakeFrames(ref rest, buffer, num);
+                        if (strArray.Count > 0 || rest.Length > 0)
                         {
-                            Array.Reverse(buffer, 0, 2);
-                            Array.Reverse(buffer, 2, 4);
-                            Array.Reverse(buffer, 29, 4);
-                            Array.Reverse(buffer, 33, 4);
-                            Array.Reverse(buffer, 37, 4);
-                            Array.Reverse(buffer, 50, 2);
-                        }
-
-                        for (int k = 0; k < num; k++)
-                            protocolContent += string.Format("{0:X2}", buffer[k]);
-                        if (protocolContent.StartsWith("55AA") && protocolContent.EndsWith("23"))
-                        {
-                            //处理粘滞包
-                            String[] strArray = System.Text.RegularExpressions.Regex.Split(protocolContent, "55AA", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                            for (int i = 0; i <= strArray.Length - 2; i++)
+                            //处理粘滞包和半包
+                            for (int i = 0; i < strArray.Count; i++)
                             {
-                                protocolContent = ("55AA" + strArray[i + 1]).Trim();
+                                protocolContent = strArray[i];
                                 ThreadPool.QueueUserWorkItem(new WaitCallback(DealMessage), protocolContent);
                                 DateTime nowTime = DateTime.Now;
                                 string sql3 = "insert into seafloor_allData (saveDate,collectRawInfo) values('" + nowTime.ToString() + "','" + protocolContent + "')";
@@ -480,23 +464,23 @@ namespace FenleRia
             }
             catch (System.Net.Sockets.SocketException e)
             {
+                LogClass.WriteLogFile("接收信息出现异常！" + e.Message);
                 success = false;
                 f.Invoke(showCanConnectcallback, new object[] { 2 });
                 CloseSocket();
                 Main.ClearMemory();
                 System.Threading.Thread.CurrentThread.Abort();
                 GC.Collect();
-                LogClass.WriteLogFile("接收信息出现异常！" + e.Message);
             }
             catch (Exception e)
             {
+                LogClass.WriteLogFile("接收信息出现异常！" + e.Message);
                 success = false;
                 f.Invoke(showCanConnectcallback, new object[] { 2 });
                 CloseSocket();
                 Main.ClearMemory();
                 System.Threading.Thread.CurrentThread.Abort();
                 GC.Collect();
-                LogClass.WriteLogFile("接收信息出现异常！" + e.Message);
             }
         }
 
@@ -550,7 +534,6 @@ namespace FenleRia
                     SqlHelper.ExecuteNonQuery(errorProtocol);
                     Main.ClearMemory();
                     GC.Collect();
-                    System.Threading.Thread.CurrentThread.Abort();
 
                     return;
                     
@@ -565,7 +548,6 @@ namespace FenleRia
                     SqlHelper.ExecuteNonQuery(errorProtocol);//不发送回执  
                     Main.ClearMemory();
                     GC.Collect();
-                    System.Threading.Thread.CurrentThread.Abort();
                     return;
                 }
                 string protocolFaultTime = dealTime(message1);
@@ -581,7 +563,6 @@ namespace FenleRia
                     SqlHelper.ExecuteNonQuery(errorProtocol);//不发送回执  
                     Main.ClearMemory();
                     GC.Collect();
-                    System.Threading.Thread.CurrentThread.Abort();
                     return;
                 }
 
@@ -593,7 +574,6 @@ namespace FenleRia
                     SqlHelper.ExecuteNonQuery(errorProtocol);//不发送回执  
                     Main.ClearMemory();
                     GC.Collect();
-                    System.Threading.Thread.CurrentThread.Abort();
                     return;
                 }
 
@@ -602,27 +582,30 @@ namespace FenleRia
 
                 string str1 = tempMess2.Substring(10, 1);
                 string str11 = tempMess2.Substring(10, 2);
-                if (str1 == "1" || str11 == "01")
+                lock (lockCount)   //各帧在线程池里同时处理，计数要加锁
                 {
-                    s1++;
+                    if (str1 == "1" || str11 == "01")
+                    {
+                        s1++;
+                    }
+                    else if (str1 == "2" || str11 == "02")
+                    {
+                        s2++;
+                    }
+                    else if (str1 == "3" || str11 == "03")
+                    {
+                        s3++;
+                    }
+                    else if (str1 == "4" || str11 == "04")
+                    {
+                        s4++;
+                    }
+                    else if (str1 == "5" || str11 == "05")
+                    {
+                        s5++;
+                    }
+                    sum = s1 + s2 + s3 + s4 + s5;
                 }
-                else if (str1 == "2" || str11 == "02")
-                {
-                    s2++;
-                }
-                else if (str1 == "3" || str11 == "03")
-                {
-                    s3++;
-                }
-                else if (str1 == "4" || str11 == "04")
-                {
-                    s4++;
-                }
-                else if (str1 == "5" || str11 == "05")
-                {
-                    s5++;
-                }
-                sum = s1 + s2 + s3 + s4 + s5;
                 f.Invoke(showChNumcallback, null);
 
                 if (protocolID == null)
@@ -632,7 +615,6 @@ namespace FenleRia
                     SqlHelper.ExecuteNonQuery(errorProtocol);//不发送回执  
                     Main.ClearMemory();
                     GC.Collect();
-                    System.Threading.Thread.CurrentThread.Abort();
                     return;
                 }
 
@@ -659,7 +641,6 @@ namespace FenleRia
             {
                 Main.ClearMemory();//应用垃圾回收
                     GC.Collect();
-                System.Threading.Thread.CurrentThread.Abort();
                 LogClass.WriteLogFile("解析下位机数据时出现错误！原始信息包：" + tempMess2 + "异常信息：" + e.Message);
             }
 
@@ -683,6 +664,7 @@ namespace FenleRia
             string getErrorProtocol = null;
             string errorProtocol = null;
             DateTime nowTime1;
+            int andelaflag = 0, ctdflag = 0;   //本帧PH仪、CTD的出错标记：各帧在线程池里同时处理，不能放在字段里共用
 
             try
             {
@@ -714,7 +696,8 @@ namespace FenleRia
                                 srcDataCon = Encoding.ASCII.GetString(StrToHexByte(srcDataValue));
                                 String Ba = srcDataCon.Substring(0, 5);
                                 int yl_a0_temp = System.Convert.ToInt32(Ba);
-                                double f_temp = System.Convert.ToDouble(draw.arrayCTD_TValue[draw.arrayCTD_TValue.Count - 1]);
+                                //还没有CTD温度时按20℃算，此时base1为1，即不做温度补偿
+                                double f_temp = draw.arrayCTD_TValue.Count > 0 ? System.Convert.ToDouble(draw.arrayCTD_TValue[draw.arrayCTD_TValue.Count - 1]) : 20;
                                 double base1 = 1.0732 - (0.0039093 * f_temp) + (0.000012333 * f_temp * f_temp);
                                 string sqla0a1 = "select a0,a1 from programconfig";
                                 DataTable dta0a1 = SqlHelper.ExecuteDataTable(sqla0a1);
@@ -808,7 +791,7 @@ namespace FenleRia
                                     draw.arrayTurValue.Add(mtur.ToString("000.00"));
                                     draw.arrayCTTemp.Add(mtemp);
                                     draw.arrayChlTurDate.Add(collectDate.ToString());
-                                    lock (lockMultiPara)//锁定
+                                    lock (drawExpMultiPara)//锁定同一个绘图对象
                                     {
                                         drawExpMultiPara.refreshDrawMultiDataArray(collectDate.ToString(), Convert.ToDouble(mchl), Convert.ToDouble(mtur), Convert.ToDouble(mtemp), 2, f.picMultiPara);
                                     }
@@ -833,7 +816,7 @@ namespace FenleRia
                                 {
                                     draw.arrayDOValue.Add(datavalue1);
                                     draw.arrayDODate.Add(collectDate.ToString());
-                                    lock (lockDO)//锁定
+                                    lock (drawExpDO)//锁定同一个绘图对象
                                     {
                                         drawExpDO.refreshDrawDataArray(collectDate.ToString(), Convert.ToDouble(datavalue1), 1, f.picDO);
                                     }
@@ -848,7 +831,7 @@ namespace FenleRia
                                     {
                                         draw.arrayADLValue.Add(datavalue);
                                         draw.arrayADLDate.Add(collectDate.ToString());
-                                        lock (lockADL)//锁定
+                                        lock (drawExpADL)//锁定同一个绘图对象
                                         {
                                             drawExpADL.refreshDrawDataArray(collectDate.ToString(), Convert.ToDouble(datavalue), 9, f.picPH);
                                         }
@@ -868,7 +851,7 @@ namespace FenleRia
                                         draw.arrayCTD_DValue.Add(datavalue2);
                                         draw.arrayCTD_SValue.Add(datavalue3);
                                         draw.arrayCTDDate.Add(collectDate.ToString());
-                                        lock (lockCTD)//锁定
+                                        lock (drawExpCTD)//锁定同一个绘图对象
                                         {
                                             drawExpCTD.refreshDrawCTDDataArray(collectDate.ToString(), Convert.ToDouble(datavalue), Convert.ToDouble(datavalue1), Convert.ToDouble(datavalue2), Convert.ToDouble(datavalue3), 5, f.picCTD);
                                         }
@@ -1193,7 +1176,7 @@ namespace FenleRia
             Dictionary<string, string> mydic1 = new Dictionary<string, string>();
             try
             {
-                MySql.Data.MySqlClient.MySqlDataReader reader = SqlHelper.ExecuteReader("select * from seafloor_srcConfigInfo");
+                using (MySql.Data.MySqlClient.MySqlDataReader reader = SqlHelper.ExecuteReader("select * from seafloor_srcConfigInfo"))
                 while (reader.Read())
                 {
                     mydic1.Add(reader.GetString(2), reader.GetString(1));
@@ -1204,6 +1187,51 @@ namespace FenleRia
                 LogClass.WriteLogFile("读入数据库seafloor_srcConfigInfo时出现异常！" + e.Message);
             }
             return mydic1;
+        }
+        /// <summary>
+        /// 按每帧33-36字节的帧长把读到的数据切成帧（十六进制文本），小端帧（字节2-5为02 00 01 00）逐帧换序；
+        /// 帧长不对或不以55AA/AA55开头的，余下数据整段作为一帧交给DealMessage存为错误帧。
+        /// 不完整的最后一帧留在rest中，接在下次读到的数据前面；读到的不是帧时返回空表。
+        /// </summary>
+        internal static List<string> TakeFrames(ref byte[] rest, byte[] read, int num)
+        {
+            List<string> frames = new List<string>();
+            byte[] buffer = rest.Concat(read.Take(num)).ToArray();
+            rest = new byte[0];
+            int start = 0;
+            while (start < buffer.Length)
+            {
+                int left = buffer.Length - start;
+                bool head = left >= 2 && (buffer[start] == 0x55 && buffer[start + 1] == 0xAA || buffer[start] == 0xAA && buffer[start + 1] == 0x55);
+                if (start == 0 && !head) break;
+                if (head && left < 37)
+                {
+                    rest = buffer.Skip(start).ToArray();
+                    break;
+                }
+                bool swap = head && left >= 52 && buffer[start + 2] == 2 && buffer[start + 3] == 0 && buffer[start + 4] == 1 && buffer[start + 5] == 0;
+                byte[] field = buffer.Skip(start + 33).Take(4).ToArray();
+                if (swap) Array.Reverse(field);
+                long length = head ? ((long)field[0] << 24) | ((long)field[1] << 16) | ((long)field[2] << 8) | field[3] : left;
+                if (length < 53 || length > 8192) length = left;
+                if (length > left)
+                {
+                    rest = buffer.Skip(start).ToArray();
+                    break;
+                }
+                if (swap)
+                {
+                    Array.Reverse(buffer, start, 2);
+                    Array.Reverse(buffer, start + 2, 4);
+                    Array.Reverse(buffer, start + 29, 4);
+                    Array.Reverse(buffer, start + 33, 4);
+                    Array.Reverse(buffer, start + 37, 4);
+                    Array.Reverse(buffer, start + 50, 2);
+                }
+                frames.Add(BitConverter.ToString(buffer, start, (int)length).Replace("-", ""));
+                start += (int)length;
+            }
+            return frames;
         }
         private byte[] StrToHexByte(string val)
         {

@@ -195,9 +195,10 @@ namespace FenleRia
                     }
                     else
                     {
-                        // In the ASCII path only the first send raises sendNum; the two resends do
-                        // not update the counter.
+                        // Each resend raises sendNum, as in the hex path.
                         this.tcpClient.Send(System.Text.Encoding.ASCII.GetBytes(msg));
+                        sendNum++;
+                        this.f.Invoke(this.showSendNumcallback);
                         if (ReceiveMessage().Trim() == feedBackInfo)
                         {
                             MessageBox.Show("执行成功！");
@@ -206,6 +207,8 @@ namespace FenleRia
                         else
                         {
                             this.tcpClient.Send(System.Text.Encoding.ASCII.GetBytes(msg));
+                            sendNum++;
+                            this.f.Invoke(this.showSendNumcallback);
                             if (ReceiveMessage().Trim() == feedBackInfo)
                             {
                                 MessageBox.Show("执行成功！");
@@ -412,29 +415,28 @@ namespace FenleRia
                             break;
                     }
                     // These prefix tests run after the switch and overwrite its result only when
-                    // one matches. Substring throws on commands shorter than the length tested, so
-                    // each check assumes a long enough command string.
-                    if (cmd.Substring(0, 1) == "T")
+                    // one matches. StartsWith also takes commands shorter than the prefix.
+                    if (cmd.StartsWith("T"))
                         feedBackInfo = "$ok!#";
                     else if (cmd.Trim() == "#A0104")
                         feedBackInfo = "$ok!#";
-                    else if (cmd.Substring(0, 6) == "#A0105")
+                    else if (cmd.StartsWith("#A0105"))
                         feedBackInfo = "$ok!#";
-                    else if (cmd.Substring(0, 13) == "$SET+01+CurAH")
+                    else if (cmd.StartsWith("$SET+01+CurAH"))
                         feedBackInfo = "$Set SIIM1 Current and Voltage Alarm Data Interval OK!#";
-                    else if (cmd.Substring(0, 13) == "$SET+01+CurBH")
+                    else if (cmd.StartsWith("$SET+01+CurBH"))
                         feedBackInfo = "$Set SIIM2 Current and Voltage Alarm Data Interval OK!#";
-                    else if (cmd.Substring(0, 13) == "$SET+01+CurCH")
+                    else if (cmd.StartsWith("$SET+01+CurCH"))
                         feedBackInfo = "$Set SIIM3 Current and Voltage Alarm Data Interval OK!#";
-                    else if (cmd.Substring(0, 13) == "$SET+01+CurDH")
+                    else if (cmd.StartsWith("$SET+01+CurDH"))
                         feedBackInfo = "$Set SIIM4 Current and Voltage Alarm Data Interval OK!#";
-                    else if (cmd.Substring(0, 13) == "$SET+01+CurEH")
+                    else if (cmd.StartsWith("$SET+01+CurEH"))
                         feedBackInfo = "$Set SIIM5 Current and Voltage Alarm Data Interval OK!#";
-                    else if (cmd.Substring(0, 13) == "$SET+01+TempH")
+                    else if (cmd.StartsWith("$SET+01+TempH"))
                         feedBackInfo = "$Set Control Cabin Temperature Alarm Data Interval OK!#";
-                    else if (cmd.Substring(0, 11) == "$SET+01+INT")
+                    else if (cmd.StartsWith("$SET+01+INT"))
                         feedBackInfo = "$Set Control Cabin sending data time interval OK!#";
-                    else if (cmd.Substring(0, 8) == "$SETSal:")
+                    else if (cmd.StartsWith("$SETSal:"))
                         feedBackInfo = "$SETSalOK#";
                 }
             }
