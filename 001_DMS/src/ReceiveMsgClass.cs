@@ -25,6 +25,7 @@ namespace DMS
         private BinaryReader br;
         private BinaryWriter bw;
         private NetworkStream networkStream;
+        private byte[] rest = new byte[0];  //上次读到的不完整帧
 
         private Main f; //实时海底参数信号图
         private delegate void delShowElectrical(int i);
@@ -234,46 +235,19 @@ namespace DMS
                     if (readLen > 0)
                     {
                         string originalMessage = System.Text.Encoding.ASCII.GetString(bytes, 0, readLen);
-                        // Only frames whose bytes 2 to 5 are 02 00 01 00 get these byte ranges
-                        // reversed in place before hex encoding. Hex offsets used later are twice
-                        // these byte offsets: bytes 29–32 become chars 58–65 (sequence number),
-                        // 33–36 become 66–73 (length), 37–40 become 74–81 (checksum), and 50–51
-                        // become 100–103.
-                        if (bytes[2] == 0x02 && bytes[3] == 0x00 && bytes[4] == 0x01 && bytes[5] == 0x00)
+                        // TakeFrames cuts the frames by their length field (bytes 33–36), keeps
+                        // an unfinished frame for the next read, and reverses the fields of each
+                        // frame whose bytes 2 to 5 are 02 00 01 00. Each frame comes back as
+                        // uppercase hex, two chars per byte, so every offset in DealMessage is
+                        // counted in hex chars: bytes 29–32 become chars 58–65 (sequence number),
+                        // 33–36 become 66–73 (length), 37–40 become 74–81 (checksum), and byte
+                        // 52 begins at char 104.
+                        List<string> collect = _3ReceieveMsgClass2.TakeFrames(ref rest, bytes, readLen);
+                        if (collect.Count > 0 || rest.Length > 0)
                         {
-                            // Reverses the two bytes that later become the "55AA" prefix, so the
-                            // StartsWith check below sees them in the reversed order.
-                            Array.Reverse(bytes, 0, 2);
-                            // Bytes 2–5 become hex chars 4–11, which DealMessage reads as the
-                            // source ID (4–7) and the channel (8–11).
-                            Array.Reverse(bytes, 2, 4);
-                            Array.Reverse(bytes, 29, 4);
-                            Array.Reverse(bytes, 33, 4);
-                            Array.Reverse(bytes, 37, 4);
-                            Array.Reverse(bytes, 50, 2);
-                        }
-
-                        for (int i = 0; i < readLen; i++)
-                        {
-
-                            // X2 gives uppercase hex, two chars per byte, so every offset in
-                            // DealMessage is counted in hex chars. For example, byte 52 begins at
-                            // char 104.
-                            appMessage += string.Format("{0:X2}", bytes[i]);
-                        }
-
-                        // The whole read must start with 55AA and end with byte 0x23. A read that
-                        // splits a frame, or joins it with other data, fails this check and is
-                        // dropped without being stored.
-                        if (appMessage.StartsWith("55AA") && appMessage.EndsWith("23"))
-                        {
-                            // The buffer begins with 55AA, so collect[0] is empty. The loop starts
-                            // at collect[1] and puts the removed 55AA back in front of each frame.
-                            string[] collect = Regex.Split(appMessage, "55AA", RegexOptions.IgnoreCase);
-
-                            for (int i = 0; i <= collect.Length - 2; i++)
+                            for (int i = 0; i < collect.Count; i++)
                             {
-                                appMessage = ("55AA" + collect[i + 1]).Trim();
+                                appMessage = collect[i];
                                 // Each frame is parsed on a pool thread, so frames from one read
                                 // may be decoded and stored in any order. The raw insert below
                                 // runs on this thread and does not wait for the parse.
@@ -319,23 +293,26 @@ namespace DMS
                 Thread.CurrentThread.Abort();
                 System.GC.Collect();
             }
+            catch (ThreadAbortException)  //线程结束时的Abort不是异常，不记录
+            {
+            }
             catch (SocketException err)
             {
+                LogClass.WriteLogFile("接收信息出现异常！" + err.Message);
                 blnreceive = false;
                 CloseSocket();
                 Main.ClearMemory();
                 Thread.CurrentThread.Abort();
                 System.GC.Collect();
-                LogClass.WriteLogFile("接收信息出现异常！" + err.Message);
             }
             catch (Exception ex)
             {
+                LogClass.WriteLogFile("接收信息出现异常！" + ex.Message);
                 blnreceive = false;
                 CloseSocket();
                 Main.ClearMemory();
                 Thread.CurrentThread.Abort();
                 System.GC.Collect();
-                LogClass.WriteLogFile("接收信息出现异常！" + ex.Message);
 
             }
 
@@ -400,7 +377,6 @@ namespace DMS
                     SqlHelper.ExecuteNonQuery(sql);
                     Main.ClearMemory();
                     System.GC.Collect();
-                    Thread.CurrentThread.Abort();
                     return;
                 }
                 #endregion
@@ -415,7 +391,6 @@ namespace DMS
                     SqlHelper.ExecuteNonQuery(sql);
                     Main.ClearMemory();
                     System.GC.Collect();
-                    Thread.CurrentThread.Abort();
                     return;
                 }
                 // dealTime requires exactly seven colon-separated fields. The regex above
@@ -439,7 +414,6 @@ namespace DMS
                     SqlHelper.ExecuteNonQuery(sql);
                     Main.ClearMemory();
                     System.GC.Collect();
-                    Thread.CurrentThread.Abort();
                     return;
                 }
                 uint messageLength = Convert.ToUInt32(collectDateString, 16);
@@ -452,7 +426,6 @@ namespace DMS
                     SqlHelper.ExecuteNonQuery(sql);
                     Main.ClearMemory();
                     System.GC.Collect();
-                    Thread.CurrentThread.Abort();
                     return;
                 }
                 #endregion
@@ -482,7 +455,6 @@ namespace DMS
             {
                 Main.ClearMemory();
                 System.GC.Collect();
-                Thread.CurrentThread.Abort();
                 LogClass.WriteLogFile("解析下位机数据时出现错误！原始信息包：" + tempLog + "异常信息：" + err.Message);
             }
             #endregion
@@ -669,9 +641,9 @@ namespace DMS
 
                         string flag1 = message.Substring(104, 14);
                         // Each segment is 7 bytes: a tag byte (0x43 for current, 0x56 for voltage)
-                        // followed by 6 ASCII bytes holding the number. The voltage segment
-                        // therefore needs the frame to reach char 132.
-                        string flag2 = message.Substring(118, 14);
+                        // followed by 6 ASCII bytes holding the number. Only the 134-char frame
+                        // reaches char 132 and carries the voltage segment.
+                        string flag2 = message.Length == 134 ? message.Substring(118, 14) : "";
                         if (flag1.StartsWith("43"))
                         {
                             current = (Encoding.ASCII.GetString(StrToHexByte(message.Substring(106, 12))));
@@ -693,7 +665,9 @@ namespace DMS
                         SqlHelper.ExecuteNonQuery(strSql);
 
                         // The name built from the channel digit picks which cached field set and
-                        // which label group to update.
+                        // which label group to update. Frames are parsed on pool threads, so the
+                        // lock keeps one frame's values together until they are shown.
+                        lock (showElectricalcallback)
                         switch (name)
                         {
                             case "通道1电参数":
