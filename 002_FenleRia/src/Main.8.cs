@@ -933,11 +933,18 @@ namespace FenleRia
 		/// </summary>
 		private void PollSerialForMono()
 		{
-			while (this.sp1.IsOpen)
+			try
 			{
-				if (this.sp1.BytesToRead > 0)
-					this.sp1_DataReceived(this.sp1, null);
-				Thread.Sleep(100);
+				while (this.sp1.IsOpen)
+				{
+					if (this.sp1.BytesToRead > 0)
+						this.sp1_DataReceived(this.sp1, null);
+					Thread.Sleep(100);
+				}
+			}
+			catch (Exception ex)   //串口设备断开或串口被关闭时结束轮询，不让异常结束整个程序
+			{
+				LogClass.WriteLogFile("串口读取出现异常！" + ex.Message);
 			}
 		}
 
