@@ -416,27 +416,27 @@ namespace FenleRia
                     }
                     // These prefix tests run after the switch and overwrite its result only when
                     // one matches. StartsWith also takes commands shorter than the prefix.
-                    if (cmd.StartsWith("T"))
+                    if (cmd.StartsWith("T", StringComparison.Ordinal))
                         feedBackInfo = "$ok!#";
                     else if (cmd.Trim() == "#A0104")
                         feedBackInfo = "$ok!#";
-                    else if (cmd.StartsWith("#A0105"))
+                    else if (cmd.StartsWith("#A0105", StringComparison.Ordinal))
                         feedBackInfo = "$ok!#";
-                    else if (cmd.StartsWith("$SET+01+CurAH"))
+                    else if (cmd.StartsWith("$SET+01+CurAH", StringComparison.Ordinal))
                         feedBackInfo = "$Set SIIM1 Current and Voltage Alarm Data Interval OK!#";
-                    else if (cmd.StartsWith("$SET+01+CurBH"))
+                    else if (cmd.StartsWith("$SET+01+CurBH", StringComparison.Ordinal))
                         feedBackInfo = "$Set SIIM2 Current and Voltage Alarm Data Interval OK!#";
-                    else if (cmd.StartsWith("$SET+01+CurCH"))
+                    else if (cmd.StartsWith("$SET+01+CurCH", StringComparison.Ordinal))
                         feedBackInfo = "$Set SIIM3 Current and Voltage Alarm Data Interval OK!#";
-                    else if (cmd.StartsWith("$SET+01+CurDH"))
+                    else if (cmd.StartsWith("$SET+01+CurDH", StringComparison.Ordinal))
                         feedBackInfo = "$Set SIIM4 Current and Voltage Alarm Data Interval OK!#";
-                    else if (cmd.StartsWith("$SET+01+CurEH"))
+                    else if (cmd.StartsWith("$SET+01+CurEH", StringComparison.Ordinal))
                         feedBackInfo = "$Set SIIM5 Current and Voltage Alarm Data Interval OK!#";
-                    else if (cmd.StartsWith("$SET+01+TempH"))
+                    else if (cmd.StartsWith("$SET+01+TempH", StringComparison.Ordinal))
                         feedBackInfo = "$Set Control Cabin Temperature Alarm Data Interval OK!#";
-                    else if (cmd.StartsWith("$SET+01+INT"))
+                    else if (cmd.StartsWith("$SET+01+INT", StringComparison.Ordinal))
                         feedBackInfo = "$Set Control Cabin sending data time interval OK!#";
-                    else if (cmd.StartsWith("$SETSal:"))
+                    else if (cmd.StartsWith("$SETSal:", StringComparison.Ordinal))
                         feedBackInfo = "$SETSalOK#";
                 }
             }
