@@ -225,11 +225,10 @@ namespace DMS
                     }
 
                     byte[] bytes = new byte[8192];
-                    int readLen = 0;
                     // One minute with no data makes the read throw, and the catch blocks below
                     // close the socket.
                     tcpClient.ReceiveTimeout = 60 * 1000;
-                    readLen = br.Read(bytes, 0, 8192);
+                    int readLen = br.Read(bytes, 0, bytes.Length);
                     string appMessage = null;
 
                     if (readLen > 0)
@@ -326,12 +325,11 @@ namespace DMS
 
             string strCom = null;                               //  传感器或数据采集器通道号
             string strProtocolName = null;                      //  协议名
-            string laststrProtocolName = null;                  //  只存放包头协议名
-            string strLength = null;                            //  报文序列号字符串
+            string strPackageNumber = null;                     //  报文序列号字符串
             string sql = null;                                  //  写数据库需要的语句
             uint PackageNumber = 0;                             //  报文的序列号
             string collectDateStr = null;                       //  数据采集日期字符串
-            string collectDateString = null;                    //  报文长度字符串
+            string strMessageLength = null;                     //  报文长度字符串
 
             #region 获取相关参数
             try
@@ -345,11 +343,11 @@ namespace DMS
                 //时间数据
                 collectDateStr = tempLog.Substring(12, 46);
                 //获取报文序列号
-                strLength = tempLog.Substring(58, 8);
+                strPackageNumber = tempLog.Substring(58, 8);
                 //获取报文长度
-                collectDateString = tempLog.Substring(66, 8);
+                strMessageLength = tempLog.Substring(66, 8);
                 // The sequence number is a 4-byte hex value. "0000000A" becomes 10.
-                PackageNumber = Convert.ToUInt32(strLength, 16);
+                PackageNumber = Convert.ToUInt32(strPackageNumber, 16);
 
                 // 104 hex chars are the 52-byte header. The checksum reads up to char 103 and the
                 // payload starts at char 104.
@@ -362,10 +360,9 @@ namespace DMS
                 }
 
                 #region 校验码
-                string checkCodeStr = null;
                 // The checksum covers only the first 2 bytes and bytes 50–51, giving a 4-byte CRC
                 // input. The rest of the frame is not part of it.
-                checkCodeStr = tempLog.Substring(0, 4) + tempLog.Substring(100, 4);
+                string checkCodeStr = tempLog.Substring(0, 4) + tempLog.Substring(100, 4);
 
                 uint checkCode = CRC32.GetCrc32(StrToHexByte(checkCodeStr));
                 // Compared against the 4-byte field at hex chars 74–81.
@@ -383,8 +380,8 @@ namespace DMS
 
                 #region 将数据时间转化为DateTime类型
                 string dateTime = Encoding.ASCII.GetString(StrToHexByte(collectDateStr));
-                string r2 = @"^\d{4}(:\d{2}){5}:\d{3}$";
-                if (!QuickValidate(r2, dateTime))
+                string timePattern = @"^\d{4}(:\d{2}){5}:\d{3}$";
+                if (!QuickValidate(timePattern, dateTime))
                 {
                     DateTime errorStamp = DateTime.Now;
                     sql = "insert into seafloor_srcErrorMesg (srcId,saveDate,errorProtocol) values('" + srcId + "','" + errorStamp + "','" + tempLog + "')";
@@ -397,8 +394,7 @@ namespace DMS
                 // guarantees this, so it must stay ahead of this call.
                 string originalTime = dealTime(dateTime);
                 char[] charSeparator = new char[] { ':' };
-                string[] collectTimeStrRes = new string[7];
-                collectTimeStrRes = dateTime.Split(charSeparator);
+                string[] collectTimeStrRes = dateTime.Split(charSeparator);
                 // Drops the millisecond field. For example, yyyy:MM:dd:HH:mm:ss:fff becomes
                 // "yyyy-MM-dd HH:mm:ss".
                 string collectTimeStr = collectTimeStrRes[0] + "-" + collectTimeStrRes[1] + "-" + collectTimeStrRes[2] + " " + collectTimeStrRes[3] + ":" + collectTimeStrRes[4] + ":" + collectTimeStrRes[5];
@@ -406,8 +402,8 @@ namespace DMS
                 #endregion
 
                 #region 原始报文包长度
-                string t = @"^[\d|a-f|A-F]{8}$";
-                if (!QuickValidate(t, collectDateString))
+                string lengthPattern = @"^[\d|a-f|A-F]{8}$";
+                if (!QuickValidate(lengthPattern, strMessageLength))
                 {
                     DateTime errorStamp = DateTime.Now;
                     sql = "insert into seafloor_srcErrorMesg (srcId,saveDate,errorProtocol) values('" + srcId + "','" + errorStamp + "','" + tempLog + "')";
@@ -416,7 +412,7 @@ namespace DMS
                     System.GC.Collect();
                     return;
                 }
-                uint messageLength = Convert.ToUInt32(collectDateString, 16);
+                uint messageLength = Convert.ToUInt32(strMessageLength, 16);
                 // The length field counts bytes. A 120-char hex frame must carry 0x3C, which is
                 // 60.
                 if (messageLength != tempLog.Length / 2)
@@ -617,7 +613,6 @@ namespace DMS
             double volt = 0;
             string strSql = null;
             DateTime time;
-            string ex;
             try
             {
                 // Only frames of 134 or 120 hex chars, which are 67 or 60 bytes, are handled. Any
@@ -646,12 +641,12 @@ namespace DMS
                         string flag2 = message.Length == 134 ? message.Substring(118, 14) : "";
                         if (flag1.StartsWith("43"))
                         {
-                            current = (Encoding.ASCII.GetString(StrToHexByte(message.Substring(106, 12))));
+                            current = Encoding.ASCII.GetString(StrToHexByte(message.Substring(106, 12)));
                             cur = Convert.ToDouble(current);
                         }
                         if (flag2.StartsWith("56"))
                         {
-                            vol = (Encoding.ASCII.GetString(StrToHexByte(message.Substring(120, 12))));
+                            vol = Encoding.ASCII.GetString(StrToHexByte(message.Substring(120, 12)));
                             volt = Convert.ToDouble(vol);
                             // Power is computed only when voltage is present. If current is
                             // missing, cur stays 0 and power is "0.000". For example, 1.5 and 24
@@ -726,8 +721,7 @@ namespace DMS
             }
             catch (Exception err)
             {
-                ex = "解析数据采集器1下位机环境参数程序出现异常:" + err.Message + "接收到的内容:" + message;
-                LogClass.WriteLogFile(ex);
+                LogClass.WriteLogFile("解析数据采集器1下位机环境参数程序出现异常:" + err.Message + "接收到的内容:" + message);
             }
         }
         #endregion
@@ -803,8 +797,7 @@ namespace DMS
         {
             string originalTime = null;
             char[] charSeparator = new char[] { ':' };
-            string[] collectTimeStrRes = new string[7];
-            collectTimeStrRes = Time.Split(charSeparator);
+            string[] collectTimeStrRes = Time.Split(charSeparator);
             for (int i = 0; i <= collectTimeStrRes.Length - 2; i++)
             {
                 originalTime = originalTime + collectTimeStrRes[i];
