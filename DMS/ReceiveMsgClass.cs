@@ -241,7 +241,7 @@ namespace DMS
                         // counted in hex chars: bytes 29–32 become chars 58–65 (sequence number),
                         // 33–36 become 66–73 (length), 37–40 become 74–81 (checksum), and byte
                         // 52 begins at char 104.
-                        List<string> collect = _3ReceieveMsgClass2.TakeFrames(ref rest, bytes, readLen);
+                        List<string> collect = ReceieveMsgClass2.TakeFrames(ref rest, bytes, readLen);
                         if (collect.Count > 0 || rest.Length > 0)
                         {
                             for (int i = 0; i < collect.Count; i++)

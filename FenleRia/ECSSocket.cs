@@ -13,7 +13,7 @@ namespace FenleRia
     /// <summary>
     /// Bridges the remote control server and the local equipment. Commands arrive on one TCP socket
     /// and are relayed either to a junction box, through the connected clients in
-    /// _1MySerClass.userList, or to a data collector, through _4MyClientClass3. Each result is
+    /// MySerClass.userList, or to a data collector, through MyClientClass3. Each result is
     /// shown on the form f.
     /// </summary>
     class ECSSocket
@@ -610,7 +610,7 @@ namespace FenleRia
                         ReceiveContent = ReceiveContent.Substring(1, ReceiveContent.Length - 1);
                         // A new data collector client is created for every message from the
                         // server, whether or not it matches a case below.
-                        _4MyClientClass3 dataClassClient = new _4MyClientClass3(f);  //创建TCP对象准备发数据
+                        MyClientClass3 dataClassClient = new MyClientClass3(f);  //创建TCP对象准备发数据
                         if (ReceiveContent.Length < 56)
                         {
                             switch (ReceiveContent)
@@ -885,34 +885,34 @@ namespace FenleRia
             switch (showFlag)
             {
                 case 1:
-                    _3ReceieveMsgClass.flagOnA1 = 0;
+                    ReceieveMsgClass.flagOnA1 = 0;
                     break;
                 case 2:
-                    _3ReceieveMsgClass.flagOnA2 = 0;
+                    ReceieveMsgClass.flagOnA2 = 0;
                     break;
                 case 3:
-                    _3ReceieveMsgClass.flagOnA3 = 0;
+                    ReceieveMsgClass.flagOnA3 = 0;
                     break;
                 case 4:
-                    _3ReceieveMsgClass.flagOnA4 = 0;
+                    ReceieveMsgClass.flagOnA4 = 0;
                     break;
                 case 5:
-                    _3ReceieveMsgClass.flagOnA5 = 0;
+                    ReceieveMsgClass.flagOnA5 = 0;
                     break;
                 case 11:
-                    _3ReceieveMsgClass.flagOffA1 = 0;
+                    ReceieveMsgClass.flagOffA1 = 0;
                     break;
                 case 12:
-                    _3ReceieveMsgClass.flagOffA2 = 0;
+                    ReceieveMsgClass.flagOffA2 = 0;
                     break;
                 case 13:
-                    _3ReceieveMsgClass.flagOffA3 = 0;
+                    ReceieveMsgClass.flagOffA3 = 0;
                     break;
                 case 14:
-                    _3ReceieveMsgClass.flagOffA4 = 0;
+                    ReceieveMsgClass.flagOffA4 = 0;
                     break;
                 case 15:
-                    _3ReceieveMsgClass.flagOffA5 = 0;
+                    ReceieveMsgClass.flagOffA5 = 0;
                     break;
             }
 
@@ -935,15 +935,15 @@ namespace FenleRia
                     #region//遍历周围通讯的接驳盒，给目标接驳盒发送指令
                     // The loop runs from the end of the list so that Remove does not shift entries
                     // that have not been visited yet.
-                    for (int count = _1MySerClass.userList.Count - 1; count >= 0; count--)
+                    for (int count = MySerClass.userList.Count - 1; count >= 0; count--)
                     {
-                        _3ReceieveMsgClass user = _1MySerClass.userList[count];
+                        ReceieveMsgClass user = MySerClass.userList[count];
                         // This is the same closed-peer test as in the timer: the client is not
                         // connected, or it is readable with no data waiting. Such entries are
                         // removed from the shared list.
                         if ((!user.tcpClient.Connected) || (user.tcpClient.Poll(1000, SelectMode.SelectRead) && user.tcpClient.Available == 0))
                         {
-                            _1MySerClass.userList.Remove(user);
+                            MySerClass.userList.Remove(user);
                             continue;
                         }
                         // Only the first connected client whose nodeIP matches the text box gets
@@ -959,34 +959,34 @@ namespace FenleRia
                                 switch (showFlag)
                                 {
                                     case 1:
-                                        flag = _3ReceieveMsgClass.flagOnA1;
+                                        flag = ReceieveMsgClass.flagOnA1;
                                         break;
                                     case 2:
-                                        flag = _3ReceieveMsgClass.flagOnA2;
+                                        flag = ReceieveMsgClass.flagOnA2;
                                         break;
                                     case 3:
-                                        flag = _3ReceieveMsgClass.flagOnA3;
+                                        flag = ReceieveMsgClass.flagOnA3;
                                         break;
                                     case 4:
-                                        flag = _3ReceieveMsgClass.flagOnA4;
+                                        flag = ReceieveMsgClass.flagOnA4;
                                         break;
                                     case 5:
-                                        flag = _3ReceieveMsgClass.flagOnA5;
+                                        flag = ReceieveMsgClass.flagOnA5;
                                         break;
                                     case 11:
-                                        flag = _3ReceieveMsgClass.flagOffA1;
+                                        flag = ReceieveMsgClass.flagOffA1;
                                         break;
                                     case 12:
-                                        flag = _3ReceieveMsgClass.flagOffA2;
+                                        flag = ReceieveMsgClass.flagOffA2;
                                         break;
                                     case 13:
-                                        flag = _3ReceieveMsgClass.flagOffA3;
+                                        flag = ReceieveMsgClass.flagOffA3;
                                         break;
                                     case 14:
-                                        flag = _3ReceieveMsgClass.flagOffA4;
+                                        flag = ReceieveMsgClass.flagOffA4;
                                         break;
                                     case 15:
-                                        flag = _3ReceieveMsgClass.flagOffA5;
+                                        flag = ReceieveMsgClass.flagOffA5;
                                         break;
                                 }
                                 // The shown code treats a flag value of 1 as confirmation from the
@@ -1014,34 +1014,34 @@ namespace FenleRia
                                     switch (showFlag)
                                     {
                                         case 1:
-                                            flag = _3ReceieveMsgClass.flagOnA1;
+                                            flag = ReceieveMsgClass.flagOnA1;
                                             break;
                                         case 2:
-                                            flag = _3ReceieveMsgClass.flagOnA2;
+                                            flag = ReceieveMsgClass.flagOnA2;
                                             break;
                                         case 3:
-                                            flag = _3ReceieveMsgClass.flagOnA3;
+                                            flag = ReceieveMsgClass.flagOnA3;
                                             break;
                                         case 4:
-                                            flag = _3ReceieveMsgClass.flagOnA4;
+                                            flag = ReceieveMsgClass.flagOnA4;
                                             break;
                                         case 5:
-                                            flag = _3ReceieveMsgClass.flagOnA5;
+                                            flag = ReceieveMsgClass.flagOnA5;
                                             break;
                                         case 11:
-                                            flag = _3ReceieveMsgClass.flagOffA1;
+                                            flag = ReceieveMsgClass.flagOffA1;
                                             break;
                                         case 12:
-                                            flag = _3ReceieveMsgClass.flagOffA2;
+                                            flag = ReceieveMsgClass.flagOffA2;
                                             break;
                                         case 13:
-                                            flag = _3ReceieveMsgClass.flagOffA3;
+                                            flag = ReceieveMsgClass.flagOffA3;
                                             break;
                                         case 14:
-                                            flag = _3ReceieveMsgClass.flagOffA4;
+                                            flag = ReceieveMsgClass.flagOffA4;
                                             break;
                                         case 15:
-                                            flag = _3ReceieveMsgClass.flagOffA5;
+                                            flag = ReceieveMsgClass.flagOffA5;
                                             break;
                                     }
                                     if (flag == 1)
@@ -1064,34 +1064,34 @@ namespace FenleRia
                                         switch (showFlag)
                                         {
                                             case 1:
-                                                flag = _3ReceieveMsgClass.flagOnA1;
+                                                flag = ReceieveMsgClass.flagOnA1;
                                                 break;
                                             case 2:
-                                                flag = _3ReceieveMsgClass.flagOnA2;
+                                                flag = ReceieveMsgClass.flagOnA2;
                                                 break;
                                             case 3:
-                                                flag = _3ReceieveMsgClass.flagOnA3;
+                                                flag = ReceieveMsgClass.flagOnA3;
                                                 break;
                                             case 4:
-                                                flag = _3ReceieveMsgClass.flagOnA4;
+                                                flag = ReceieveMsgClass.flagOnA4;
                                                 break;
                                             case 5:
-                                                flag = _3ReceieveMsgClass.flagOnA5;
+                                                flag = ReceieveMsgClass.flagOnA5;
                                                 break;
                                             case 11:
-                                                flag = _3ReceieveMsgClass.flagOffA1;
+                                                flag = ReceieveMsgClass.flagOffA1;
                                                 break;
                                             case 12:
-                                                flag = _3ReceieveMsgClass.flagOffA2;
+                                                flag = ReceieveMsgClass.flagOffA2;
                                                 break;
                                             case 13:
-                                                flag = _3ReceieveMsgClass.flagOffA3;
+                                                flag = ReceieveMsgClass.flagOffA3;
                                                 break;
                                             case 14:
-                                                flag = _3ReceieveMsgClass.flagOffA4;
+                                                flag = ReceieveMsgClass.flagOffA4;
                                                 break;
                                             case 15:
-                                                flag = _3ReceieveMsgClass.flagOffA5;
+                                                flag = ReceieveMsgClass.flagOffA5;
                                                 break;
                                         }
                                         if (flag == 1)
@@ -1148,19 +1148,19 @@ namespace FenleRia
             switch (showFlag)
             {
                 case 1:
-                    _3ReceieveMsgClass.flagOnA1 = 0;
+                    ReceieveMsgClass.flagOnA1 = 0;
                     break;
                 case 2:
-                    _3ReceieveMsgClass.flagOnA2 = 0;
+                    ReceieveMsgClass.flagOnA2 = 0;
                     break;
                 case 3:
-                    _3ReceieveMsgClass.flagOnA3 = 0;
+                    ReceieveMsgClass.flagOnA3 = 0;
                     break;
                 case 4:
-                    _3ReceieveMsgClass.flagOnA4 = 0;
+                    ReceieveMsgClass.flagOnA4 = 0;
                     break;
                 case 5:
-                    _3ReceieveMsgClass.flagOnA5 = 0;
+                    ReceieveMsgClass.flagOnA5 = 0;
                     break;
             }
         }
@@ -1184,19 +1184,19 @@ namespace FenleRia
             switch (showFlag)
             {
                 case 1:
-                    _3ReceieveMsgClass.flagA1 = 0;
+                    ReceieveMsgClass.flagA1 = 0;
                     break;
                 case 2:
-                    _3ReceieveMsgClass.flagA2 = 0;
+                    ReceieveMsgClass.flagA2 = 0;
                     break;
                 case 3:
-                    _3ReceieveMsgClass.flagA3 = 0;
+                    ReceieveMsgClass.flagA3 = 0;
                     break;
                 case 4:
-                    _3ReceieveMsgClass.flagA4 = 0;
+                    ReceieveMsgClass.flagA4 = 0;
                     break;
                 case 5:
-                    _3ReceieveMsgClass.flagA5 = 0;
+                    ReceieveMsgClass.flagA5 = 0;
                     break;
             }            
             int flag = 0;
@@ -1205,12 +1205,12 @@ namespace FenleRia
                 if (f.canBConnect.Text == "连接")
                 {
                     #region//遍历周围通讯的接驳盒，给目标接驳盒发送指令
-                    for (int count = _1MySerClass.userList.Count - 1; count >= 0; count--)
+                    for (int count = MySerClass.userList.Count - 1; count >= 0; count--)
                     {
-                        _3ReceieveMsgClass user = _1MySerClass.userList[count];
+                        ReceieveMsgClass user = MySerClass.userList[count];
                         if ((!user.tcpClient.Connected) || (user.tcpClient.Poll(1000, SelectMode.SelectRead) && user.tcpClient.Available == 0))
                         {
-                            _1MySerClass.userList.Remove(user);
+                            MySerClass.userList.Remove(user);
                             continue;
                         }
                         if (user.nodeIP == f.txtBIP.Text.Trim())
@@ -1223,19 +1223,19 @@ namespace FenleRia
                                 switch (showFlag)
                                 {
                                     case 1:
-                                        flag = _3ReceieveMsgClass.flagA1;
+                                        flag = ReceieveMsgClass.flagA1;
                                         break;
                                     case 2:
-                                        flag = _3ReceieveMsgClass.flagA2;
+                                        flag = ReceieveMsgClass.flagA2;
                                         break;
                                     case 3:
-                                        flag = _3ReceieveMsgClass.flagA3;
+                                        flag = ReceieveMsgClass.flagA3;
                                         break;
                                     case 4:
-                                        flag = _3ReceieveMsgClass.flagA4;
+                                        flag = ReceieveMsgClass.flagA4;
                                         break;
                                     case 5:
-                                        flag = _3ReceieveMsgClass.flagA5;
+                                        flag = ReceieveMsgClass.flagA5;
                                         break;
                                 }
                                 if (flag == 1)
@@ -1256,19 +1256,19 @@ namespace FenleRia
                                     switch (showFlag)
                                     {
                                         case 1:
-                                            flag = _3ReceieveMsgClass.flagA1;
+                                            flag = ReceieveMsgClass.flagA1;
                                             break;
                                         case 2:
-                                            flag = _3ReceieveMsgClass.flagA2;
+                                            flag = ReceieveMsgClass.flagA2;
                                             break;
                                         case 3:
-                                            flag = _3ReceieveMsgClass.flagA3;
+                                            flag = ReceieveMsgClass.flagA3;
                                             break;
                                         case 4:
-                                            flag = _3ReceieveMsgClass.flagA4;
+                                            flag = ReceieveMsgClass.flagA4;
                                             break;
                                         case 5:
-                                            flag = _3ReceieveMsgClass.flagA5;
+                                            flag = ReceieveMsgClass.flagA5;
                                             break;
                                     }
                                     if (flag == 1)
@@ -1284,19 +1284,19 @@ namespace FenleRia
                                         switch (showFlag)
                                         {
                                             case 1:
-                                                flag = _3ReceieveMsgClass.flagA1;
+                                                flag = ReceieveMsgClass.flagA1;
                                                 break;
                                             case 2:
-                                                flag = _3ReceieveMsgClass.flagA2;
+                                                flag = ReceieveMsgClass.flagA2;
                                                 break;
                                             case 3:
-                                                flag = _3ReceieveMsgClass.flagA3;
+                                                flag = ReceieveMsgClass.flagA3;
                                                 break;
                                             case 4:
-                                                flag = _3ReceieveMsgClass.flagA4;
+                                                flag = ReceieveMsgClass.flagA4;
                                                 break;
                                             case 5:
-                                                flag = _3ReceieveMsgClass.flagA5;
+                                                flag = ReceieveMsgClass.flagA5;
                                                 break;
                                         }
                                         if (flag == 1)
@@ -1331,19 +1331,19 @@ namespace FenleRia
             switch (showFlag)
             {
                 case 1:
-                    _3ReceieveMsgClass.flagA1 = 0;
+                    ReceieveMsgClass.flagA1 = 0;
                     break;
                 case 2:
-                    _3ReceieveMsgClass.flagA2 = 0;
+                    ReceieveMsgClass.flagA2 = 0;
                     break;
                 case 3:
-                    _3ReceieveMsgClass.flagA3 = 0;
+                    ReceieveMsgClass.flagA3 = 0;
                     break;
                 case 4:
-                    _3ReceieveMsgClass.flagA4 = 0;
+                    ReceieveMsgClass.flagA4 = 0;
                     break;
                 case 5:
-                    _3ReceieveMsgClass.flagA5 = 0;
+                    ReceieveMsgClass.flagA5 = 0;
                     break;
             }
             return flag == 1;

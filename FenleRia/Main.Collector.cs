@@ -26,7 +26,7 @@ namespace FenleRia
             try
             {
                 LogCommand.WriteLogFile("执行通道3打开！");
-                _4MyClientClass client = new _4MyClientClass(this);
+                MyClientClass client = new MyClientClass(this);
                 // The command asks collector 01 to switch SIIM3 to 12 V power. The two numeric
                 // arguments are passed as they are to ExecuteCmd, and its boolean result alone
                 // decides which UI state is shown.
@@ -74,7 +74,7 @@ namespace FenleRia
             try
             {
                 LogCommand.WriteLogFile("执行通道3关闭！");
-                _4MyClientClass client = new _4MyClientClass(this);
+                MyClientClass client = new MyClientClass(this);
                 // This is the matching close command for SIIM3. On success the buttons flip back
                 // so only Open is enabled.
                 if (client.ExecuteCmd("$SET+01+SIIM3+Close#",2,1))
@@ -116,7 +116,7 @@ namespace FenleRia
             try
             {
                 LogCommand.WriteLogFile("执行通道4打开！");
-                _4MyClientClass client = new _4MyClientClass(this);
+                MyClientClass client = new MyClientClass(this);
                 // Channel 4 follows the same open pattern as channel 3, using SIIM4.
                 if (client.ExecuteCmd("$SET+01+SIIM4+Power12V#",2,1))
                 {
@@ -154,7 +154,7 @@ namespace FenleRia
             try
             {
                 LogCommand.WriteLogFile("执行通道4关闭！");
-                _4MyClientClass client = new _4MyClientClass(this);
+                MyClientClass client = new MyClientClass(this);
                 // Channel 4 close uses the same pattern as channel 3 close.
                 if (client.ExecuteCmd("$SET+01+SIIM4+Close#",2,1))
                 {
@@ -194,7 +194,7 @@ namespace FenleRia
             try
             {
                 LogCommand.WriteLogFile("执行通道5打开！");
-                _4MyClientClass client = new _4MyClientClass(this);
+                MyClientClass client = new MyClientClass(this);
                 // Channel 5 follows the same open pattern, using SIIM5.
                 if (client.ExecuteCmd("$SET+01+SIIM5+Power12V#",2,1))
                 {
@@ -232,7 +232,7 @@ namespace FenleRia
             try
             {
                 LogCommand.WriteLogFile("执行通道5关闭！");
-                _4MyClientClass client = new _4MyClientClass(this);
+                MyClientClass client = new MyClientClass(this);
                 // Channel 5 close uses the same pattern as channel 3 close.
                 if (client.ExecuteCmd("$SET+01+SIIM5+Close#",2,1))
                 {

@@ -114,14 +114,14 @@ namespace FenleRia
             {//执行“退出”操作
                 // The list is walked backwards so removing a dead entry does not shift the entries
                 // still to be visited.
-                for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
                 {
-                    _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
+                    ReceieveMsgClass userModel = MySerClass.userList[i];
                     // A socket counts as dead when it reports not connected, or when Poll says it
                     // is readable with zero bytes available, which is how a closed peer shows up.
                     if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
                     {
-                        _1MySerClass.userList.Remove(userModel);
+                        MySerClass.userList.Remove(userModel);
                     }
                     else
                     {
@@ -381,12 +381,12 @@ namespace FenleRia
                     // Dead connections met during the search are pruned from the shared list as a
                     // side effect of sending a command.
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
+                        ReceieveMsgClass userModel = MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
                         {
-                            _1MySerClass.userList.Remove(userModel);
+                            MySerClass.userList.Remove(userModel);
                         }
                         else
                         {
@@ -397,7 +397,7 @@ namespace FenleRia
                                 // later is reported as failed.
                                 if (Delay(1))
                                 {
-                                    if (_3ReceieveMsgClass.flagOnA1 == 1)//=1表示接收到数据
+                                    if (ReceieveMsgClass.flagOnA1 == 1)//=1表示接收到数据
                                         MessageBox.Show("执行成功！");
                                     else
                                         MessageBox.Show("执行失败！");
@@ -421,7 +421,7 @@ namespace FenleRia
             }
             // The flag is cleared after every attempt, success or not, so a later command cannot
             // see a stale reply from this one.
-            _3ReceieveMsgClass.flagOnA1 = 0;
+            ReceieveMsgClass.flagOnA1 = 0;
             this.Cursor = Cursors.Default;
         }
 
@@ -433,12 +433,12 @@ namespace FenleRia
                 if (canBConnect.Text == "连接")
                 {
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
+                        ReceieveMsgClass userModel = MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
                         {
-                            _1MySerClass.userList.Remove(userModel);
+                            MySerClass.userList.Remove(userModel);
                         }
                         else
                         {//软件测试
@@ -472,12 +472,12 @@ namespace FenleRia
                 if (canBConnect.Text == "连接")
                 {
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
+                        ReceieveMsgClass userModel = MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
                         {
-                            _1MySerClass.userList.Remove(userModel);
+                            MySerClass.userList.Remove(userModel);
                         }
                         else
                         {//软件测试
@@ -508,9 +508,9 @@ namespace FenleRia
         /// </summary>
         private void button9_Click(object sender, EventArgs e)
         {
-            for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+            for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
             {
-                _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
+                ReceieveMsgClass userModel = MySerClass.userList[i];
                 userModel.CloseSocket();
             }
         }
@@ -523,12 +523,12 @@ namespace FenleRia
                 if (canBConnect.Text == "连接")
                 {
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
+                        ReceieveMsgClass userModel = MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
                         {
-                            _1MySerClass.userList.Remove(userModel);
+                            MySerClass.userList.Remove(userModel);
                         }
                         else
                         {//软件测试
@@ -563,12 +563,12 @@ namespace FenleRia
                 if (canBConnect.Text == "连接")
                 {
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
+                        ReceieveMsgClass userModel = MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
                         {
-                            _1MySerClass.userList.Remove(userModel);
+                            MySerClass.userList.Remove(userModel);
                         }
                         else
                         {
@@ -577,7 +577,7 @@ namespace FenleRia
                                 userModel.SendMessage("A$SET CH1 Close#", 2);
                                 if (Delay(1))
                                 {
-                                    if (_3ReceieveMsgClass.flagOffA1 == 1)//=1表示接收到数据
+                                    if (ReceieveMsgClass.flagOffA1 == 1)//=1表示接收到数据
                                         MessageBox.Show("执行成功！");
                                     else
                                         MessageBox.Show("执行失败！");
@@ -597,7 +597,7 @@ namespace FenleRia
             {
                 LogClass.WriteLogFile("测试指令异常！" + lk.Message);
             }
-            _3ReceieveMsgClass.flagOffA1 = 0;
+            ReceieveMsgClass.flagOffA1 = 0;
             this.Cursor = Cursors.Default;
         }
 
@@ -609,12 +609,12 @@ namespace FenleRia
                 if (canBConnect.Text == "连接")
                 {
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
+                        ReceieveMsgClass userModel = MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
                         {
-                            _1MySerClass.userList.Remove(userModel);
+                            MySerClass.userList.Remove(userModel);
                         }
                         else
                         {
@@ -623,7 +623,7 @@ namespace FenleRia
                                 userModel.SendMessage("A$SET CH2 Open#", 2);
                                 if (Delay(1))
                                 {
-                                    if (_3ReceieveMsgClass.flagOnA2 == 1)//=1表示接收到数据
+                                    if (ReceieveMsgClass.flagOnA2 == 1)//=1表示接收到数据
                                         MessageBox.Show("执行成功！");
                                     else
                                         MessageBox.Show("执行失败！");
@@ -643,7 +643,7 @@ namespace FenleRia
             {
                 LogClass.WriteLogFile("测试指令异常！" + lk.Message);
             }
-            _3ReceieveMsgClass.flagOnA2 = 0;
+            ReceieveMsgClass.flagOnA2 = 0;
             this.Cursor = Cursors.Default;
         }
 
@@ -655,12 +655,12 @@ namespace FenleRia
                 if (canBConnect.Text == "连接")
                 {
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass userModel = _1MySerClass.userList[i];
+                        ReceieveMsgClass userModel = MySerClass.userList[i];
                         if ((userModel.tcpClient.Connected == false) || ((userModel.tcpClient.Poll(1000, SelectMode.SelectRead)) && (userModel.tcpClient.Available == 0)))
                         {
-                            _1MySerClass.userList.Remove(userModel);
+                            MySerClass.userList.Remove(userModel);
                         }
                         else
                         {
@@ -669,7 +669,7 @@ namespace FenleRia
                                 userModel.SendMessage("A$SET CH2 Close#", 2);
                                 if (Delay(1))
                                 {
-                                    if (_3ReceieveMsgClass.flagOffA2 == 1)//=1表示接收到数据
+                                    if (ReceieveMsgClass.flagOffA2 == 1)//=1表示接收到数据
                                         MessageBox.Show("执行成功！");
                                     else
                                         MessageBox.Show("执行失败！");
@@ -689,7 +689,7 @@ namespace FenleRia
             {
                 LogClass.WriteLogFile("测试指令异常！" + lk.Message);
             }
-            _3ReceieveMsgClass.flagOffA2 = 0;
+            ReceieveMsgClass.flagOffA2 = 0;
             this.Cursor = Cursors.Default;
         }
 

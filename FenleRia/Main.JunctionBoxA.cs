@@ -140,23 +140,23 @@ namespace FenleRia
 				{
 					// Walks the list from the end so that Remove does not shift entries that are
 					// still to be visited.
-					int num = _1MySerClass3.userList3.Count - 1;
+					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						_3ReceieveMsgClass _3ReceieveMsgClass = _1MySerClass3.userList3[num];
+						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
 						// A socket that polls readable with nothing available has been closed by
 						// the peer; such entries are dropped along with ones already disconnected.
-						bool flag2 = !_3ReceieveMsgClass.tcpClient.Connected || (_3ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && _3ReceieveMsgClass.tcpClient.Available == 0);
+						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
 						if (flag2)
 						{
-							_1MySerClass3.userList3.Remove(_3ReceieveMsgClass);
+							MySerClass3.userList3.Remove(ReceieveMsgClass);
 						}
 						else
 						{
-							bool flag3 = _3ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
+							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
 							if (flag3)
 							{
-								_3ReceieveMsgClass.SendMessage("0403000000098599", 1);
+								ReceieveMsgClass.SendMessage("0403000000098599", 1);
 								break;
 							}
 						}
@@ -184,37 +184,37 @@ namespace FenleRia
 			this.Cursor = Cursors.WaitCursor;
 			// The receiver sets this static flag when the acknowledgement arrives. It is cleared
 			// first so an earlier reply cannot count as success.
-			_3ReceieveMsgClass.flagOnHighB1 = 0;
+			ReceieveMsgClass.flagOnHighB1 = 0;
 			try
 			{
 				LogCommand.WriteLogFile("执行主接驳盒通道1打开！");
 				bool flag = this.canAConnect.Text == "连接";
 				if (flag)
 				{
-					int num = _1MySerClass3.userList3.Count - 1;
+					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						_3ReceieveMsgClass _3ReceieveMsgClass = _1MySerClass3.userList3[num];
-						bool flag2 = !_3ReceieveMsgClass.tcpClient.Connected || (_3ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && _3ReceieveMsgClass.tcpClient.Available == 0);
+						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
+						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
 						if (flag2)
 						{
-							_1MySerClass3.userList3.Remove(_3ReceieveMsgClass);
+							MySerClass3.userList3.Remove(ReceieveMsgClass);
 						}
 						else
 						{
-							bool flag3 = _3ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
+							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
 							if (flag3)
 							{
 								// First attempt waits Delay(1); up to two retries follow, each
 								// waiting Delay(2), so there are at most three sends before
 								// failure is reported.
-								_3ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
+								ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
 								bool flag4 = Main.Delay(1);
 								// If Delay returns false, nothing is shown and the status fields
 								// stay unchanged; the loop still stops at the break.
 								if (flag4)
 								{
-									bool flag5 = _3ReceieveMsgClass.flagOnHighB1 == 1;
+									bool flag5 = ReceieveMsgClass.flagOnHighB1 == 1;
 									if (flag5)
 									{
 										MessageBox.Show("执行成功！");
@@ -227,9 +227,9 @@ namespace FenleRia
 									}
 									else
 									{
-										_3ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
+										ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
 										Main.Delay(2);
-										bool flag6 = _3ReceieveMsgClass.flagOnHighB1 == 1;
+										bool flag6 = ReceieveMsgClass.flagOnHighB1 == 1;
 										if (flag6)
 										{
 											MessageBox.Show("执行成功！");
@@ -242,9 +242,9 @@ namespace FenleRia
 										}
 										else
 										{
-											_3ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
+											ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
 											Main.Delay(2);
-											bool flag7 = _3ReceieveMsgClass.flagOnHighB1 == 1;
+											bool flag7 = ReceieveMsgClass.flagOnHighB1 == 1;
 											if (flag7)
 											{
 												MessageBox.Show("执行成功！");
@@ -290,7 +290,7 @@ namespace FenleRia
 			}
 			// Cleared again so a late acknowledgement cannot leave a stale success for the next
 			// click.
-			_3ReceieveMsgClass.flagOnHighB1 = 0;
+			ReceieveMsgClass.flagOnHighB1 = 0;
 			this.Cursor = Cursors.Default;
 		}
 
@@ -301,32 +301,32 @@ namespace FenleRia
 		private void button26_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
-			_3ReceieveMsgClass.flagOnHighPower = 0;
+			ReceieveMsgClass.flagOnHighPower = 0;
 			try
 			{
 				LogCommand.WriteLogFile("执行高压舱电源整体打开！");
 				bool flag = this.canAConnect.Text == "连接";
 				if (flag)
 				{
-					int num = _1MySerClass3.userList3.Count - 1;
+					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						_3ReceieveMsgClass _3ReceieveMsgClass = _1MySerClass3.userList3[num];
-						bool flag2 = !_3ReceieveMsgClass.tcpClient.Connected || (_3ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && _3ReceieveMsgClass.tcpClient.Available == 0);
+						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
+						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
 						if (flag2)
 						{
-							_1MySerClass3.userList3.Remove(_3ReceieveMsgClass);
+							MySerClass3.userList3.Remove(ReceieveMsgClass);
 						}
 						else
 						{
-							bool flag3 = _3ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
+							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
 							if (flag3)
 							{
-								_3ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
+								ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
 								bool flag4 = Main.Delay(1);
 								if (flag4)
 								{
-									bool flag5 = _3ReceieveMsgClass.flagOnHighPower == 1;
+									bool flag5 = ReceieveMsgClass.flagOnHighPower == 1;
 									if (flag5)
 									{
 										MessageBox.Show("执行成功！");
@@ -339,9 +339,9 @@ namespace FenleRia
 									}
 									else
 									{
-										_3ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
+										ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
 										Main.Delay(2);
-										bool flag6 = _3ReceieveMsgClass.flagOnHighPower == 1;
+										bool flag6 = ReceieveMsgClass.flagOnHighPower == 1;
 										if (flag6)
 										{
 											MessageBox.Show("执行成功！");
@@ -354,9 +354,9 @@ namespace FenleRia
 										}
 										else
 										{
-											_3ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
+											ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
 											Main.Delay(2);
-											bool flag7 = _3ReceieveMsgClass.flagOnHighPower == 1;
+											bool flag7 = ReceieveMsgClass.flagOnHighPower == 1;
 											if (flag7)
 											{
 												MessageBox.Show("执行成功！");
@@ -396,7 +396,7 @@ namespace FenleRia
 			{
 				LogClass.WriteLogFile("高压舱电源整体打开异常！" + ex.Message);
 			}
-			_3ReceieveMsgClass.flagOnHighPower = 0;
+			ReceieveMsgClass.flagOnHighPower = 0;
 			this.Cursor = Cursors.Default;
 		}
 
@@ -407,32 +407,32 @@ namespace FenleRia
 		private void btnHighPowOff_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
-			_3ReceieveMsgClass.flagOffHighPower = 0;
+			ReceieveMsgClass.flagOffHighPower = 0;
 			try
 			{
 				LogCommand.WriteLogFile("执行高压舱电源整体关机！");
 				bool flag = this.canAConnect.Text == "连接";
 				if (flag)
 				{
-					int num = _1MySerClass3.userList3.Count - 1;
+					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						_3ReceieveMsgClass _3ReceieveMsgClass = _1MySerClass3.userList3[num];
-						bool flag2 = !_3ReceieveMsgClass.tcpClient.Connected || (_3ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && _3ReceieveMsgClass.tcpClient.Available == 0);
+						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
+						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
 						if (flag2)
 						{
-							_1MySerClass3.userList3.Remove(_3ReceieveMsgClass);
+							MySerClass3.userList3.Remove(ReceieveMsgClass);
 						}
 						else
 						{
-							bool flag3 = _3ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
+							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
 							if (flag3)
 							{
-								_3ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
+								ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
 								bool flag4 = Main.Delay(1);
 								if (flag4)
 								{
-									bool flag5 = _3ReceieveMsgClass.flagOffHighPower == 1;
+									bool flag5 = ReceieveMsgClass.flagOffHighPower == 1;
 									if (flag5)
 									{
 										MessageBox.Show("执行成功！");
@@ -448,9 +448,9 @@ namespace FenleRia
 									}
 									else
 									{
-										_3ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
+										ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
 										Main.Delay(2);
-										bool flag6 = _3ReceieveMsgClass.flagOffHighPower == 1;
+										bool flag6 = ReceieveMsgClass.flagOffHighPower == 1;
 										if (flag6)
 										{
 											MessageBox.Show("执行成功！");
@@ -472,9 +472,9 @@ namespace FenleRia
 										}
 										else
 										{
-											_3ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
+											ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
 											Main.Delay(2);
-											bool flag7 = _3ReceieveMsgClass.flagOffHighPower == 1;
+											bool flag7 = ReceieveMsgClass.flagOffHighPower == 1;
 											if (flag7)
 											{
 												MessageBox.Show("执行成功！");
@@ -529,7 +529,7 @@ namespace FenleRia
 			{
 				LogClass.WriteLogFile("高压舱电源整体关机异常！" + ex.Message);
 			}
-			_3ReceieveMsgClass.flagOffHighPower = 0;
+			ReceieveMsgClass.flagOffHighPower = 0;
 			this.Cursor = Cursors.Default;
 		}
 
@@ -540,32 +540,32 @@ namespace FenleRia
 		private void HCh1Close_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
-			_3ReceieveMsgClass.flagOffHighB1 = 0;
+			ReceieveMsgClass.flagOffHighB1 = 0;
 			try
 			{
 				LogCommand.WriteLogFile("执行接驳盒执行通道1关闭！");
 				bool flag = this.canAConnect.Text == "连接";
 				if (flag)
 				{
-					int num = _1MySerClass3.userList3.Count - 1;
+					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						_3ReceieveMsgClass _3ReceieveMsgClass = _1MySerClass3.userList3[num];
-						bool flag2 = !_3ReceieveMsgClass.tcpClient.Connected || (_3ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && _3ReceieveMsgClass.tcpClient.Available == 0);
+						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
+						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
 						if (flag2)
 						{
-							_1MySerClass3.userList3.Remove(_3ReceieveMsgClass);
+							MySerClass3.userList3.Remove(ReceieveMsgClass);
 						}
 						else
 						{
-							bool flag3 = _3ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
+							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
 							if (flag3)
 							{
-								_3ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
+								ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
 								bool flag4 = Main.Delay(1);
 								if (flag4)
 								{
-									bool flag5 = _3ReceieveMsgClass.flagOffHighB1 == 1;
+									bool flag5 = ReceieveMsgClass.flagOffHighB1 == 1;
 									if (flag5)
 									{
 										MessageBox.Show("执行成功！");
@@ -581,9 +581,9 @@ namespace FenleRia
 									}
 									else
 									{
-										_3ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
+										ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
 										Main.Delay(2);
-										bool flag6 = _3ReceieveMsgClass.flagOffHighB1 == 1;
+										bool flag6 = ReceieveMsgClass.flagOffHighB1 == 1;
 										if (flag6)
 										{
 											MessageBox.Show("执行成功！");
@@ -599,9 +599,9 @@ namespace FenleRia
 										}
 										else
 										{
-											_3ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
+											ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
 											Main.Delay(2);
-											bool flag7 = _3ReceieveMsgClass.flagOffHighB1 == 1;
+											bool flag7 = ReceieveMsgClass.flagOffHighB1 == 1;
 											if (flag7)
 											{
 												MessageBox.Show("执行成功！");
@@ -644,7 +644,7 @@ namespace FenleRia
 			{
 				LogClass.WriteLogFile("高压舱执行通道1关闭异常！" + ex.Message);
 			}
-			_3ReceieveMsgClass.flagOffHighB1 = 0;
+			ReceieveMsgClass.flagOffHighB1 = 0;
 			this.Cursor = Cursors.Default;
 		}
 
@@ -654,32 +654,32 @@ namespace FenleRia
 		private void HCh2Open_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
-			_3ReceieveMsgClass.flagOnHighB2 = 0;
+			ReceieveMsgClass.flagOnHighB2 = 0;
 			try
 			{
 				LogCommand.WriteLogFile("执行主接驳盒通道2打开！");
 				bool flag = this.canAConnect.Text == "连接";
 				if (flag)
 				{
-					int num = _1MySerClass3.userList3.Count - 1;
+					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						_3ReceieveMsgClass _3ReceieveMsgClass = _1MySerClass3.userList3[num];
-						bool flag2 = !_3ReceieveMsgClass.tcpClient.Connected || (_3ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && _3ReceieveMsgClass.tcpClient.Available == 0);
+						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
+						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
 						if (flag2)
 						{
-							_1MySerClass3.userList3.Remove(_3ReceieveMsgClass);
+							MySerClass3.userList3.Remove(ReceieveMsgClass);
 						}
 						else
 						{
-							bool flag3 = _3ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
+							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
 							if (flag3)
 							{
-								_3ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
+								ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
 								bool flag4 = Main.Delay(1);
 								if (flag4)
 								{
-									bool flag5 = _3ReceieveMsgClass.flagOnHighB2 == 1;
+									bool flag5 = ReceieveMsgClass.flagOnHighB2 == 1;
 									if (flag5)
 									{
 										MessageBox.Show("执行成功！");
@@ -692,9 +692,9 @@ namespace FenleRia
 									}
 									else
 									{
-										_3ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
+										ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
 										Main.Delay(2);
-										bool flag6 = _3ReceieveMsgClass.flagOnHighB2 == 1;
+										bool flag6 = ReceieveMsgClass.flagOnHighB2 == 1;
 										if (flag6)
 										{
 											MessageBox.Show("执行成功！");
@@ -707,9 +707,9 @@ namespace FenleRia
 										}
 										else
 										{
-											_3ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
+											ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
 											Main.Delay(2);
-											bool flag7 = _3ReceieveMsgClass.flagOnHighB2 == 1;
+											bool flag7 = ReceieveMsgClass.flagOnHighB2 == 1;
 											if (flag7)
 											{
 												MessageBox.Show("执行成功！");
@@ -749,7 +749,7 @@ namespace FenleRia
 			{
 				LogClass.WriteLogFile("主接驳盒执行通道2打开异常！" + ex.Message);
 			}
-			_3ReceieveMsgClass.flagOnHighB2 = 0;
+			ReceieveMsgClass.flagOnHighB2 = 0;
 			this.Cursor = Cursors.Default;
 		}
 
@@ -759,32 +759,32 @@ namespace FenleRia
 		private void HCh2Close_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
-			_3ReceieveMsgClass.flagOffHighB2 = 0;
+			ReceieveMsgClass.flagOffHighB2 = 0;
 			try
 			{
 				LogCommand.WriteLogFile("执行接驳盒执行通道2关闭！");
 				bool flag = this.canAConnect.Text == "连接";
 				if (flag)
 				{
-					int num = _1MySerClass3.userList3.Count - 1;
+					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						_3ReceieveMsgClass _3ReceieveMsgClass = _1MySerClass3.userList3[num];
-						bool flag2 = !_3ReceieveMsgClass.tcpClient.Connected || (_3ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && _3ReceieveMsgClass.tcpClient.Available == 0);
+						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
+						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
 						if (flag2)
 						{
-							_1MySerClass3.userList3.Remove(_3ReceieveMsgClass);
+							MySerClass3.userList3.Remove(ReceieveMsgClass);
 						}
 						else
 						{
-							bool flag3 = _3ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
+							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
 							if (flag3)
 							{
-								_3ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
+								ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
 								bool flag4 = Main.Delay(1);
 								if (flag4)
 								{
-									bool flag5 = _3ReceieveMsgClass.flagOffHighB2 == 1;
+									bool flag5 = ReceieveMsgClass.flagOffHighB2 == 1;
 									if (flag5)
 									{
 										MessageBox.Show("执行成功！");
@@ -800,9 +800,9 @@ namespace FenleRia
 									}
 									else
 									{
-										_3ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
+										ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
 										Main.Delay(2);
-										bool flag6 = _3ReceieveMsgClass.flagOffHighB2 == 1;
+										bool flag6 = ReceieveMsgClass.flagOffHighB2 == 1;
 										if (flag6)
 										{
 											MessageBox.Show("执行成功！");
@@ -818,9 +818,9 @@ namespace FenleRia
 										}
 										else
 										{
-											_3ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
+											ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
 											Main.Delay(2);
-											bool flag7 = _3ReceieveMsgClass.flagOffHighB2 == 1;
+											bool flag7 = ReceieveMsgClass.flagOffHighB2 == 1;
 											if (flag7)
 											{
 												MessageBox.Show("执行成功！");
@@ -863,7 +863,7 @@ namespace FenleRia
 			{
 				LogClass.WriteLogFile("高压舱执行通道2关闭异常！" + ex.Message);
 			}
-			_3ReceieveMsgClass.flagOffHighB2 = 0;
+			ReceieveMsgClass.flagOffHighB2 = 0;
 			this.Cursor = Cursors.Default;
 		}
 

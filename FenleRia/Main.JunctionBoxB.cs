@@ -190,7 +190,7 @@ namespace FenleRia
             Cursor = Cursors.WaitCursor;
             // The flag is cleared before sending so that an acknowledgement left over from an
             // earlier command cannot be read as success for this one.
-            _3ReceieveMsgClass.flagOnA3 = 0;
+            ReceieveMsgClass.flagOnA3 = 0;
             try
             {
                 LogCommand.WriteLogFile("执行接驳盒执行通道3打开！");
@@ -201,16 +201,16 @@ namespace FenleRia
                     // The loop runs backwards because dead clients are removed from userList
                     // inside it. Walking forward would skip the element that slides into the
                     // removed slot.
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass user = _1MySerClass.userList[i];
+                        ReceieveMsgClass user = MySerClass.userList[i];
                         // A client counts as dead when it reports not connected, or when Poll for
                         // read returns true within 1000 microseconds while no bytes are available,
                         // which is the socket signal that the peer has closed.
                         if (!user.tcpClient.Connected || user.tcpClient.Poll(1000, System.Net.Sockets.SelectMode.SelectRead) && user.tcpClient.Available == 0)
                         {
                             //移除无效对象
-                            _1MySerClass.userList.Remove(user);
+                            MySerClass.userList.Remove(user);
                         }
                         else
                         {
@@ -224,7 +224,7 @@ namespace FenleRia
                                 // button states stay as they were.
                                 if (Delay(1))
                                 {
-                                    if (_3ReceieveMsgClass.flagOnA3 == 1)
+                                    if (ReceieveMsgClass.flagOnA3 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("接驳盒执行通道3打开成功！");
@@ -240,7 +240,7 @@ namespace FenleRia
                                         // waits 2 units before checking again.
                                         user.SendMessage("$SET+01+SIIM3+Power12V#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOnA3 == 1)
+                                        if (ReceieveMsgClass.flagOnA3 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("接驳盒执行通道3打开成功！");
@@ -256,7 +256,7 @@ namespace FenleRia
                                             // wait, the total allowed is 1 + 2 + 2 units of Delay.
                                             user.SendMessage("$SET+01+SIIM3+Power12V#", 2);
                                             Delay(2);
-                                            if (_3ReceieveMsgClass.flagOnA3 == 1)
+                                            if (ReceieveMsgClass.flagOnA3 == 1)
                                             {
                                                 MessageBox.Show("执行成功！");
                                                 LogCommand.WriteLogFile("接驳盒执行通道3打开成功！");
@@ -303,7 +303,7 @@ namespace FenleRia
             }
             // The flag is cleared again so that a late acknowledgement cannot carry over into the
             // next click.
-            _3ReceieveMsgClass.flagOnA3 = 0;
+            ReceieveMsgClass.flagOnA3 = 0;
             Cursor = Cursors.Default;
         }
 
@@ -315,7 +315,7 @@ namespace FenleRia
             Cursor = Cursors.WaitCursor;
             // The flag is cleared before sending so that only an acknowledgement arriving during
             // this click counts.
-            _3ReceieveMsgClass.flagOnA4 = 0;
+            ReceieveMsgClass.flagOnA4 = 0;
             try
             {
                 LogCommand.WriteLogFile("执行接驳盒执行通道4打开！");
@@ -323,13 +323,13 @@ namespace FenleRia
                 {
                     // The list is walked backwards because dead clients are removed while
                     // iterating.
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass user = _1MySerClass.userList[i];
+                        ReceieveMsgClass user = MySerClass.userList[i];
                         if (!user.tcpClient.Connected || user.tcpClient.Poll(1000, System.Net.Sockets.SelectMode.SelectRead) && user.tcpClient.Available == 0)
                         {
                             //移除无效对象
-                            _1MySerClass.userList.Remove(user);
+                            MySerClass.userList.Remove(user);
                         }
                         else
                         {
@@ -340,7 +340,7 @@ namespace FenleRia
                                 // reaching 1 is treated as success.
                                 if (Delay(1))
                                 {
-                                    if (_3ReceieveMsgClass.flagOnA4 == 1)
+                                    if (ReceieveMsgClass.flagOnA4 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("接驳盒执行通道4打开成功！");
@@ -354,7 +354,7 @@ namespace FenleRia
                                     {
                                         user.SendMessage("$SET+01+SIIM4+Power12V#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOnA4 == 1)
+                                        if (ReceieveMsgClass.flagOnA4 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("接驳盒执行通道4打开成功！");
@@ -368,7 +368,7 @@ namespace FenleRia
                                         {
                                             user.SendMessage("$SET+01+SIIM4+Power12V#", 2);
                                             Delay(2);
-                                            if (_3ReceieveMsgClass.flagOnA4 == 1)
+                                            if (ReceieveMsgClass.flagOnA4 == 1)
                                             {
                                                 MessageBox.Show("执行成功！");
                                                 LogCommand.WriteLogFile("接驳盒执行通道4打开成功！");
@@ -406,7 +406,7 @@ namespace FenleRia
                 LogClass.WriteLogFile("接驳盒执行通道4打开异常！" + exception.Message);
             }
             // The flag is reset so that a late reply cannot be credited to the next command.
-            _3ReceieveMsgClass.flagOnA4 = 0;
+            ReceieveMsgClass.flagOnA4 = 0;
             Cursor = Cursors.Default;
         }
         /// <summary>
@@ -417,7 +417,7 @@ namespace FenleRia
             Cursor = Cursors.WaitCursor;
             // The flag is cleared before sending so that only an acknowledgement arriving during
             // this click counts.
-            _3ReceieveMsgClass.flagOnA5 = 0;
+            ReceieveMsgClass.flagOnA5 = 0;
             try
             {
                 LogCommand.WriteLogFile("执行接驳盒执行通道5打开！");
@@ -425,13 +425,13 @@ namespace FenleRia
                 {
                     // The list is walked backwards because dead clients are removed while
                     // iterating.
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass user = _1MySerClass.userList[i];
+                        ReceieveMsgClass user = MySerClass.userList[i];
                         if (!user.tcpClient.Connected || user.tcpClient.Poll(1000, System.Net.Sockets.SelectMode.SelectRead) && user.tcpClient.Available == 0)
                         {
                             //移除无效对象
-                            _1MySerClass.userList.Remove(user);
+                            MySerClass.userList.Remove(user);
                         }
                         else
                         {
@@ -442,7 +442,7 @@ namespace FenleRia
                                 // reaching 1 is treated as success.
                                 if (Delay(1))
                                 {
-                                    if (_3ReceieveMsgClass.flagOnA5 == 1)
+                                    if (ReceieveMsgClass.flagOnA5 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("接驳盒执行通道5打开成功！");
@@ -456,7 +456,7 @@ namespace FenleRia
                                     {
                                         user.SendMessage("$SET+01+SIIM5+Power12V#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOnA5 == 1)
+                                        if (ReceieveMsgClass.flagOnA5 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("接驳盒执行通道5打开成功！");
@@ -470,7 +470,7 @@ namespace FenleRia
                                         {
                                             user.SendMessage("$SET+01+SIIM5+Power12V#", 2);
                                             Delay(2);
-                                            if (_3ReceieveMsgClass.flagOnA5 == 1)
+                                            if (ReceieveMsgClass.flagOnA5 == 1)
                                             {
                                                 MessageBox.Show("执行成功！");
                                                 LogCommand.WriteLogFile("接驳盒执行通道5打开成功！");
@@ -508,7 +508,7 @@ namespace FenleRia
                 LogClass.WriteLogFile("接驳盒执行通道5打开异常！" + exception.Message);
             }
             // The flag is reset so that a late reply cannot be credited to the next command.
-            _3ReceieveMsgClass.flagOnA5 = 0;
+            ReceieveMsgClass.flagOnA5 = 0;
             Cursor = Cursors.Default;
         }
         /// <summary>
@@ -520,7 +520,7 @@ namespace FenleRia
             Cursor = Cursors.WaitCursor;
             // The off-flag is cleared before sending so that an earlier acknowledgement cannot
             // count as success.
-            _3ReceieveMsgClass.flagOffA3 = 0;
+            ReceieveMsgClass.flagOffA3 = 0;
             try
             {
                 LogCommand.WriteLogFile("执行接驳盒执行通道3关闭！");
@@ -528,13 +528,13 @@ namespace FenleRia
                 {
                     // The list is walked backwards because dead clients are removed while
                     // iterating.
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass user = _1MySerClass.userList[i];
+                        ReceieveMsgClass user = MySerClass.userList[i];
                         if (!user.tcpClient.Connected || user.tcpClient.Poll(1000, System.Net.Sockets.SelectMode.SelectRead) && user.tcpClient.Available == 0)
                         {
                             //移除无效对象
-                            _1MySerClass.userList.Remove(user);
+                            MySerClass.userList.Remove(user);
                         }
                         else
                         {
@@ -545,7 +545,7 @@ namespace FenleRia
                                 // of 1, 2 and 2.
                                 if (Delay(1))
                                 {
-                                    if (_3ReceieveMsgClass.flagOffA3 == 1)
+                                    if (ReceieveMsgClass.flagOffA3 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("接驳盒执行通道3关闭成功！");
@@ -564,7 +564,7 @@ namespace FenleRia
                                     {
                                         user.SendMessage("$SET+01+SIIM3+Close#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOffA3 == 1)
+                                        if (ReceieveMsgClass.flagOffA3 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("接驳盒执行通道3关闭成功！");
@@ -581,7 +581,7 @@ namespace FenleRia
                                         {
                                             user.SendMessage("$SET+01+SIIM3+Close#", 2);
                                             Delay(2);
-                                            if (_3ReceieveMsgClass.flagOffA3 == 1)
+                                            if (ReceieveMsgClass.flagOffA3 == 1)
                                             {
                                                 MessageBox.Show("执行成功！");
                                                 LogCommand.WriteLogFile("接驳盒执行通道3关闭成功！");
@@ -625,7 +625,7 @@ namespace FenleRia
                 LogClass.WriteLogFile("接驳盒执行通道3关闭异常！" + exception.Message);
             }
             // The flag is reset so that a late reply cannot be credited to the next command.
-            _3ReceieveMsgClass.flagOffA3 = 0;
+            ReceieveMsgClass.flagOffA3 = 0;
             Cursor = Cursors.Default;
         }
 
@@ -637,7 +637,7 @@ namespace FenleRia
             Cursor = Cursors.WaitCursor;
             // The off-flag is cleared before sending so that only an acknowledgement arriving
             // during this click counts.
-            _3ReceieveMsgClass.flagOffA4 = 0;
+            ReceieveMsgClass.flagOffA4 = 0;
             try
             {
                 LogCommand.WriteLogFile("执行接驳盒执行通道4关闭！");
@@ -645,13 +645,13 @@ namespace FenleRia
                 {
                     // The list is walked backwards because dead clients are removed while
                     // iterating.
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass user = _1MySerClass.userList[i];
+                        ReceieveMsgClass user = MySerClass.userList[i];
                         if (!user.tcpClient.Connected || user.tcpClient.Poll(1000, System.Net.Sockets.SelectMode.SelectRead) && user.tcpClient.Available == 0)
                         {
                             //移除无效对象
-                            _1MySerClass.userList.Remove(user);
+                            MySerClass.userList.Remove(user);
                         }
                         else
                         {
@@ -660,7 +660,7 @@ namespace FenleRia
                                 user.SendMessage("$SET+01+SIIM4+Close#", 2);
                                 if (Delay(1))
                                 {
-                                    if (_3ReceieveMsgClass.flagOffA4 == 1)
+                                    if (ReceieveMsgClass.flagOffA4 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("接驳盒执行通道4关闭成功！");
@@ -677,7 +677,7 @@ namespace FenleRia
                                     {
                                         user.SendMessage("$SET+01+SIIM4+Close#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOffA4 == 1)
+                                        if (ReceieveMsgClass.flagOffA4 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("接驳盒执行通道4关闭成功！");
@@ -694,7 +694,7 @@ namespace FenleRia
                                         {
                                             user.SendMessage("$SET+01+SIIM4+Close#", 2);
                                             Delay(2);
-                                            if (_3ReceieveMsgClass.flagOffA4 == 1)
+                                            if (ReceieveMsgClass.flagOffA4 == 1)
                                             {
                                                 MessageBox.Show("执行成功！");
                                                 LogCommand.WriteLogFile("接驳盒执行通道4关闭成功！");
@@ -735,7 +735,7 @@ namespace FenleRia
                 LogClass.WriteLogFile("接驳盒执行通道4关闭异常！" + exception.Message);
             }
             // The flag is reset so that a late reply cannot be credited to the next command.
-            _3ReceieveMsgClass.flagOffA4 = 0;
+            ReceieveMsgClass.flagOffA4 = 0;
             Cursor = Cursors.Default;
         }
 
@@ -747,7 +747,7 @@ namespace FenleRia
             Cursor = Cursors.WaitCursor;
             // The off-flag is cleared before sending so that only an acknowledgement arriving
             // during this click counts.
-            _3ReceieveMsgClass.flagOffA5 = 0;
+            ReceieveMsgClass.flagOffA5 = 0;
             try
             {
                 LogCommand.WriteLogFile("执行接驳盒执行通道5关闭！");
@@ -755,13 +755,13 @@ namespace FenleRia
                 {
                     // The list is walked backwards because dead clients are removed while
                     // iterating.
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass user = _1MySerClass.userList[i];
+                        ReceieveMsgClass user = MySerClass.userList[i];
                         if (!user.tcpClient.Connected || user.tcpClient.Poll(1000, System.Net.Sockets.SelectMode.SelectRead) && user.tcpClient.Available == 0)
                         {
                             //移除无效对象
-                            _1MySerClass.userList.Remove(user);
+                            MySerClass.userList.Remove(user);
                         }
                         else
                         {
@@ -770,7 +770,7 @@ namespace FenleRia
                                 user.SendMessage("$SET+01+SIIM5+Close#", 2);
                                 if (Delay(1))
                                 {
-                                    if (_3ReceieveMsgClass.flagOffA5 == 1)
+                                    if (ReceieveMsgClass.flagOffA5 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("接驳盒执行通道5关闭成功！");
@@ -787,7 +787,7 @@ namespace FenleRia
                                     {
                                         user.SendMessage("$SET+01+SIIM5+Close#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOffA5 == 1)
+                                        if (ReceieveMsgClass.flagOffA5 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("接驳盒执行通道5关闭成功！");
@@ -804,7 +804,7 @@ namespace FenleRia
                                         {
                                             user.SendMessage("$SET+01+SIIM5+Close#", 2);
                                             Delay(2);
-                                            if (_3ReceieveMsgClass.flagOffA5 == 1)
+                                            if (ReceieveMsgClass.flagOffA5 == 1)
                                             {
                                                 MessageBox.Show("执行成功！");
                                                 LogCommand.WriteLogFile("接驳盒执行通道5关闭成功！");
@@ -845,7 +845,7 @@ namespace FenleRia
                 LogClass.WriteLogFile("接驳盒执行通道5关闭异常！" + exception.Message);
             }
             // The flag is reset so that a late reply cannot be credited to the next command.
-            _3ReceieveMsgClass.flagOffA5 = 0;
+            ReceieveMsgClass.flagOffA5 = 0;
             Cursor = Cursors.Default;
         }
     }

@@ -171,7 +171,7 @@ namespace FenleRia
             DataTable dt1 = SqlHelper.ExecuteDataTable(strSql1);
             // The latitude from the first programconfig row is kept in a static field for later
             // position processing.
-            _3ReceieveMsgClass2.latitude = Convert.ToDouble(dt1.Rows[0]["latitude"]);   //读取网站所设定的海域纬度
+            ReceieveMsgClass2.latitude = Convert.ToDouble(dt1.Rows[0]["latitude"]);   //读取网站所设定的海域纬度
             #endregion 
 
             #region NetSDKDemo.exe设置
@@ -204,7 +204,7 @@ namespace FenleRia
 
         private void Timer_Clean_Elapsed(object sender, System.Timers.ElapsedEventArgs e)       //5分钟向叶绿素浊度传感器发送清洁指令
         {
-            _4MyClientClass2 cleanClient = new _4MyClientClass2();
+            MyClientClass2 cleanClient = new MyClientClass2();
             Thread.CurrentThread.IsBackground = true;
             // The timer is disabled for the whole handler and re-enabled at the end. A slow
             // connect or command therefore never overlaps the next five-minute tick, and the real
@@ -377,7 +377,7 @@ namespace FenleRia
 
         private void Timer_ChlTur_Elapsed(object sender, System.Timers.ElapsedEventArgs e)      //30秒发送叶绿素浊度定时数据采集指令
         {
-            _4MyClientClass2 chlTurClient = new _4MyClientClass2();
+            MyClientClass2 chlTurClient = new MyClientClass2();
             Thread.CurrentThread.IsBackground = true;
             Timer_ChlTur.Enabled = false;
 
@@ -405,7 +405,7 @@ namespace FenleRia
 
         private void Timer_Command_Elapsed(object sender, System.Timers.ElapsedEventArgs e)     //30秒发送read data
         {
-            _4MyClientClass2 doClient = new _4MyClientClass2();
+            MyClientClass2 doClient = new MyClientClass2();
             Thread.CurrentThread.IsBackground = true;
             Timer_Command.Enabled = false;
 
@@ -668,7 +668,7 @@ namespace FenleRia
             this.Cursor = Cursors.WaitCursor;
             // The flag is cleared before sending. Only a reply seen during the delays below can
             // set it to 1, so a result left from an earlier command cannot count as success.
-            _3ReceieveMsgClass.flagOnA1 = 0;
+            ReceieveMsgClass.flagOnA1 = 0;
             try
             {
                 LogCommand.WriteLogFile("执行高压舱通道1打开！");
@@ -679,15 +679,15 @@ namespace FenleRia
                     // Iterates backwards so that Remove of dead clients does not shift the clients
                     // still to be visited.
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass ch = _1MySerClass.userList[i];
+                        ReceieveMsgClass ch = MySerClass.userList[i];
 
                         // Clients whose peer has closed are removed from the shared list before
                         // any send.
                         if (!ch.tcpClient.Connected || (ch.tcpClient.Poll(1000, SelectMode.SelectRead) && ch.tcpClient.Available == 0))       //  "连接"状态中的Client在用户端已经离线了影响发送指令！！！！！并不在此
                         {
-                            _1MySerClass.userList.Remove(ch);
+                            MySerClass.userList.Remove(ch);
                             continue;
                         }
 
@@ -701,7 +701,7 @@ namespace FenleRia
                             // The ACK must set flagOnA1 during one of these waits.
                             if (Delay(1))
                             {
-                                if (_3ReceieveMsgClass.flagOnA1 == 1)//执行成功
+                                if (ReceieveMsgClass.flagOnA1 == 1)//执行成功
                                 {
                                     MessageBox.Show("执行成功！");
                                     LogCommand.WriteLogFile("执行高压舱通道1打开成功！");
@@ -710,7 +710,7 @@ namespace FenleRia
                                 {
                                     ch.SendMessage("A$SET CH1 Open#", 2);   //发送指令    2号指令
                                     Delay(2);   //延迟2秒  
-                                    if (_3ReceieveMsgClass.flagOnA1 == 1)
+                                    if (ReceieveMsgClass.flagOnA1 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("执行高压舱通道1打开成功！");
@@ -719,7 +719,7 @@ namespace FenleRia
                                     {
                                         ch.SendMessage("A$SET CH1 Open#", 2);   //发送指令    
                                         Delay(2);   //延迟2秒   
-                                        if (_3ReceieveMsgClass.flagOnA1 == 1)
+                                        if (ReceieveMsgClass.flagOnA1 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("执行高压舱通道1打开成功！");
@@ -753,7 +753,7 @@ namespace FenleRia
                 LogClass.WriteLogFile("执行高压舱通道1打开异常！" + ex.Message);
             }
             // Clears the flag again so that a late reply cannot leak into the next command.
-            _3ReceieveMsgClass.flagOnA1 = 0;
+            ReceieveMsgClass.flagOnA1 = 0;
             this.Cursor = Cursors.Default;
         }
 
@@ -762,7 +762,7 @@ namespace FenleRia
             this.Cursor = Cursors.WaitCursor;
             // Same send-and-retry pattern as the open command, using flagOffA1 and "A$SET CH1
             // Close#".
-            _3ReceieveMsgClass.flagOffA1 = 0;
+            ReceieveMsgClass.flagOffA1 = 0;
             try
             {
                 LogCommand.WriteLogFile("执行高压舱通道1关闭！");
@@ -772,13 +772,13 @@ namespace FenleRia
                     // Iterates backwards for the same reason as in the open command: dead clients
                     // are removed during the loop.
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass ch = _1MySerClass.userList[i];
+                        ReceieveMsgClass ch = MySerClass.userList[i];
 
                         if (!ch.tcpClient.Connected || (ch.tcpClient.Poll(1000, SelectMode.SelectRead) && ch.tcpClient.Available == 0))       //  "连接"状态中的Client在用户端已经离线了影响发送指令！！！！！并不在此
                         {
-                            _1MySerClass.userList.Remove(ch);
+                            MySerClass.userList.Remove(ch);
                             continue;
                         }
 
@@ -787,7 +787,7 @@ namespace FenleRia
                             ch.SendMessage("A$SET CH1 Close#", 2);   //发送指令               
                             if (Delay(1))
                             {
-                                if (_3ReceieveMsgClass.flagOffA1 == 1)//执行成功
+                                if (ReceieveMsgClass.flagOffA1 == 1)//执行成功
                                 {
                                     MessageBox.Show("执行成功！");
                                     LogCommand.WriteLogFile("执行高压舱通道1关闭成功！");
@@ -796,7 +796,7 @@ namespace FenleRia
                                 {
                                     ch.SendMessage("A$SET CH1 Close#", 2);   //发送指令    2号指令
                                     Delay(2);   //延迟2秒   
-                                    if (_3ReceieveMsgClass.flagOffA1 == 1)
+                                    if (ReceieveMsgClass.flagOffA1 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("执行高压舱通道1关闭成功！");
@@ -805,7 +805,7 @@ namespace FenleRia
                                     {
                                         ch.SendMessage("A$SET CH1 Close#", 2);   //发送指令    
                                         Delay(2);   //延迟2秒  
-                                        if (_3ReceieveMsgClass.flagOffA1 == 1)
+                                        if (ReceieveMsgClass.flagOffA1 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("执行高压舱通道1关闭成功！");
@@ -834,7 +834,7 @@ namespace FenleRia
             }
             // Clears the flag after the attempt so that a late reply does not count for the next
             // close.
-            _3ReceieveMsgClass.flagOffA1 = 0;
+            ReceieveMsgClass.flagOffA1 = 0;
             this.Cursor = Cursors.Default;
         }
     }

@@ -748,7 +748,7 @@ namespace FenleRia
             try
             {
                 LogCommand.WriteLogFile("执行通道1打开！");
-                _4MyClientClass mCls = new _4MyClientClass(this);
+                MyClientClass mCls = new MyClientClass(this);
                 // The command text must match the device protocol exactly. The numeric arguments
                 // are passed to ExecuteCmd as they stand.
                 if (mCls.ExecuteCmd("$SET+01+SIIM1+Power12V#", 2, 1))
@@ -791,8 +791,8 @@ namespace FenleRia
                 LogCommand.WriteLogFile("执行通道1关闭！");
                 // The receive flag is cleared before the close command is sent. Only channel 1's
                 // close does this.
-                _3ReceieveMsgClass.flag = 0;
-                _4MyClientClass mCls = new _4MyClientClass(this);
+                ReceieveMsgClass.flag = 0;
+                MyClientClass mCls = new MyClientClass(this);
                 if (mCls.ExecuteCmd("$SET+01+SIIM1+Close#", 2, 1))
                 {
                     LogCommand.WriteLogFile("执行通道1关闭成功！");
@@ -835,7 +835,7 @@ namespace FenleRia
             try
             {
                 LogCommand.WriteLogFile("执行通道2打开！");
-                _4MyClientClass mCls = new _4MyClientClass(this);
+                MyClientClass mCls = new MyClientClass(this);
                 if (mCls.ExecuteCmd("$SET+01+SIIM2+Power12V#", 2, 1))
                 {
                     LogCommand.WriteLogFile("执行通道2打开成功！");
@@ -873,7 +873,7 @@ namespace FenleRia
             {
                 LogCommand.WriteLogFile("执行通道2关闭！");
 
-                _4MyClientClass mCls = new _4MyClientClass(this);
+                MyClientClass mCls = new MyClientClass(this);
                 if (mCls.ExecuteCmd("$SET+01+SIIM2+Close#", 2, 1))
                 {
                     LogCommand.WriteLogFile("执行通道2关闭成功！");

@@ -22,9 +22,9 @@ namespace FenleRia
         /// Listener for the main channel, built and started in the constructor. It holds a
         /// reference back to this form.
         /// </summary>
-        private _1MySerClass exp;
-        private _1MySerClass2 exp2;//升级通讯 回显控制
-        private _1MySerClass3 exp3;//升级通讯 数据采集
+        private MySerClass exp;
+        private MySerClass2 exp2;//升级通讯 回显控制
+        private MySerClass3 exp3;//升级通讯 数据采集
 
         /// <summary>
         /// Client for the upstream return link. It connects in the constructor right after it is
@@ -71,11 +71,11 @@ namespace FenleRia
         /// Created when the field is initialised, which is before InitializeComponent runs, so it
         /// exists before any control does.
         /// </summary>
-        internal _2DrawClass drawExp = new _2DrawClass();//搭载曲线
+        internal DrawClass drawExp = new DrawClass();//搭载曲线
         /// <summary>
         /// Also created during field initialisation, ahead of the constructor body.
         /// </summary>
-        internal _4DrawSensor drawSensorExp = new _4DrawSensor();//4G 在线监测曲线 温盐
+        internal DrawSensor drawSensorExp = new DrawSensor();//4G 在线监测曲线 温盐
         /// <summary>
         /// A single process object shared by the form. Its start settings are not set anywhere in
         /// this constructor.
@@ -96,12 +96,12 @@ namespace FenleRia
         private bool changedDO = false, changedADL = false, changedCTD = false, changedCDOM = false;
 
         //4G
-        public _4MyClientClass2 expDO; //4G监测DO
+        public MyClientClass2 expDO; //4G监测DO
         /// <summary>
         /// Same type as expDO. Each monitored device gets its own separate instance.
         /// </summary>
-        public _4MyClientClass2 expChlTur; //4G监测荧光浊度
-        public _4MyClientClass2 expClean; //4G清洗装置监测
+        public MyClientClass2 expChlTur; //4G监测荧光浊度
+        public MyClientClass2 expClean; //4G清洗装置监测
 
         /// <summary>
         /// Callback of the form's own delegate type. It is not assigned in the constructor, so it
@@ -619,15 +619,15 @@ namespace FenleRia
             // Each of the three listener objects takes this form so it can update controls on it;
             // they are created and started one at a time, and if a start call throws, the
             // constructor stops there and the form is never shown.
-            exp = new _1MySerClass(this);
+            exp = new MySerClass(this);
             exp.StartListener();
             // This second listener handles upgrade communication and echo control. It is started
             // right after creation, so it can receive before the window is maximised or shown.
-            exp2 = new _1MySerClass2(this);
+            exp2 = new MySerClass2(this);
             exp2.StartListener();
             // This third listener handles upgrade communication for data collection. It is started
             // the same way, still before the form has a window handle.
-            exp3 = new _1MySerClass3(this);
+            exp3 = new MySerClass3(this);
             exp3.StartListener();
 
             //放大到全屏
@@ -635,10 +635,10 @@ namespace FenleRia
             // The three monitoring clients are only constructed here and are not connected, unlike
             // the listeners above. Anything that uses expDO, expChlTur or expClean must open their
             // links itself.
-            expDO = new _4MyClientClass2();
-            expChlTur = new _4MyClientClass2();
+            expDO = new MyClientClass2();
+            expChlTur = new MyClientClass2();
   
-            expClean = new _4MyClientClass2();
+            expClean = new MyClientClass2();
 
             // The link to the upstream return server is created last and connects at once. The
             // call runs inside the constructor, so while it waits, the form cannot finish loading.

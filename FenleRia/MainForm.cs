@@ -25,7 +25,7 @@ namespace FenleRia
             // The reply handler sets this flag to 1 when the node confirms. It is cleared before
             // sending so that an earlier confirmation cannot be read as a reply to this command.
             // The junction-box channel 2 open handler uses the same flag.
-            _3ReceieveMsgClass.flagOnA2 = 0;
+            ReceieveMsgClass.flagOnA2 = 0;
             try
             {
                 LogCommand.WriteLogFile("执行高压舱通道2打开！");
@@ -37,16 +37,16 @@ namespace FenleRia
                     // shift the clients still to be visited. With 3 clients and index 2 removed,
                     // indexes 1 and 0 are still valid.
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass sc = _1MySerClass.userList[i];
+                        ReceieveMsgClass sc = MySerClass.userList[i];
                         // A client counts as gone when it reports not connected, or when Poll
                         // (waiting 1000 microseconds) says the socket is readable but no bytes are
                         // waiting. That pattern means the peer closed the connection. Such clients
                         // are dropped before any command is sent.
                         if (!sc.tcpClient.Connected || sc.tcpClient.Poll(1000, SelectMode.SelectRead) && sc.tcpClient.Available == 0)
                         {
-                            _1MySerClass.userList.Remove(sc);
+                            MySerClass.userList.Remove(sc);
                             continue; // 跳过当前用户，继续检查下一个用户
                         }
                         // Only the client whose nodeIP equals the trimmed IP box text gets the
@@ -59,7 +59,7 @@ namespace FenleRia
                             // shown. The loop still ends at the break below.
                             if (Delay(1))//等待1秒(1S延时)
                             {
-                                if (_3ReceieveMsgClass.flagOnA2 == 1)
+                                if (ReceieveMsgClass.flagOnA2 == 1)
                                 {
                                     MessageBox.Show("执行成功！");
                                     LogCommand.WriteLogFile("执行高压舱通道2打开成功！");
@@ -70,7 +70,7 @@ namespace FenleRia
                                     // late reply to the first send also counts as success here.
                                     sc.SendMessage("A$SET CH2 Open#", 2);
                                     Delay(2);
-                                    if (_3ReceieveMsgClass.flagOnA2 == 1)
+                                    if (ReceieveMsgClass.flagOnA2 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("执行高压舱通道2打开成功！");
@@ -81,7 +81,7 @@ namespace FenleRia
                                         // failure shown and logged.
                                         sc.SendMessage("A$SET CH2 Open#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOnA2 == 1)
+                                        if (ReceieveMsgClass.flagOnA2 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("执行高压舱通道2打开成功！");
@@ -110,7 +110,7 @@ namespace FenleRia
             }
             // Cleared again on every exit path, including after an exception, so a reply arriving
             // after the handler returns stays as 1 only until the next click clears it first.
-            _3ReceieveMsgClass.flagOnA2 = 0;
+            ReceieveMsgClass.flagOnA2 = 0;
             this.Cursor = Cursors.Default;
         }
         #endregion
@@ -126,21 +126,21 @@ namespace FenleRia
             this.Cursor = Cursors.WaitCursor;
             // flagOffA2 is also used by the junction-box channel 2 close handler. Clearing it here
             // keeps a stale reply from counting as success.
-            _3ReceieveMsgClass.flagOffA2 = 0;
+            ReceieveMsgClass.flagOffA2 = 0;
             try
             {
                 LogCommand.WriteLogFile("执行高压舱通道2关闭！");
                 if (this.canBConnect.Text == "连接")
                 {
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass sc = _1MySerClass.userList[i];
+                        ReceieveMsgClass sc = MySerClass.userList[i];
                         // Dead clients are dropped from the shared list before any matching is
                         // done, as in the other handlers.
                         if (!sc.tcpClient.Connected || sc.tcpClient.Poll(1000, SelectMode.SelectRead) && sc.tcpClient.Available == 0)
                         {
-                            _1MySerClass.userList.Remove(sc);
+                            MySerClass.userList.Remove(sc);
                             continue; // 跳过当前用户，继续检查下一个用户
                         }
                         if (sc.nodeIP == this.txtBIP.Text.Trim())
@@ -148,7 +148,7 @@ namespace FenleRia
                             sc.SendMessage("A$SET CH2 Close#", 2);
                             if (Delay(1))//等待1秒(1S延时)
                             {
-                                if (_3ReceieveMsgClass.flagOffA2 == 1)
+                                if (ReceieveMsgClass.flagOffA2 == 1)
                                 {
                                     MessageBox.Show("执行成功！");
                                     LogCommand.WriteLogFile("执行高压舱通道2关闭成功！");
@@ -159,7 +159,7 @@ namespace FenleRia
                                     // wait found no confirmation.
                                     sc.SendMessage("A$SET CH2 Close#", 2);
                                     Delay(2);
-                                    if (_3ReceieveMsgClass.flagOffA2 == 1)
+                                    if (ReceieveMsgClass.flagOffA2 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("执行高压舱通道2关闭成功！");
@@ -168,7 +168,7 @@ namespace FenleRia
                                     {
                                         sc.SendMessage("A$SET CH2 Close#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOffA2 == 1)
+                                        if (ReceieveMsgClass.flagOffA2 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("执行高压舱通道2关闭成功！");
@@ -197,7 +197,7 @@ namespace FenleRia
             }
             // Reset after every outcome so the next close click starts without a confirmation
             // already set.
-            _3ReceieveMsgClass.flagOffA2 = 0;
+            ReceieveMsgClass.flagOffA2 = 0;
             this.Cursor = Cursors.Default;
         }
         #endregion
@@ -214,18 +214,18 @@ namespace FenleRia
             this.Cursor = Cursors.WaitCursor;
             // flagOnA1 is the confirmation this handler waits on. It is cleared first so only a
             // reply to this command is counted.
-            _3ReceieveMsgClass.flagOnA1 = 0;
+            ReceieveMsgClass.flagOnA1 = 0;
             try
             {
                 LogCommand.WriteLogFile("执行接驳盒通道1打开！");
                 if (this.canBConnect.Text == "连接")
                 {
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass sc = _1MySerClass.userList[i];
+                        ReceieveMsgClass sc = MySerClass.userList[i];
                         if (!sc.tcpClient.Connected || sc.tcpClient.Poll(1000, SelectMode.SelectRead) && sc.tcpClient.Available == 0)
                         {
-                            _1MySerClass.userList.Remove(sc);
+                            MySerClass.userList.Remove(sc);
                             continue; // 跳过当前用户，继续检查下一个用户
                         }
                         if (sc.nodeIP == this.txtBIP.Text.Trim())
@@ -236,7 +236,7 @@ namespace FenleRia
                             // returns false, the panel keeps its previous state.
                             if (Delay(1))//等待1秒(1S延时)
                             {
-                                if (_3ReceieveMsgClass.flagOnA1 == 1)
+                                if (ReceieveMsgClass.flagOnA1 == 1)
                                 {
                                     MessageBox.Show("执行成功！");
                                     LogCommand.WriteLogFile("接驳盒通道1打开成功！");
@@ -252,7 +252,7 @@ namespace FenleRia
                                 {
                                     sc.SendMessage("$SET+01+SIIM1+Power12V#", 2);
                                     Delay(2);
-                                    if (_3ReceieveMsgClass.flagOnA1 == 1)
+                                    if (ReceieveMsgClass.flagOnA1 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("接驳盒执行通道1打开成功！");
@@ -266,7 +266,7 @@ namespace FenleRia
                                     {
                                         sc.SendMessage("$SET+01+SIIM1+Power12V#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOnA1 == 1)
+                                        if (ReceieveMsgClass.flagOnA1 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("接驳盒执行通道1打开成功！");
@@ -305,7 +305,7 @@ namespace FenleRia
                 LogClass.WriteLogFile("接驳盒执行通道1打开异常！" + ex.Message);
             }
             // The flag is cleared on every exit, whether success, failure or exception.
-            _3ReceieveMsgClass.flagOnA1 = 0;
+            ReceieveMsgClass.flagOnA1 = 0;
             this.Cursor = Cursors.Default;
         }
         #endregion
@@ -321,19 +321,19 @@ namespace FenleRia
             //等待光标
             this.Cursor = Cursors.WaitCursor;
             // flagOffA1 is the confirmation for this close command. It is cleared before sending.
-            _3ReceieveMsgClass.flagOffA1 = 0;
+            ReceieveMsgClass.flagOffA1 = 0;
             try
             {
                 //将操作日志写入到txt文件中
                 LogCommand.WriteLogFile("执行接驳盒执行通道1关闭！");
                 if (this.canBConnect.Text == "连接")
                 {
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass sc = _1MySerClass.userList[i];
+                        ReceieveMsgClass sc = MySerClass.userList[i];
                         if (!sc.tcpClient.Connected || sc.tcpClient.Poll(1000, SelectMode.SelectRead) && sc.tcpClient.Available == 0)
                         {
-                            _1MySerClass.userList.Remove(sc);
+                            MySerClass.userList.Remove(sc);
                             continue; // 跳过当前用户，继续检查下一个用户
                         }
                         if (sc.nodeIP == this.txtBIP.Text.Trim())
@@ -342,7 +342,7 @@ namespace FenleRia
                             sc.SendMessage("$SET+01+SIIM1+Close#", 2);
                             if (Delay(1))//等待1秒(1S延时)
                             {
-                                if (_3ReceieveMsgClass.flagOffA1 == 1)
+                                if (ReceieveMsgClass.flagOffA1 == 1)
                                 {
                                     MessageBox.Show("执行成功！");
                                     LogCommand.WriteLogFile("接驳盒执行通道1关闭成功！");
@@ -361,7 +361,7 @@ namespace FenleRia
                                 {
                                     sc.SendMessage("$SET+01+SIIM1+Close#", 2);
                                     Delay(2);
-                                    if (_3ReceieveMsgClass.flagOffA1 == 1)
+                                    if (ReceieveMsgClass.flagOffA1 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("接驳盒执行通道1关闭成功！");
@@ -378,7 +378,7 @@ namespace FenleRia
                                     {
                                         sc.SendMessage("$SET+01+SIIM1+Close#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOffA1 == 1)
+                                        if (ReceieveMsgClass.flagOffA1 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("接驳盒执行通道1关闭成功！");
@@ -421,7 +421,7 @@ namespace FenleRia
                 // and is only written to the log. No message box is shown.
                 LogClass.WriteLogFile("低压舱执行通道1关闭异常！" + ex.Message);
             }
-            _3ReceieveMsgClass.flagOffA1 = 0;
+            ReceieveMsgClass.flagOffA1 = 0;
             this.Cursor = Cursors.Default;
         }
         #endregion
@@ -437,19 +437,19 @@ namespace FenleRia
             this.Cursor = Cursors.WaitCursor;
             // flagOnA2 is shared with the pressure-cabin channel 2 open handler. Either one clears
             // it before use and again on exit.
-            _3ReceieveMsgClass.flagOnA2 = 0;
+            ReceieveMsgClass.flagOnA2 = 0;
             try
             {
                 //将操作日志写入到txt文件中
                 LogCommand.WriteLogFile("执行接驳盒执行通道2打开！");
                 if (this.canBConnect.Text == "连接")
                 {
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass sc = _1MySerClass.userList[i];
+                        ReceieveMsgClass sc = MySerClass.userList[i];
                         if (!sc.tcpClient.Connected || sc.tcpClient.Poll(1000, SelectMode.SelectRead) && sc.tcpClient.Available == 0)
                         {
-                            _1MySerClass.userList.Remove(sc);
+                            MySerClass.userList.Remove(sc);
                             continue; // 跳过当前用户，继续检查下一个用户
                         }
                         // Clients whose IP does not match are skipped silently here, with no
@@ -460,7 +460,7 @@ namespace FenleRia
                             sc.SendMessage("$SET+01+SIIM2+Power12V#", 2);
                             if (Delay(1))//等待1秒(1S延时)
                             {
-                                if (_3ReceieveMsgClass.flagOnA2 == 1)
+                                if (ReceieveMsgClass.flagOnA2 == 1)
                                 {
                                     MessageBox.Show("执行成功！");
                                     LogCommand.WriteLogFile("接驳盒执行通道2打开成功！");
@@ -474,7 +474,7 @@ namespace FenleRia
                                 {
                                     sc.SendMessage("$SET+01+SIIM2+Power12V#", 2);
                                     Delay(2);
-                                    if (_3ReceieveMsgClass.flagOnA2 == 1)
+                                    if (ReceieveMsgClass.flagOnA2 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("接驳盒执行通道2打开成功！");
@@ -487,7 +487,7 @@ namespace FenleRia
                                     {
                                         sc.SendMessage("$SET+01+SIIM2+Power12V#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOnA2 == 1)
+                                        if (ReceieveMsgClass.flagOnA2 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("接驳盒执行通道2打开成功！");
@@ -525,7 +525,7 @@ namespace FenleRia
             {
                 LogClass.WriteLogFile("接驳盒执行通道2打开异常！" + ex.Message);
             }
-            _3ReceieveMsgClass.flagOnA2 = 0;
+            ReceieveMsgClass.flagOnA2 = 0;
             this.Cursor = Cursors.Default;
         }
         #endregion
@@ -541,19 +541,19 @@ namespace FenleRia
             this.Cursor = Cursors.WaitCursor;
             // flagOffA2 is shared with the pressure-cabin channel 2 close handler, so it is
             // cleared before this command is sent.
-            _3ReceieveMsgClass.flagOffA2 = 0;
+            ReceieveMsgClass.flagOffA2 = 0;
             try
             {
                 //将操作日志写入到txt文件中
                 LogCommand.WriteLogFile("执行接驳盒执行通道2关闭！");
                 if (this.canBConnect.Text == "连接")
                 {
-                    for (int i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (int i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass sc = _1MySerClass.userList[i];
+                        ReceieveMsgClass sc = MySerClass.userList[i];
                         if (!sc.tcpClient.Connected || sc.tcpClient.Poll(1000, SelectMode.SelectRead) && sc.tcpClient.Available == 0)
                         {
-                            _1MySerClass.userList.Remove(sc);
+                            MySerClass.userList.Remove(sc);
                             continue; // 跳过当前用户，继续检查下一个用户
                         }
                         if (sc.nodeIP == this.txtBIP.Text.Trim())
@@ -562,7 +562,7 @@ namespace FenleRia
                             sc.SendMessage("$SET+01+SIIM2+Close#", 2);
                             if (Delay(1))//等待1秒(1S延时)
                             {
-                                if (_3ReceieveMsgClass.flagOffA2 == 1)
+                                if (ReceieveMsgClass.flagOffA2 == 1)
                                 {
                                     MessageBox.Show("执行成功！");
                                     LogCommand.WriteLogFile("接驳盒执行通道2关闭成功！");
@@ -580,7 +580,7 @@ namespace FenleRia
                                 {
                                     sc.SendMessage("$SET+01+SIIM2+Close#", 2);
                                     Delay(2);
-                                    if (_3ReceieveMsgClass.flagOffA2 == 1)
+                                    if (ReceieveMsgClass.flagOffA2 == 1)
                                     {
                                         MessageBox.Show("执行成功！");
                                         LogCommand.WriteLogFile("接驳盒执行通道2关闭成功！");
@@ -597,7 +597,7 @@ namespace FenleRia
                                     {
                                         sc.SendMessage("$SET+01+SIIM2+Close#", 2);
                                         Delay(2);
-                                        if (_3ReceieveMsgClass.flagOffA2 == 1)
+                                        if (ReceieveMsgClass.flagOffA2 == 1)
                                         {
                                             MessageBox.Show("执行成功！");
                                             LogCommand.WriteLogFile("接驳盒执行通道2关闭成功！");
@@ -639,7 +639,7 @@ namespace FenleRia
                 LogClass.WriteLogFile("接驳盒执行通道2关闭异常！" + ex.Message);
             }
             // Cleared on every exit so the next close of either channel 2 starts clean.
-            _3ReceieveMsgClass.flagOffA2 = 0;
+            ReceieveMsgClass.flagOffA2 = 0;
             this.Cursor = Cursors.Default;
         }
         #endregion

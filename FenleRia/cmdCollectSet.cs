@@ -3,7 +3,7 @@ using MySql.Data.MySqlClient;
 namespace FenleRia
 {
     /// <summary>
-    /// 数据采集器指令设置：通道1-5的电流、电压报警上下限，经_4MyClientClass3发给水下控制板，
+    /// 数据采集器指令设置：通道1-5的电流、电压报警上下限，经MyClientClass3发给水下控制板，
     /// 确认后更新seafloor_elecLimits中该数据采集器通道的上下限
     /// </summary>
     public class cmdCollectSet : cmdSet
@@ -18,7 +18,7 @@ namespace FenleRia
 
         protected override bool Send(string command, int channel)
         {
-            _4MyClientClass3 client = new _4MyClientClass3(f);
+            MyClientClass3 client = new MyClientClass3(f);
             bool done = client.ExecuteCmd(command, 2, collector);
             if (done)
             {

@@ -30,7 +30,7 @@ namespace FenleRia
         }
 
         /// <summary>
-        /// dataGridView2第7-17行：通道1-5的电压、电流故障及温度故障（与_3ReceieveMsgClass.ShowCabinFaultDataMethod相同）
+        /// dataGridView2第7-17行：通道1-5的电压、电流故障及温度故障（与ReceieveMsgClass.ShowCabinFaultDataMethod相同）
         /// </summary>
         public static void listBCabinFaultData(DataTable dt, Main f)
         {
@@ -71,7 +71,7 @@ namespace FenleRia
         }
 
         /// <summary>
-        /// dataGridView4第0-5行：故障设备号40N*的N为1-6（与_3ReceieveMsgClass2.dealFaultMessage相同）
+        /// dataGridView4第0-5行：故障设备号40N*的N为1-6（与ReceieveMsgClass2.dealFaultMessage相同）
         /// </summary>
         public static void listRealTimeFault(DataTable dt, DataGridView dgv)
         {
@@ -113,7 +113,7 @@ namespace FenleRia
 
         /// <summary>
         /// dataGridView3第0-8行：CTD电导率、温度、深度、盐度，PH，溶解氧，叶绿素、浊度、温度
-        /// （与_3ReceieveMsgClass2.dealSensorMessage相同）
+        /// （与ReceieveMsgClass2.dealSensorMessage相同）
         /// </summary>
         public static void listRealTimeData(DataTable dt, DataGridView dgv)
         {

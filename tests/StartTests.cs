@@ -18,7 +18,7 @@ namespace FenleRia.Tests
         {
             Assert.Equal("zh-CN", app.Ui(() => System.Threading.Thread.CurrentThread.CurrentCulture.Name));
             Assert.Equal(1, Main.mark);
-            Assert.Equal(36.07, _3ReceieveMsgClass2.latitude);
+            Assert.Equal(36.07, ReceieveMsgClass2.latitude);
             Assert.Equal("127.0.0.1", app.Text("txtDataCollectIP"));
             foreach (int port in new[] { 8001, 8002, 8003 })
                 using (TcpClient client = new TcpClient("127.0.0.1", port))

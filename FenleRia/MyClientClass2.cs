@@ -11,7 +11,7 @@ namespace FenleRia
     /// Sends commands to the field unit once per call, with no reply check; the caller must call
     /// ConnectToServer first, since ExecuteCmd never connects.
     /// </summary>
-    public class _4MyClientClass2
+    public class MyClientClass2
     {
         /// <summary>
         /// Null until ConnectToServer runs; SendMessage and ReceiveMessage dereference it without a

@@ -5,7 +5,7 @@ using Steema.TeeChart;
 
 namespace FenleRia
 {
-    class _2DrawClass
+    class DrawClass
     {
         //画曲线
 
@@ -26,7 +26,7 @@ namespace FenleRia
         /// <summary>
         /// 初始化全局变量
         /// </summary>
-        public _2DrawClass()
+        public DrawClass()
         {
             // Reallocating here gives each new instance zeroed buffers with no samples stored.
             drawdataTime = new string[15, 1000];

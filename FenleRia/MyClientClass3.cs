@@ -11,7 +11,7 @@ namespace FenleRia
     /// Opens a fresh connection for each command, retries until the acknowledgement matches, then
     /// closes it.
     /// </summary>
-    class _4MyClientClass3
+    class MyClientClass3
     {
         public Socket tcpClient;
 
@@ -19,7 +19,7 @@ namespace FenleRia
         /// Stored by the constructor and never read in this class.
         /// </summary>
         private Main f;
-        public _4MyClientClass3(Main frm)
+        public MyClientClass3(Main frm)
         { 
             f=frm;
         }
@@ -201,7 +201,7 @@ namespace FenleRia
         //接收来自服务器的信息
         private string ReceiveMessage()
         {
-            // Three-second timeout per receive, one second longer than in _4MyClientClass2. On
+            // Three-second timeout per receive, one second longer than in MyClientClass2. On
             // timeout it returns "1", which never equals any acknowledgement.
             tcpClient.ReceiveTimeout = 3000;
             try

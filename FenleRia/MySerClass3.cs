@@ -9,14 +9,14 @@ using System.Threading;
 namespace FenleRia
 {
     /// <summary>
-    /// Listener for the A junction box; mirrors _1MySerClass but uses its own client list and sends
+    /// Listener for the A junction box; mirrors MySerClass but uses its own client list and sends
     /// index 2 to the display callback.
     /// </summary>
-    class _1MySerClass3
+    class MySerClass3
     {
         private Socket tcpListener;
         private Main f; //Main包含服务器端的GUI程序
-        public static List<_3ReceieveMsgClass> userList3 = new List<_3ReceieveMsgClass>();//创建一个list对象，用来存储客户端的信息（ReceieveMsgClass中包含）
+        public static List<ReceieveMsgClass> userList3 = new List<ReceieveMsgClass>();//创建一个list对象，用来存储客户端的信息（ReceieveMsgClass中包含）
 
         public static string AJunctionIP;
         /// <summary>
@@ -29,13 +29,13 @@ namespace FenleRia
         private delShowIPandPort showIPandPortcallback;
         private Dictionary<string, string> mydic;  //定义了一个字典泛型变量，字典变量里将存储读取的数据库命令和对应的指令字符串
 
-        public _1MySerClass3(Main frm)
+        public MySerClass3(Main frm)
         {
             f = frm;
             showIPandPortcallback = new delShowIPandPort(ShowIPandPortMethod);
-            // Loads the same junction box table as _1MySerClass, so both boxes use the same
+            // Loads the same junction box table as MySerClass, so both boxes use the same
             // command lookup.
-            mydic = _1MySerClass.SetFaultKeyValue();
+            mydic = MySerClass.SetFaultKeyValue();
         }
 
         //回调方法显示IP和port
@@ -103,10 +103,10 @@ namespace FenleRia
                     {
                         if (newClient != null)
                         {
-                            _3ReceieveMsgClass user3 = new _3ReceieveMsgClass(newClient, f, APort,mydic);
-                            // Stored in userList3, which is kept apart from _1MySerClass.userList, so
+                            ReceieveMsgClass user3 = new ReceieveMsgClass(newClient, f, APort,mydic);
+                            // Stored in userList3, which is kept apart from MySerClass.userList, so
                             // code looking up the A box has to search this list.
-                            _1MySerClass3.userList3.Add(user3);
+                            MySerClass3.userList3.Add(user3);
 
                             if (user3.nodeIP == AJunctionIP)
                             {

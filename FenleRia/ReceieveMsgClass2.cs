@@ -11,17 +11,17 @@ using System.Xml.Linq;
 
 namespace FenleRia
 {
-    class _3ReceieveMsgClass2
+    class ReceieveMsgClass2
     {
         private TcpClient tcpClient;
 
         private BinaryReader br;
         private BinaryWriter bw;
         private NetworkStream networkStream;
-        private _4DrawSensor drawExpDO;
-        private _4DrawSensor drawExpADL;
-        private _4DrawSensor drawExpCTD;
-        private _4DrawSensor drawExpMultiPara;
+        private DrawSensor drawExpDO;
+        private DrawSensor drawExpADL;
+        private DrawSensor drawExpCTD;
+        private DrawSensor drawExpMultiPara;
         private static int flag = 0;
         private static int[] buffer = new int[4];
         private static int intFrequency;
@@ -85,7 +85,7 @@ namespace FenleRia
         private delShowSensorFault showSensorFaultcallback;
 
 
-        public _3ReceieveMsgClass2(TcpClient tcpClient1, BinaryReader br1, BinaryWriter bw1, NetworkStream networkStream1, Main frm,Dictionary<string,string> dic)
+        public ReceieveMsgClass2(TcpClient tcpClient1, BinaryReader br1, BinaryWriter bw1, NetworkStream networkStream1, Main frm,Dictionary<string,string> dic)
         {
             tcpClient = tcpClient1;
             br = br1;

@@ -13,7 +13,7 @@ namespace FenleRia
     /// Listener for the B junction box: binds the address and port from LocalIPandPort.xml, accepts
     /// connections on a background thread and gives each one its own receive thread.
     /// </summary>
-    class _1MySerClass
+    class MySerClass
     {
         private Socket tcpListener;
         private Main f; //Main包含服务器端的GUI程序
@@ -21,7 +21,7 @@ namespace FenleRia
         /// Static and shared by every instance; written by the accept thread while receive threads
         /// may read it, and nothing in this class ever removes an entry.
         /// </summary>
-        public static List<_3ReceieveMsgClass> userList = new List<_3ReceieveMsgClass>();//创建一个list对象，用来存储客户端的信息（ReceieveMsgClass中包含）
+        public static List<ReceieveMsgClass> userList = new List<ReceieveMsgClass>();//创建一个list对象，用来存储客户端的信息（ReceieveMsgClass中包含）
 
         /// <summary>
         /// Filled by StartListener from the config file; AcceptClient compares each new peer with
@@ -35,7 +35,7 @@ namespace FenleRia
 
        private Dictionary<string, string> mydic;  //定义了一个字典泛型变量，字典变量里将存储读取的数据库命令和对应的指令字符串
 
-        public _1MySerClass(Main frm)
+        public MySerClass(Main frm)
         {
             f = frm;
             showIPandPortcallback = new delShowIPandPort(ShowIPandPortMethod);
@@ -77,7 +77,7 @@ namespace FenleRia
                 int portNumber_local = Convert.ToInt32(ds.Tables[0].Rows[0]["srvJunctionBoxBPort"].ToString());
                 BJunctionIP = ds.Tables[0].Rows[0]["BJunctionIP"].ToString();
                 // BPort keeps the local listening port, not the remote one; AcceptClient passes it
-                // to every _3ReceieveMsgClass it creates.
+                // to every ReceieveMsgClass it creates.
                 BPort = portNumber_local;
                 tcpListener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 tcpListener.Bind(new IPEndPoint(ipAddress_local, portNumber_local));
@@ -117,8 +117,8 @@ namespace FenleRia
                     {
                         if (newClient != null)
                         {
-                            _3ReceieveMsgClass user = new _3ReceieveMsgClass(newClient, f, BPort,mydic);
-                            _1MySerClass.userList.Add(user);
+                            ReceieveMsgClass user = new ReceieveMsgClass(newClient, f, BPort,mydic);
+                            MySerClass.userList.Add(user);
 
                             // The form is only updated when the peer address equals the configured B
                             // address exactly as a string, so spaces or another notation in the xml
@@ -185,12 +185,12 @@ namespace FenleRia
         #region 从数据库读出接线盒的指令集，并放于字典泛型中，以提高速度
         /// <summary>
         /// 从数据库读出接线盒的指令集，并放于字典泛型中，以提高速度
-        /// 由于这个字典泛型每个_1MySerClass对象都要创建，所以设为一个静态方法供引用
+        /// 由于这个字典泛型每个MySerClass对象都要创建，所以设为一个静态方法供引用
         /// </summary>
         /// <returns></returns>
         public static Dictionary<string, string> SetFaultKeyValue()
         {
-            // Every instance and _1MySerClass3 build their own copy from the same table, so each
+            // Every instance and MySerClass3 build their own copy from the same table, so each
             // listener reads the database once at construction.
             Dictionary<string, string> dic = new Dictionary<string, string>();
             try

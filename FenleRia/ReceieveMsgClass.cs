@@ -15,7 +15,7 @@ using System.Drawing;
 
 namespace FenleRia
 {
-    class _3ReceieveMsgClass
+    class ReceieveMsgClass
     {
         #region 变量
 
@@ -112,16 +112,16 @@ namespace FenleRia
         //定义故障码与故障类型的键值对
         Dictionary<string, string> myFaultDic;
 
-        private _2DrawClass drawExp1;
-        private _2DrawClass drawExp2;
-        private _2DrawClass drawExp3;
-        private _2DrawClass drawExp4;
-        private _2DrawClass drawExp5;
-        private _2DrawClass drawExp6;
-        private _2DrawClass drawExp7;
-        private _2DrawClass drawExp8;
-        private _2DrawClass drawExp9;
-        private _2DrawClass drawExp10;
+        private DrawClass drawExp1;
+        private DrawClass drawExp2;
+        private DrawClass drawExp3;
+        private DrawClass drawExp4;
+        private DrawClass drawExp5;
+        private DrawClass drawExp6;
+        private DrawClass drawExp7;
+        private DrawClass drawExp8;
+        private DrawClass drawExp9;
+        private DrawClass drawExp10;
 
         private object lockACh1 = new object();
         private object lockATemp = new object();
@@ -133,16 +133,16 @@ namespace FenleRia
         private object lockZD = new object();
         private object lockCDOM = new object();
 
-        private _2DrawClass drawExpACh1;
-        private _2DrawClass drawExpACh2;
-        private _2DrawClass drawExpATemp;
-        private _2DrawClass drawExpBCh1;
-        private _2DrawClass drawExpBCh2;
-        private _2DrawClass drawExpBTemp;
-        private _4DrawSensor drawExpDO;
-        private _4DrawSensor drawExpYLS;
-        private _4DrawSensor drawExpZD;
-        private _4DrawSensor drawExpCDOM;
+        private DrawClass drawExpACh1;
+        private DrawClass drawExpACh2;
+        private DrawClass drawExpATemp;
+        private DrawClass drawExpBCh1;
+        private DrawClass drawExpBCh2;
+        private DrawClass drawExpBTemp;
+        private DrawSensor drawExpDO;
+        private DrawSensor drawExpYLS;
+        private DrawSensor drawExpZD;
+        private DrawSensor drawExpCDOM;
 
         public Socket tcpClient;
         private string statusRest = "";    //上次读到的不完整状态帧
@@ -601,7 +601,7 @@ namespace FenleRia
         /// </summary>
         /// <param name="tcpClient1"></param>
         /// <param name="frm"></param>
-        public _3ReceieveMsgClass(Socket tcpClient1, Main frm, int tempPort, Dictionary<string, string> dic)
+        public ReceieveMsgClass(Socket tcpClient1, Main frm, int tempPort, Dictionary<string, string> dic)
         {
             // RemoteEndPoint is read once here. It must be an IPv4 "a.b.c.d:port" string, since
             // splitting on ':' takes part 0 as the IP and part 1 as the port.
@@ -668,11 +668,11 @@ namespace FenleRia
             // Thread.Abort.
             bool chat = true;
             //如果主次接驳盒IP和监听端口相对应，则显示其连接状态正常
-            if (nodeIP == _1MySerClass.BJunctionIP && listenPort == _1MySerClass.BPort)
+            if (nodeIP == MySerClass.BJunctionIP && listenPort == MySerClass.BPort)
             {
                 f.Invoke(showCanConnectcallback, 1);
             }
-            else if (nodeIP == _1MySerClass3.AJunctionIP && listenPort == _1MySerClass3.APort)
+            else if (nodeIP == MySerClass3.AJunctionIP && listenPort == MySerClass3.APort)
             {
                 f.Invoke(showCanConnectcallback, 3);
             
@@ -688,11 +688,11 @@ namespace FenleRia
                     if (tcpClient == null || (!tcpClient.Connected))
                     {
                         chat = false;
-                        if (nodeIP == _1MySerClass.BJunctionIP && listenPort == _1MySerClass.BPort)
+                        if (nodeIP == MySerClass.BJunctionIP && listenPort == MySerClass.BPort)
                         {
                             f.Invoke(showCanConnectcallback, 2);
                         }
-                        else if (nodeIP == _1MySerClass3.AJunctionIP && listenPort == _1MySerClass3.APort)
+                        else if (nodeIP == MySerClass3.AJunctionIP && listenPort == MySerClass3.APort)
                         {
                             f.Invoke(showCanConnectcallback, 4);
                         }
@@ -716,11 +716,11 @@ namespace FenleRia
                     length = tcpClient.Receive(byteMessage, 0, 8192, SocketFlags.None);
                     // Any successful return from Receive, including 0, first marks the link as
                     // connected. A 0 then marks it disconnected in the else branch below.
-                    if (nodeIP == _1MySerClass.BJunctionIP && listenPort == _1MySerClass.BPort)
+                    if (nodeIP == MySerClass.BJunctionIP && listenPort == MySerClass.BPort)
                     {
                         f.Invoke(showCanConnectcallback, 1);
                     }
-                    else if (nodeIP == _1MySerClass3.AJunctionIP && listenPort == _1MySerClass3.APort)
+                    else if (nodeIP == MySerClass3.AJunctionIP && listenPort == MySerClass3.APort)
                     {
                         f.Invoke(showCanConnectcallback, 3);
                     }
@@ -863,11 +863,11 @@ namespace FenleRia
                         // Receive returning 0 means the peer closed the connection in an orderly
                         // way. The loop ends and the cleanup after the loop runs.
                         chat = false;
-                        if (nodeIP == _1MySerClass.BJunctionIP && listenPort == _1MySerClass.BPort)
+                        if (nodeIP == MySerClass.BJunctionIP && listenPort == MySerClass.BPort)
                         {
                             f.Invoke(showCanConnectcallback, 2);
                         }
-                        else if (nodeIP == _1MySerClass3.AJunctionIP && listenPort == _1MySerClass3.APort)
+                        else if (nodeIP == MySerClass3.AJunctionIP && listenPort == MySerClass3.APort)
                         {
                             f.Invoke(showCanConnectcallback, 4);
                         }
@@ -888,11 +888,11 @@ namespace FenleRia
             {
                 LogClass.WriteLogFile("接收信息出现异常！" + e.Message);
                 chat = false;
-                if (nodeIP == _1MySerClass.BJunctionIP && listenPort == _1MySerClass.BPort)
+                if (nodeIP == MySerClass.BJunctionIP && listenPort == MySerClass.BPort)
                 {
                     f.Invoke(showCanConnectcallback, 2);
                 }
-                else if (nodeIP == _1MySerClass3.AJunctionIP && listenPort == _1MySerClass3.APort)
+                else if (nodeIP == MySerClass3.AJunctionIP && listenPort == MySerClass3.APort)
                 {
                     f.Invoke(showCanConnectcallback, 4);
                 }
@@ -907,11 +907,11 @@ namespace FenleRia
             {
                 LogClass.WriteLogFile("接收信息出现异常！" + ex.Message);
                 chat = false;
-                if (nodeIP == _1MySerClass.BJunctionIP && listenPort == _1MySerClass.BPort)
+                if (nodeIP == MySerClass.BJunctionIP && listenPort == MySerClass.BPort)
                 {
                     f.Invoke(showCanConnectcallback, 2);
                 }
-                else if (nodeIP == _1MySerClass3.AJunctionIP && listenPort == _1MySerClass3.APort)
+                else if (nodeIP == MySerClass3.AJunctionIP && listenPort == MySerClass3.APort)
                 {
                     f.Invoke(showCanConnectcallback, 4);
                 }
@@ -1435,13 +1435,13 @@ namespace FenleRia
                 {
                     // Walks the list backwards so that Remove does not skip the next entry.
                     int i;   //找到目标节点时循环在break处结束，i不小于0
-                    for (i = _1MySerClass.userList.Count - 1; i >= 0; i--)
+                    for (i = MySerClass.userList.Count - 1; i >= 0; i--)
                     {
-                        _3ReceieveMsgClass cip = _1MySerClass.userList[i];
+                        ReceieveMsgClass cip = MySerClass.userList[i];
                         // 判断连接socket是否断开：未连接，或可读且可用数据为0，则视为连接已断开
                         if ((!cip.tcpClient.Connected) || (cip.tcpClient.Poll(1000, SelectMode.SelectRead) && (cip.tcpClient.Available == 0)))
                         {
-                            _1MySerClass.userList.Remove(cip);
+                            MySerClass.userList.Remove(cip);
                             continue;
                         }
                         else

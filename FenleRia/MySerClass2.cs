@@ -16,7 +16,7 @@ namespace FenleRia
     /// Listener for the data collector on srvDataCollectPort; unlike the junction box listeners it
     /// keeps no client list and does not update the form.
     /// </summary>
-    class _1MySerClass2
+    class MySerClass2
     {
         private TcpListener tcpListener;
         private Main f; //Main包含服务器端的GUI程序
@@ -26,7 +26,7 @@ namespace FenleRia
         /// 构造函数，从数据库读取命令对照表
         /// </summary>
         /// <param name="frm"></param>
-        public _1MySerClass2(Main frm)
+        public MySerClass2(Main frm)
         {
             f = frm;
 
@@ -85,7 +85,7 @@ namespace FenleRia
                             BinaryReader reader = new BinaryReader(stream);
                             BinaryWriter writer = new BinaryWriter(stream);
 
-                            _3ReceieveMsgClass2 user = new _3ReceieveMsgClass2(newClient, reader, writer, stream, f, mydic);
+                            ReceieveMsgClass2 user = new ReceieveMsgClass2(newClient, reader, writer, stream, f, mydic);
 
                             //创建线程，用来接收此客户端的消息
                             Thread receT = new Thread(user.ReceiveMessage);

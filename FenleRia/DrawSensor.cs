@@ -16,7 +16,7 @@ namespace FenleRia
     /// channels 1 to 9 map to rows 0 to 8; the CTD group shares rows 4 to 7 and the chlorophyll
     /// group rows 1 to 3.
     /// </summary>
-    class _4DrawSensor
+    class DrawSensor
     {
         private string[,] drawdataTime = new string[9, 1000];
         private double[,] drawdata = new double[9, 1000];
@@ -25,7 +25,7 @@ namespace FenleRia
         /// position of the oldest sample once the buffer is full.
         /// </summary>
         private int[,] drawIndex = new int[9, 2];
-        public _4DrawSensor()
+        public DrawSensor()
         {
             this.drawdataTime = new string[9, 1000];
             this.drawdata = new double[9, 1000];

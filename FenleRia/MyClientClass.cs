@@ -11,7 +11,7 @@ namespace FenleRia
     /// Sends one command per TCP connection to the station controller. sendNum is static, so it
     /// counts sends across all instances and is shown on the main form.
     /// </summary>
-    class _4MyClientClass
+    class MyClientClass
     {
         public static int sendNum;
         public Socket tcpClient;
@@ -26,7 +26,7 @@ namespace FenleRia
             this.f.canSendNum.Text = sendNum.ToString();
         }
 
-        public _4MyClientClass(Main frm)
+        public MyClientClass(Main frm)
         {
             this.f = frm;
             showSendNumcallback = new delShowSendNum(ShowSendNumMethod);
