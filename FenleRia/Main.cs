@@ -19,18 +19,18 @@ namespace FenleRia
 	{
 
         /// <summary>
-        /// Listener for the main channel, built and started in the constructor. It holds a
+        /// Listener for junction box B, built and started in the constructor. It holds a
         /// reference back to this form.
         /// </summary>
-        private MySerClass exp;
-        private MySerClass2 exp2;//升级通讯 回显控制
-        private MySerClass3 exp3;//升级通讯 数据采集
+        private MySerClass expB;
+        private MySerClass2 expCollector;//数据采集器侦听
+        private MySerClass3 expA;//主接驳盒侦听
 
         /// <summary>
         /// Client for the upstream return link. It connects in the constructor right after it is
         /// created.
         /// </summary>
-        internal ECSSocket exp4; //407回传通讯程序
+        internal ECSSocket expECS; //407回传通讯程序
         //指定当前进程创建的顶层窗口的父窗口。
         //nChildhwnd，我们想要改变父窗口的窗口句柄，nNewParenthwnd，将要成为窗口的新的父窗口的句柄
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetParent")]
@@ -619,16 +619,16 @@ namespace FenleRia
             // Each of the three listener objects takes this form so it can update controls on it;
             // they are created and started one at a time, and if a start call throws, the
             // constructor stops there and the form is never shown.
-            exp = new MySerClass(this);
-            exp.StartListener();
-            // This second listener handles upgrade communication and echo control. It is started
+            expB = new MySerClass(this);
+            expB.StartListener();
+            // This second listener is the data collector's. It is started
             // right after creation, so it can receive before the window is maximised or shown.
-            exp2 = new MySerClass2(this);
-            exp2.StartListener();
-            // This third listener handles upgrade communication for data collection. It is started
+            expCollector = new MySerClass2(this);
+            expCollector.StartListener();
+            // This third listener is junction box A's. It is started
             // the same way, still before the form has a window handle.
-            exp3 = new MySerClass3(this);
-            exp3.StartListener();
+            expA = new MySerClass3(this);
+            expA.StartListener();
 
             //放大到全屏
             WindowState = FormWindowState.Maximized;
@@ -642,8 +642,8 @@ namespace FenleRia
 
             // The link to the upstream return server is created last and connects at once. The
             // call runs inside the constructor, so while it waits, the form cannot finish loading.
-            exp4 = new ECSSocket(this);
-            exp4.ConnectToServer();
+            expECS = new ECSSocket(this);
+            expECS.ConnectToServer();
         }
 
         /// <summary>

@@ -82,7 +82,7 @@ namespace FenleRia
         /// </summary>
         protected virtual bool Send(string command, int channel)
         {
-            return f.exp4.ExecuteJBLimits(command, channel);
+            return f.expECS.ExecuteJBLimits(command, channel);
         }
     }
 }

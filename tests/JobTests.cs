@@ -135,7 +135,7 @@ namespace FenleRia.Tests
             {
                 box.Start(client.Client);
                 Assert.True(AppFixture.WaitFor(() => app.Text("canBConnect") == "连接" && app.Text("txtBIP") == "127.0.0.1"));
-                Assert.True(app.Form.exp4.ConnectToServer());
+                Assert.True(app.Form.expECS.ConnectToServer());
                 using (Socket program = ecs.AcceptSocket())
                 {
                     program.Send(Encoding.ASCII.GetBytes("B$SET+01+SIIM3+Power12V#"));
