@@ -116,7 +116,7 @@ namespace FenleRia
             // 
             // line26.LinePen
             // 
-            ((Steema.TeeChart.Styles.BaseLine)(this.line26)).LinePen.Color = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(94)))), SWP_FRAMECHANGED);
+            ((Steema.TeeChart.Styles.BaseLine)(this.line26)).LinePen.Color = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(94)))), ((int)(((byte)(32)))));
             ((Steema.TeeChart.Styles.BaseLine)(this.line26)).LinePen.Width = 2;
             // 
             // line26.Marks.Callout
@@ -409,7 +409,7 @@ namespace FenleRia
             // 
             // line20.LinePen
             // 
-            ((Steema.TeeChart.Styles.BaseLine)(this.line20)).LinePen.Color = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(94)))), SWP_FRAMECHANGED);
+            ((Steema.TeeChart.Styles.BaseLine)(this.line20)).LinePen.Color = System.Drawing.Color.FromArgb(((int)(((byte)(146)))), ((int)(((byte)(94)))), ((int)(((byte)(32)))));
             ((Steema.TeeChart.Styles.BaseLine)(this.line20)).LinePen.Width = 2;
             // 
             // line20.Marks.Callout
@@ -1217,7 +1217,7 @@ namespace FenleRia
             this.txtLatitude.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.txtLatitude.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.txtLatitude.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
-            this.txtLatitude.Location = new System.Drawing.Point(376, WM_PAINT);
+            this.txtLatitude.Location = new System.Drawing.Point(376, 15);
             this.txtLatitude.Name = "txtLatitude";
             this.txtLatitude.ReadOnly = true;
             this.txtLatitude.Size = new System.Drawing.Size(100, 19);

@@ -22,22 +22,20 @@ namespace FenleRia
 		/// </summary>
 		private void button17_Click(object sender, EventArgs e)
 		{
-			string text = "";
-			string text2 = "";
+			string fileName = "";
+			string filePath = "";
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 			saveFileDialog.DefaultExt = "xlsx";
 			saveFileDialog.Filter = "Excel文件|*.xlsx";
-			saveFileDialog.FileName = text;
+			saveFileDialog.FileName = fileName;
 			saveFileDialog.ShowDialog();
-			text2 = saveFileDialog.FileName;
+			filePath = saveFileDialog.FileName;
 			// A cancelled dialog leaves FileName empty, so a path that is not rooted skips the export
 			// entirely; only a full path such as "D:\x.xlsx" or "/home/x.xlsx" goes on.
-			bool flag = !System.IO.Path.IsPathRooted(text2);
-			if (!flag)
+			if (System.IO.Path.IsPathRooted(filePath))
 			{
 				Microsoft.Office.Interop.Excel.Application application = new Microsoft.Office.Interop.Excel.Application();
-				bool flag2 = application == null;
-				if (flag2)
+				if (application == null)
 				{
 					MessageBox.Show("无法创建Excel对象，您的电脑可能未安装Excel");
 				}
@@ -65,17 +63,16 @@ namespace FenleRia
 						Application.DoEvents();
 					}
 					worksheet.Columns.EntireColumn.AutoFit();
-					bool flag4 = text2 != "";
-					if (flag4)
+					if (filePath != "")
 					{
 						try
 						{
 							// Marking the workbook saved lets Quit close Excel without a save
 							// prompt; SaveCopyAs writes the file without changing that state.
 							workbook.Saved = true;
-							workbook.SaveCopyAs(text2);
+							workbook.SaveCopyAs(filePath);
 							// Success is reported only once the file is written.
-							MessageBox.Show(text + "导出成功!", "提示", MessageBoxButtons.OK);
+							MessageBox.Show(fileName + "导出成功!", "提示", MessageBoxButtons.OK);
 						}
 						catch (Exception ex)
 						{
@@ -121,10 +118,10 @@ namespace FenleRia
 		/// </summary>
 		private void ResizeControl(Process p)
 		{
-			Main.SendMessage(p.MainWindowHandle, 274U, Main.WM_PAINT, 0);
-			Main.PostMessage(p.MainWindowHandle, 49884U, 0, 0);
-			Main.SetWindowPos(p.MainWindowHandle, 0, 0, 0, this.Width, this.Height, 32U);
-			Main.SendMessage(p.MainWindowHandle, 274U, 5, 0);
+			Main.SendMessage(p.MainWindowHandle, Main.WM_COMMAND, Main.WM_PAINT, 0);
+			Main.PostMessage(p.MainWindowHandle, Main.WM_QT_PAINT, 0, 0);
+			Main.SetWindowPos(p.MainWindowHandle, Main.HWND_TOP, 0, 0, this.Width, this.Height, Main.SWP_FRAMECHANGED);
+			Main.SendMessage(p.MainWindowHandle, Main.WM_COMMAND, Main.WM_SIZE, 0);
 		}
 
 		/// <summary>
@@ -135,28 +132,25 @@ namespace FenleRia
 		{
 			try
 			{
-				bool flag = this.canAConnect.Text == "连接";
-				if (flag)
+				if (this.canAConnect.Text == "连接")
 				{
 					// Walks the list from the end so that Remove does not shift entries that are
 					// still to be visited.
 					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
+						ReceieveMsgClass userModel = MySerClass3.userList3[num];
 						// A socket that polls readable with nothing available has been closed by
 						// the peer; such entries are dropped along with ones already disconnected.
-						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
-						if (flag2)
+						if (!userModel.tcpClient.Connected || (userModel.tcpClient.Poll(1000, SelectMode.SelectRead) && userModel.tcpClient.Available == 0))
 						{
-							MySerClass3.userList3.Remove(ReceieveMsgClass);
+							MySerClass3.userList3.Remove(userModel);
 						}
 						else
 						{
-							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
-							if (flag3)
+							if (userModel.nodeIP == this.txtAIP.Text.Trim())
 							{
-								ReceieveMsgClass.SendMessage("0403000000098599", 1);
+								userModel.SendMessage("0403000000098599", 1);
 								break;
 							}
 						}
@@ -188,34 +182,29 @@ namespace FenleRia
 			try
 			{
 				LogCommand.WriteLogFile("执行主接驳盒通道1打开！");
-				bool flag = this.canAConnect.Text == "连接";
-				if (flag)
+				if (this.canAConnect.Text == "连接")
 				{
 					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
-						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
-						if (flag2)
+						ReceieveMsgClass userModel = MySerClass3.userList3[num];
+						if (!userModel.tcpClient.Connected || (userModel.tcpClient.Poll(1000, SelectMode.SelectRead) && userModel.tcpClient.Available == 0))
 						{
-							MySerClass3.userList3.Remove(ReceieveMsgClass);
+							MySerClass3.userList3.Remove(userModel);
 						}
 						else
 						{
-							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
-							if (flag3)
+							if (userModel.nodeIP == this.txtAIP.Text.Trim())
 							{
 								// First attempt waits Delay(1); up to two retries follow, each
 								// waiting Delay(2), so there are at most three sends before
 								// failure is reported.
-								ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
-								bool flag4 = Main.Delay(1);
+								userModel.SendMessage("04050001FF00DDAF", 1);
 								// If Delay returns false, nothing is shown and the status fields
 								// stay unchanged; the loop still stops at the break.
-								if (flag4)
+								if (Main.Delay(1))
 								{
-									bool flag5 = ReceieveMsgClass.flagOnHighB1 == 1;
-									if (flag5)
+									if (ReceieveMsgClass.flagOnHighB1 == 1)
 									{
 										MessageBox.Show("执行成功！");
 										LogCommand.WriteLogFile("主接驳盒通道1打开成功！");
@@ -227,10 +216,9 @@ namespace FenleRia
 									}
 									else
 									{
-										ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
+										userModel.SendMessage("04050001FF00DDAF", 1);
 										Main.Delay(2);
-										bool flag6 = ReceieveMsgClass.flagOnHighB1 == 1;
-										if (flag6)
+										if (ReceieveMsgClass.flagOnHighB1 == 1)
 										{
 											MessageBox.Show("执行成功！");
 											LogCommand.WriteLogFile("主接驳盒执行通道1打开成功！");
@@ -242,10 +230,9 @@ namespace FenleRia
 										}
 										else
 										{
-											ReceieveMsgClass.SendMessage("04050001FF00DDAF", 1);
+											userModel.SendMessage("04050001FF00DDAF", 1);
 											Main.Delay(2);
-											bool flag7 = ReceieveMsgClass.flagOnHighB1 == 1;
-											if (flag7)
+											if (ReceieveMsgClass.flagOnHighB1 == 1)
 											{
 												MessageBox.Show("执行成功！");
 												LogCommand.WriteLogFile("主接驳盒执行通道1打开成功！");
@@ -305,29 +292,24 @@ namespace FenleRia
 			try
 			{
 				LogCommand.WriteLogFile("执行高压舱电源整体打开！");
-				bool flag = this.canAConnect.Text == "连接";
-				if (flag)
+				if (this.canAConnect.Text == "连接")
 				{
 					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
-						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
-						if (flag2)
+						ReceieveMsgClass userModel = MySerClass3.userList3[num];
+						if (!userModel.tcpClient.Connected || (userModel.tcpClient.Poll(1000, SelectMode.SelectRead) && userModel.tcpClient.Available == 0))
 						{
-							MySerClass3.userList3.Remove(ReceieveMsgClass);
+							MySerClass3.userList3.Remove(userModel);
 						}
 						else
 						{
-							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
-							if (flag3)
+							if (userModel.nodeIP == this.txtAIP.Text.Trim())
 							{
-								ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
-								bool flag4 = Main.Delay(1);
-								if (flag4)
+								userModel.SendMessage("04050000FF008C6F", 1);
+								if (Main.Delay(1))
 								{
-									bool flag5 = ReceieveMsgClass.flagOnHighPower == 1;
-									if (flag5)
+									if (ReceieveMsgClass.flagOnHighPower == 1)
 									{
 										MessageBox.Show("执行成功！");
 										LogCommand.WriteLogFile("高压舱电源整体打开成功！");
@@ -339,10 +321,9 @@ namespace FenleRia
 									}
 									else
 									{
-										ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
+										userModel.SendMessage("04050000FF008C6F", 1);
 										Main.Delay(2);
-										bool flag6 = ReceieveMsgClass.flagOnHighPower == 1;
-										if (flag6)
+										if (ReceieveMsgClass.flagOnHighPower == 1)
 										{
 											MessageBox.Show("执行成功！");
 											LogCommand.WriteLogFile("高压舱电源整体打开成功！");
@@ -354,10 +335,9 @@ namespace FenleRia
 										}
 										else
 										{
-											ReceieveMsgClass.SendMessage("04050000FF008C6F", 1);
+											userModel.SendMessage("04050000FF008C6F", 1);
 											Main.Delay(2);
-											bool flag7 = ReceieveMsgClass.flagOnHighPower == 1;
-											if (flag7)
+											if (ReceieveMsgClass.flagOnHighPower == 1)
 											{
 												MessageBox.Show("执行成功！");
 												LogCommand.WriteLogFile("高压舱电源整体打开成功！");
@@ -411,29 +391,24 @@ namespace FenleRia
 			try
 			{
 				LogCommand.WriteLogFile("执行高压舱电源整体关机！");
-				bool flag = this.canAConnect.Text == "连接";
-				if (flag)
+				if (this.canAConnect.Text == "连接")
 				{
 					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
-						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
-						if (flag2)
+						ReceieveMsgClass userModel = MySerClass3.userList3[num];
+						if (!userModel.tcpClient.Connected || (userModel.tcpClient.Poll(1000, SelectMode.SelectRead) && userModel.tcpClient.Available == 0))
 						{
-							MySerClass3.userList3.Remove(ReceieveMsgClass);
+							MySerClass3.userList3.Remove(userModel);
 						}
 						else
 						{
-							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
-							if (flag3)
+							if (userModel.nodeIP == this.txtAIP.Text.Trim())
 							{
-								ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
-								bool flag4 = Main.Delay(1);
-								if (flag4)
+								userModel.SendMessage("040500000000CD9F", 1);
+								if (Main.Delay(1))
 								{
-									bool flag5 = ReceieveMsgClass.flagOffHighPower == 1;
-									if (flag5)
+									if (ReceieveMsgClass.flagOffHighPower == 1)
 									{
 										MessageBox.Show("执行成功！");
 										LogCommand.WriteLogFile("高压舱电源整体关机成功！");
@@ -448,10 +423,9 @@ namespace FenleRia
 									}
 									else
 									{
-										ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
+										userModel.SendMessage("040500000000CD9F", 1);
 										Main.Delay(2);
-										bool flag6 = ReceieveMsgClass.flagOffHighPower == 1;
-										if (flag6)
+										if (ReceieveMsgClass.flagOffHighPower == 1)
 										{
 											MessageBox.Show("执行成功！");
 											LogCommand.WriteLogFile("高压舱电源整体关机成功！");
@@ -472,10 +446,9 @@ namespace FenleRia
 										}
 										else
 										{
-											ReceieveMsgClass.SendMessage("040500000000CD9F", 1);
+											userModel.SendMessage("040500000000CD9F", 1);
 											Main.Delay(2);
-											bool flag7 = ReceieveMsgClass.flagOffHighPower == 1;
-											if (flag7)
+											if (ReceieveMsgClass.flagOffHighPower == 1)
 											{
 												MessageBox.Show("执行成功！");
 												LogCommand.WriteLogFile("高压舱电源整体关机成功！");
@@ -544,29 +517,24 @@ namespace FenleRia
 			try
 			{
 				LogCommand.WriteLogFile("执行接驳盒执行通道1关闭！");
-				bool flag = this.canAConnect.Text == "连接";
-				if (flag)
+				if (this.canAConnect.Text == "连接")
 				{
 					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
-						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
-						if (flag2)
+						ReceieveMsgClass userModel = MySerClass3.userList3[num];
+						if (!userModel.tcpClient.Connected || (userModel.tcpClient.Poll(1000, SelectMode.SelectRead) && userModel.tcpClient.Available == 0))
 						{
-							MySerClass3.userList3.Remove(ReceieveMsgClass);
+							MySerClass3.userList3.Remove(userModel);
 						}
 						else
 						{
-							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
-							if (flag3)
+							if (userModel.nodeIP == this.txtAIP.Text.Trim())
 							{
-								ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
-								bool flag4 = Main.Delay(1);
-								if (flag4)
+								userModel.SendMessage("0405000100009C5F", 1);
+								if (Main.Delay(1))
 								{
-									bool flag5 = ReceieveMsgClass.flagOffHighB1 == 1;
-									if (flag5)
+									if (ReceieveMsgClass.flagOffHighB1 == 1)
 									{
 										MessageBox.Show("执行成功！");
 										LogCommand.WriteLogFile("主接驳盒执行通道1关闭成功！");
@@ -581,10 +549,9 @@ namespace FenleRia
 									}
 									else
 									{
-										ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
+										userModel.SendMessage("0405000100009C5F", 1);
 										Main.Delay(2);
-										bool flag6 = ReceieveMsgClass.flagOffHighB1 == 1;
-										if (flag6)
+										if (ReceieveMsgClass.flagOffHighB1 == 1)
 										{
 											MessageBox.Show("执行成功！");
 											LogCommand.WriteLogFile("主接驳盒执行通道1关闭成功！");
@@ -599,10 +566,9 @@ namespace FenleRia
 										}
 										else
 										{
-											ReceieveMsgClass.SendMessage("0405000100009C5F", 1);
+											userModel.SendMessage("0405000100009C5F", 1);
 											Main.Delay(2);
-											bool flag7 = ReceieveMsgClass.flagOffHighB1 == 1;
-											if (flag7)
+											if (ReceieveMsgClass.flagOffHighB1 == 1)
 											{
 												MessageBox.Show("执行成功！");
 												LogCommand.WriteLogFile("主接驳盒执行通道1关闭成功！");
@@ -658,29 +624,24 @@ namespace FenleRia
 			try
 			{
 				LogCommand.WriteLogFile("执行主接驳盒通道2打开！");
-				bool flag = this.canAConnect.Text == "连接";
-				if (flag)
+				if (this.canAConnect.Text == "连接")
 				{
 					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
-						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
-						if (flag2)
+						ReceieveMsgClass userModel = MySerClass3.userList3[num];
+						if (!userModel.tcpClient.Connected || (userModel.tcpClient.Poll(1000, SelectMode.SelectRead) && userModel.tcpClient.Available == 0))
 						{
-							MySerClass3.userList3.Remove(ReceieveMsgClass);
+							MySerClass3.userList3.Remove(userModel);
 						}
 						else
 						{
-							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
-							if (flag3)
+							if (userModel.nodeIP == this.txtAIP.Text.Trim())
 							{
-								ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
-								bool flag4 = Main.Delay(1);
-								if (flag4)
+								userModel.SendMessage("04050002FF002DAF", 1);
+								if (Main.Delay(1))
 								{
-									bool flag5 = ReceieveMsgClass.flagOnHighB2 == 1;
-									if (flag5)
+									if (ReceieveMsgClass.flagOnHighB2 == 1)
 									{
 										MessageBox.Show("执行成功！");
 										LogCommand.WriteLogFile("主接驳盒通道2打开成功！");
@@ -692,10 +653,9 @@ namespace FenleRia
 									}
 									else
 									{
-										ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
+										userModel.SendMessage("04050002FF002DAF", 1);
 										Main.Delay(2);
-										bool flag6 = ReceieveMsgClass.flagOnHighB2 == 1;
-										if (flag6)
+										if (ReceieveMsgClass.flagOnHighB2 == 1)
 										{
 											MessageBox.Show("执行成功！");
 											LogCommand.WriteLogFile("主接驳盒执行通道2打开成功！");
@@ -707,10 +667,9 @@ namespace FenleRia
 										}
 										else
 										{
-											ReceieveMsgClass.SendMessage("04050002FF002DAF", 1);
+											userModel.SendMessage("04050002FF002DAF", 1);
 											Main.Delay(2);
-											bool flag7 = ReceieveMsgClass.flagOnHighB2 == 1;
-											if (flag7)
+											if (ReceieveMsgClass.flagOnHighB2 == 1)
 											{
 												MessageBox.Show("执行成功！");
 												LogCommand.WriteLogFile("主接驳盒执行通道2打开成功！");
@@ -763,29 +722,24 @@ namespace FenleRia
 			try
 			{
 				LogCommand.WriteLogFile("执行接驳盒执行通道2关闭！");
-				bool flag = this.canAConnect.Text == "连接";
-				if (flag)
+				if (this.canAConnect.Text == "连接")
 				{
 					int num = MySerClass3.userList3.Count - 1;
 					while (num >= 0)
 					{
-						ReceieveMsgClass ReceieveMsgClass = MySerClass3.userList3[num];
-						bool flag2 = !ReceieveMsgClass.tcpClient.Connected || (ReceieveMsgClass.tcpClient.Poll(1000, SelectMode.SelectRead) && ReceieveMsgClass.tcpClient.Available == 0);
-						if (flag2)
+						ReceieveMsgClass userModel = MySerClass3.userList3[num];
+						if (!userModel.tcpClient.Connected || (userModel.tcpClient.Poll(1000, SelectMode.SelectRead) && userModel.tcpClient.Available == 0))
 						{
-							MySerClass3.userList3.Remove(ReceieveMsgClass);
+							MySerClass3.userList3.Remove(userModel);
 						}
 						else
 						{
-							bool flag3 = ReceieveMsgClass.nodeIP == this.txtAIP.Text.Trim();
-							if (flag3)
+							if (userModel.nodeIP == this.txtAIP.Text.Trim())
 							{
-								ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
-								bool flag4 = Main.Delay(1);
-								if (flag4)
+								userModel.SendMessage("0405000200006C5F", 1);
+								if (Main.Delay(1))
 								{
-									bool flag5 = ReceieveMsgClass.flagOffHighB2 == 1;
-									if (flag5)
+									if (ReceieveMsgClass.flagOffHighB2 == 1)
 									{
 										MessageBox.Show("执行成功！");
 										LogCommand.WriteLogFile("主接驳盒执行通道2关闭成功！");
@@ -800,10 +754,9 @@ namespace FenleRia
 									}
 									else
 									{
-										ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
+										userModel.SendMessage("0405000200006C5F", 1);
 										Main.Delay(2);
-										bool flag6 = ReceieveMsgClass.flagOffHighB2 == 1;
-										if (flag6)
+										if (ReceieveMsgClass.flagOffHighB2 == 1)
 										{
 											MessageBox.Show("执行成功！");
 											LogCommand.WriteLogFile("主接驳盒执行通道2关闭成功！");
@@ -818,10 +771,9 @@ namespace FenleRia
 										}
 										else
 										{
-											ReceieveMsgClass.SendMessage("0405000200006C5F", 1);
+											userModel.SendMessage("0405000200006C5F", 1);
 											Main.Delay(2);
-											bool flag7 = ReceieveMsgClass.flagOffHighB2 == 1;
-											if (flag7)
+											if (ReceieveMsgClass.flagOffHighB2 == 1)
 											{
 												MessageBox.Show("执行成功！");
 												LogCommand.WriteLogFile("主接驳盒执行通道2关闭成功！");
@@ -879,15 +831,13 @@ namespace FenleRia
 		/// </summary>
 		private void button3_Click_1(object sender, EventArgs e)
 		{
-			bool flag = this.cbSerial.Text == "";
-			if (flag)
+			if (this.cbSerial.Text == "")
 			{
 				MessageBox.Show("请先选择串口！");
 			}
 			else
 			{
-				bool flag2 = !this.sp1.IsOpen;
-				if (flag2)
+				if (!this.sp1.IsOpen)
 				{
 					try
 					{
@@ -957,8 +907,7 @@ namespace FenleRia
 			try
 			{
 				GC.Collect();
-				bool flag = Environment.OSVersion.Platform == PlatformID.Win32NT;
-				if (flag)
+				if (Environment.OSVersion.Platform == PlatformID.Win32NT)
 				{
 					FenleRia.Main.SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
 				}
@@ -975,8 +924,7 @@ namespace FenleRia
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
