@@ -328,44 +328,44 @@ namespace FenleRia
         {
             // Each range button opens SetPicScope with its own chart number, from 1 to 11.
             // Button14 and button14_Click_1 both use 7.
-            SetPicScope xxzfw = new SetPicScope(1, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(1, this);
+            picScope.Show();
         }
 
         private void button9_Click_2(object sender, EventArgs e)
         {
-            SetPicScope xxzfw = new SetPicScope(2, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(2, this);
+            picScope.Show();
         }
 
         private void button10_Click_2(object sender, EventArgs e)
         {
-            SetPicScope xxzfw = new SetPicScope(3, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(3, this);
+            picScope.Show();
         }
 
         private void button11_Click_1(object sender, EventArgs e)
         {
-            SetPicScope xxzfw = new SetPicScope(4, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(4, this);
+            picScope.Show();
         }
 
         private void button12_Click_1(object sender, EventArgs e)
         {
-            SetPicScope xxzfw = new SetPicScope(5, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(5, this);
+            picScope.Show();
         }
 
         private void button13_Click_1(object sender, EventArgs e)
         {
-            SetPicScope xxzfw = new SetPicScope(6, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(6, this);
+            picScope.Show();
         }
 
         private void button14_Click(object sender, EventArgs e)
         {
-            SetPicScope xxzfw = new SetPicScope(7, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(7, this);
+            picScope.Show();
         }
 
         private void dataGridView3_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
@@ -392,8 +392,8 @@ namespace FenleRia
 
         private void button15_Click(object sender, EventArgs e)
         {
-            SetPicScope xxzfw = new SetPicScope(8, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(8, this);
+            picScope.Show();
         }
         /// <summary>
         /// 添加溶解氧这条曲线的鼠标移动事件
@@ -551,20 +551,20 @@ namespace FenleRia
 
         private void button20_Click(object sender, EventArgs e)
         {
-            SetPicScope xxzfw = new SetPicScope(9, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(9, this);
+            picScope.Show();
         }
 
         private void button21_Click(object sender, EventArgs e)
         {
-            SetPicScope xxzfw = new SetPicScope(10, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(10, this);
+            picScope.Show();
         }
 
         private void button22_Click(object sender, EventArgs e)
         {
-            SetPicScope xxzfw = new SetPicScope(11, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(11, this);
+            picScope.Show();
         }
         /// <summary>
         /// 电导率曲线的鼠标动态标签的实现
@@ -755,8 +755,8 @@ namespace FenleRia
 
         private void button14_Click_1(object sender, EventArgs e)
         {
-            SetPicScope xxzfw = new SetPicScope(7, this);
-            xxzfw.Show();
+            SetPicScope picScope = new SetPicScope(7, this);
+            picScope.Show();
         }
 
         /// <summary>

@@ -147,7 +147,7 @@ namespace FenleRia
         /// Puts every channel and sensor into the closed state: open buttons on, close buttons off,
         /// status boxes red showing the closed text.
         /// </summary>
-        private void initFont(Main f)
+        private void initChannelStatus(Main f)
         {
             try
             {
@@ -345,7 +345,7 @@ namespace FenleRia
                 LogClass.WriteLogFile("数据采集器状态信息添加到动态数组中异常！" + eqq.Message);
             }
         }
-        private void InitDrawSenor()
+        private void InitDrawSensor()
         {
             string selectSensor5 = "select collectData,collectDate,saveDate from seafloor_srcSensorData where deviceId = 0001 and isDelete = 0 order by saveDate desc limit " + 1000;
             drawSensorExp.drawSensorLine(selectSensor5, picDO, 1);

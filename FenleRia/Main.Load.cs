@@ -99,7 +99,7 @@ namespace FenleRia
             Thread tharr1 = new Thread(new ThreadStart(InitDraw));
             tharr1.Start();
 
-            Thread tharr21 = new Thread(new ThreadStart(InitDrawSenor));
+            Thread tharr21 = new Thread(new ThreadStart(InitDrawSensor));
             tharr21.Start();
             #endregion
 
