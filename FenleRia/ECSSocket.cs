@@ -516,7 +516,7 @@ namespace FenleRia
                     byte[] szData = new byte[8192];
                     Int32 receiveCount = 0;
                     //接收数据
-                    receiveCount = ECSClient.Receive(szData, 0, 8192, SocketFlags.None);
+                    receiveCount = ECSClient.Receive(szData, 0, szData.Length, SocketFlags.None);
                     // When Receive returns 0, the remote side has shut down the connection in an
                     // orderly way.
                     if (receiveCount == 0) break;

@@ -223,8 +223,7 @@ namespace FenleRia
         {
             string BTime = null;
             char[] splitChar = new char[] { ':' };
-            string[] sj = new string[7];
-            sj = Time.Split(splitChar);
+            string[] sj = Time.Split(splitChar);
             for (int i = 0; i < sj.Length - 1; i++)
             {
                 BTime += sj[i];

@@ -821,8 +821,8 @@ namespace FenleRia
 
 		private void button19_Click_1(object sender, EventArgs e)
 		{
-			cmdSet cmdSet = new cmdSet(this);
-			cmdSet.ShowDialog();
+			cmdSet cmdSetForm = new cmdSet(this);
+			cmdSetForm.ShowDialog();
 		}
 
 		/// <summary>
@@ -841,14 +841,12 @@ namespace FenleRia
 				{
 					try
 					{
-						string text = this.cbSerial.SelectedItem.ToString();
-						this.sp1.PortName = text;
+						this.sp1.PortName = this.cbSerial.SelectedItem.ToString();
 						this.sp1.BaudRate = 19200;
 						this.sp1.DataBits = 8;
 						this.sp1.StopBits = StopBits.One;
 						this.sp1.Parity = Parity.None;
-						bool isOpen = this.sp1.IsOpen;
-						if (isOpen)
+						if (this.sp1.IsOpen)
 						{
 							this.sp1.Close();
 						}

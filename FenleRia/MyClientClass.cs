@@ -248,7 +248,7 @@ namespace FenleRia
                 Int32 bytes = 0;
                 // A single Receive call is made, so a reply split across TCP segments is compared
                 // only in part and fails the match.
-                bytes = this.tcpClient.Receive(receiveBytes, 0, 8192, SocketFlags.None);
+                bytes = this.tcpClient.Receive(receiveBytes, 0, receiveBytes.Length, SocketFlags.None);
                 string receiveMsg = null;
                 receiveMsg = System.Text.Encoding.ASCII.GetString(receiveBytes, 0, bytes);
                 return receiveMsg;

@@ -135,7 +135,7 @@ namespace FenleRia
                 int bytes = 0;
                 // One Receive call takes whatever has arrived, up to 8192 bytes, so a reply split
                 // across TCP segments comes back in parts. Zero bytes, a closed peer, gives "".
-                bytes = tcpClient.Receive(recvBytes, 0, 8192, SocketFlags.None);
+                bytes = tcpClient.Receive(recvBytes, 0, recvBytes.Length, SocketFlags.None);
                 string strRevMsg = null;
                 strRevMsg = Encoding.ASCII.GetString(recvBytes, 0, bytes);
                 return strRevMsg;

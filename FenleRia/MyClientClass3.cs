@@ -210,7 +210,7 @@ namespace FenleRia
                 int bytes = 0;
                 // A single Receive call; an acknowledgement split across segments fails the exact
                 // comparison and triggers a resend.
-                bytes = tcpClient.Receive(recvBytes, 0, 8192, SocketFlags.None);
+                bytes = tcpClient.Receive(recvBytes, 0, recvBytes.Length, SocketFlags.None);
                 string strRevMsg = null;
                 strRevMsg = Encoding.ASCII.GetString(recvBytes, 0, bytes);
                 return strRevMsg;

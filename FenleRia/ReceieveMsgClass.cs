@@ -713,7 +713,7 @@ namespace FenleRia
                     //设置此终端接收数据超时时间为1分钟
                     tcpClient.ReceiveTimeout = 60000;
                     //获取下位机发来的信息，设置(收缓冲区)的大小为8192
-                    length = tcpClient.Receive(byteMessage, 0, 8192, SocketFlags.None);
+                    length = tcpClient.Receive(byteMessage, 0, byteMessage.Length, SocketFlags.None);
                     // Any successful return from Receive, including 0, first marks the link as
                     // connected. A 0 then marks it disconnected in the else branch below.
                     if (nodeIP == MySerClass.BJunctionIP && listenPort == MySerClass.BPort)
@@ -1076,11 +1076,10 @@ namespace FenleRia
             string hexTime = null;
             char[] ch = new char[] { ':' };
             //去掉年月日中间的“：”
-            string[] textTime = new string[7];
             // Expects seven ':'-separated parts. The first six are joined and "0" + part 7 is
             // appended, e.g. "20:24:01:02:03:04:5" gives "2024010203040" + "05" =
             // "202401020304005".
-            textTime = Time.Split(ch);
+            string[] textTime = Time.Split(ch);
             for (int i = 0; i < textTime.Length - 1; i++)
             {
                 hexTime += textTime[i];

@@ -392,7 +392,7 @@ namespace FenleRia
                     int num = 0;
 
                     tcpClient.ReceiveTimeout = 60000;
-                    num = br.Read(buffer, 0, 8192);
+                    num = br.Read(buffer, 0, buffer.Length);
                     f.Invoke(showCanConnectcallback, new object[] { 1 });
 
 
@@ -552,8 +552,7 @@ namespace FenleRia
                 }
                 string protocolFaultTime = dealTime(message1);
                 char s = ':';
-                string[] array = new string[7];
-                array = message1.Split(s);
+                string[] array = message1.Split(s);
                 strCollectDate = array[0] + "-" + array[1] + "-" + array[2] + " " + array[3] + ":" + array[4] + ":" + array[5];
                 string pattern5 = @"^[\d|a-f|A-F]{8}$";
                 if (!QuickValidate(pattern5, srcProtocolfZeroLength))
@@ -726,15 +725,13 @@ namespace FenleRia
                             if ((srcDataValue.StartsWith("24") && srcDataValue.EndsWith("0D0A")) || (srcDataValue.StartsWith("43") && srcDataValue.EndsWith("0A0A")))
                             {
                                 srcDataCon = Encoding.ASCII.GetString(StrToHexByte(srcDataValue));
-                                string[] array;
-                                array = System.Text.RegularExpressions.Regex.Split(srcDataValue, "20", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                                string[] array = System.Text.RegularExpressions.Regex.Split(srcDataValue, "20", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 
                                 double U0 = Convert.ToDouble(Encoding.ASCII.GetString(StrToHexByte(array[7].Substring(4, (array[7].Length - 10)))));
 
                                 double U1 = Convert.ToDouble(Encoding.ASCII.GetString(StrToHexByte(array[0].Substring(6, (array[0].Length - 6)))));
                                 //深度
-                                double FF0 = Convert.ToDouble(Encoding.ASCII.GetString(StrToHexByte(array[4].Substring(4, (array[4].Length - 6)))));
-                                double F0 = FF0;
+                                double F0 = Convert.ToDouble(Encoding.ASCII.GetString(StrToHexByte(array[4].Substring(4, (array[4].Length - 6)))));
                                 double l = latitude / 57.29578;
                                 double Sinl = Math.Sin(l);
                                 Sinl = Sinl * Sinl;
@@ -1261,9 +1258,7 @@ namespace FenleRia
         {
             string timeResult = null;
             char[] seperate = { ':' };
-            string[] strArray = new string[7];
-
-            strArray = Time.Split(seperate);
+            string[] strArray = Time.Split(seperate);
             for (int i = 0; i < strArray.Length - 1; i++) timeResult += strArray[i];
             timeResult = timeResult + '0' + strArray[6];
 
